@@ -1,0 +1,91 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Runtime.InteropServices;
+using System.Xml;
+
+namespace PTViewer.Class {
+    public class ClsSVG {
+        private const int DVASPECT_CONTENT = 1;
+
+        [DllImport("ole32.dll")]
+        private static extern int OleDraw(IntPtr pUnk, int dwAspect, IntPtr hdcDraw, ref Rectangle lprcBounds);
+
+        public static Bitmap Convert_WebbrowserToBitmap(WebBrowser webb) {
+            WebBrowser wb = webb;
+            // The control is resized to the full scroll size of the content so the whole drawing
+            // is rendered, not just the visible part.
+            wb.Width = wb.Document.ActiveElement.ScrollRectangle.Width;
+            wb.Height = wb.Document.ActiveElement.ScrollRectangle.Height;
+
+            Bitmap bmpRet = new Bitmap(wb.Width, wb.Height);
+            Graphics g = Graphics.FromImage(bmpRet);
+            IntPtr hDC = g.GetHdc();
+            IntPtr pUnk = Marshal.GetIUnknownForObject(wb.ActiveXInstance);
+
+            Rectangle rect = new Rectangle(0, 0, bmpRet.Width, bmpRet.Height);
+
+            // OleDraw renders the ActiveX browser content straight into the bitmap's device
+            // context.
+            OleDraw(pUnk, DVASPECT_CONTENT, hDC, ref rect);
+
+            // Releases the reference added by GetIUnknownForObject; the HDC is released when g is
+            // disposed.
+            Marshal.Release(pUnk);
+            g.Dispose();
+
+            return bmpRet;
+        }
+
+        /// <summary>
+        /// SVG画像のバイナリを取得する
+        /// </summary>
+        public static string ReadSVG(string svgFile, bool bAnno, bool bCgalk) {
+            XmlTextReader rdr = new XmlTextReader(svgFile);
+            // Skips DTDs so external entity declarations are not fetched while loading.
+            rdr.DtdProcessing = DtdProcessing.Ignore;
+
+            var doc = new XmlDocument();
+            doc.Load(rdr);
+
+            //社内など部分注釈
+            XmlNodeList ndSvgGroup = doc.GetElementsByTagName("g");
+            for(int i = 0; i < ndSvgGroup.Count; i++) {
+                XmlElement e = (XmlElement)ndSvgGroup.Item(i);
+
+                // Clearing InnerXml keeps the empty group element and only removes its drawing
+                // content.
+                if(!bAnno && e.GetAttribute("id") == "dcp_annotation") {
+                    e.InnerXml = "";
+                }
+
+                if(!bCgalk && e.GetAttribute("id") == "dcp_chalkboard_img") {
+                    e.InnerXml = "";
+                }
+            }
+
+            // Only the first svg element is returned, with a fresh UTF-8 XML declaration in front.
+            return ("<?xml version=\"1.0\" encoding=\"utf-8\"?>\n" + doc.GetElementsByTagName("svg")[0].OuterXml);
+        }
+
+
+        /// <summary>
+        /// SVGの幅・高さを取得する
+        /// </summary>
+        /// <param name="svgFile">SVGのパス</param>
+        public static void GetSVGSize(string svgFile, ref int w, ref int h) {
+            try {
+                var rdr = new XmlTextReader(svgFile);
+                rdr.DtdProcessing = DtdProcessing.Ignore;
+                var doc = new XmlDocument();
+                doc.Load(rdr);
+                XmlElement e = (XmlElement)doc.GetElementsByTagName("svg").Item(0);
+                // Values with units such as "px" or percentages fail to parse and leave 0; parse
+                // errors and load errors are ignored.
+                int.TryParse(e.GetAttribute("width"), out w);
+                int.TryParse(e.GetAttribute("height"), out h);
+            } catch {
+            }
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace PTViewer.Forms
+{
+    partial class FormMain
+    {
+    }
+}
