@@ -121,6 +121,10 @@ namespace PTViewer.Class
         {
             FILE,
             FOLDER,
+            NORMAL = FILE,
+            Normal = FILE,
+            PHOTO = FILE,
+            EIZEN = FOLDER,
         }
         #endregion
 
@@ -168,7 +172,8 @@ namespace PTViewer.Class
         public enum TREE_MODE
         {
             NORMAL,
-            REPRESENTATIVE
+            REPRESENTATIVE,
+            ALL = NORMAL
         }
         // ツリー呼称表示形式 
         public enum TREE_NODE_FORMAT_MODE
@@ -277,7 +282,8 @@ namespace PTViewer.Class
             MC,
             EC,
             JH,
-            None
+            None,
+            ROUND = C
         }
         #endregion
 
@@ -336,6 +342,14 @@ namespace PTViewer.Class
                                                      "ConstructionControlValue",                 //15
                                                      "ContractorDescription",                    //16
                                                      "Comment"}};                                //17
+        /// <summary>
+        /// DISP_ITEM_PROP の行
+        /// </summary>
+        public enum DISP_ITEM_Prop
+        {
+            Title,
+            PropertyName
+        }
         #endregion
 
         #region *** 1シート表示の列数指定(電子小黒板) ***
@@ -530,7 +544,9 @@ namespace PTViewer.Class
             list,
             card,
             file,
-            RefDgm
+            RefDgm,
+            standard = four,
+            standardOld = large
         }
 
         /// <summary>
@@ -573,7 +589,9 @@ namespace PTViewer.Class
         public enum OPTION_PHOTOBOX_CONFIGURATION
         {
             DIRECTLY_BELOW,
-            UNDER_ALL
+            UNDER_ALL,
+            ALL = DIRECTLY_BELOW,
+            UNDERFILTER_NOT = DIRECTLY_BELOW
         }
         #endregion
     }

@@ -1,6 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
-using PTViewer.Class.Constants;
+using static PTViewer.Class.Constants;
 using System.Collections.Generic;
 
 namespace PTViewer.Custom {

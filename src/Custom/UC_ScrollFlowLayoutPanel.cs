@@ -1,8 +1,7 @@
 #region
 
 using PTViewer.Class;
-using PTViewer.Class.Constants;
-using PTViewer.Custom.CustomEventArgs;
+using static PTViewer.Class.Constants;
 using PTViewer.Data.Eizen;
 using PTViewer.Data.Photo;
 using System;

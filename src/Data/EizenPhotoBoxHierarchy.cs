@@ -1,4 +1,4 @@
-using PTViewer.Class.Constants;
+using PTViewer.Class;
 using PTViewer.Data.Eizen;
 using System;
 using System.Collections.Generic;

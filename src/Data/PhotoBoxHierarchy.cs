@@ -4,7 +4,7 @@ namespace PTViewer.Data {
 	using System.Linq;
 	using System.Reflection;
 	using System.Windows.Forms;
-	using PTViewer.Class.Constants;
+	using static PTViewer.Class.Constants;
 	using PTViewer.Data.Photo;
 
     public class PhotoBoxHierarchy

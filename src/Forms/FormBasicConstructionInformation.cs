@@ -1,5 +1,5 @@
 using PTViewer.Class;
-using PTViewer.Class.Constants;
+using static PTViewer.Class.Constants;
 using PTViewer.Data.Index_c;
 using System;
 using System.Collections.Generic;

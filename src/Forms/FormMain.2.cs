@@ -4,8 +4,6 @@ using System.Drawing.Imaging;
 using System.Linq;
 using System.Windows.Forms;
 
-using MC2OutputDataConvertCSV;
-using Microsoft.WindowsAPICodePack.Shell;
 using PTViewer.Class;
 using PTViewer.Custom;
 using PTViewer.Data.Eizen;

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using PTViewer.Class;
-using PTViewer.Class.Constants;
+using static PTViewer.Class.Constants;
 using PTViewer.Custom;
 using PTViewer.Data;
 using PTViewer.Data.Eizen;

@@ -6,14 +6,10 @@ using System.IO;
 using PTViewer.Data.Eizen;
 using PTViewer.Custom;
 using System.Xml.Serialization;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using System.Linq;
 using PTViewer.Data;
 using Microsoft.VisualBasic.FileIO;
-using Microsoft.WindowsAPICodePack.Dialogs.Controls;
-using Microsoft.WindowsAPICodePack.Shell;
 using PTViewer.Class;
-using PTViewer.Data.Indexing;
 
 namespace PTViewer.Forms
 {
@@ -82,7 +78,7 @@ namespace PTViewer.Forms
             Custom_Grid uc_grid = new Custom_Grid();
 
             //モードチェック
-            if (OpenType == Constants.TYPE_OPEN.PHOTO)
+            if (OpenType == Constants.OPEN_DATA_TYPE.PHOTO)
             {
                 #region 写真XML
                 //写真XMLの場合
@@ -174,7 +170,7 @@ namespace PTViewer.Forms
             NavigatePhotoEnable(navi);
 
             //移動先の画像情報を参照する
-            if (OpenType == Constants.TYPE_OPEN.PHOTO)
+            if (OpenType == Constants.OPEN_DATA_TYPE.PHOTO)
             {
                 // The photo info form is built from the selection after the move, and returned to
                 // the caller to show.
@@ -430,7 +426,7 @@ namespace PTViewer.Forms
 
 
             //モードチェック
-            if (OpenType == Constants.TYPE_OPEN.PHOTO)
+            if (OpenType == Constants.OPEN_DATA_TYPE.PHOTO)
             {
                 #region 写真XML
                 //写真XMLの場合
@@ -536,7 +532,7 @@ namespace PTViewer.Forms
             }
 
             //利用するツリー選択
-            if (OpenType == Constants.TYPE_OPEN.PHOTO)
+            if (OpenType == Constants.OPEN_DATA_TYPE.PHOTO)
             {
                 switch (TabPhotoBoxHierarchy.SelectedIndex)
                 {
@@ -600,7 +596,7 @@ namespace PTViewer.Forms
 
             string[] strData = null;
 
-            if (OpenType == Constants.TYPE_OPEN.PHOTO)
+            if (OpenType == Constants.OPEN_DATA_TYPE.PHOTO)
             {
                 switch (TabPhotoBoxHierarchy.SelectedIndex)
                 {
@@ -722,7 +718,7 @@ namespace PTViewer.Forms
                 // ツリー作成
                 Util.TreeUtil.CreateTree(PhotoBoxH.AnalysisHierarchyShootingLocation(ConstructioName, Photodata_xml, MediaFilter, MediaNumber, ArrayClass[0][ClassSelectedIndex], SearchLocation, SearchString, ArrayClass), TreePhotoLocation, Constants.TREE_MODE.NORMAL, PhotoBoxLabelFormat, ZeroHide);
 
-                if (TreeDeploymentType == Constants.TREE_DEPLOYMENT_TYPE.ALL)
+                if (TreeDeploymentType == Constants.OPTION_TREE_DEPLOYMENT_TYPE.ALL)
                 {
                     TreePhotoNormal.ExpandAll();
                     TreePhotoRepresentative.ExpandAll();
@@ -785,7 +781,7 @@ namespace PTViewer.Forms
                 
                 PTViewer.Util.TreeUtil.CreateTree(EizenPhotoBoxH.HInfoData, TreePhotoEizen, Constants.TREE_MODE.NORMAL, PhotoBoxLabelFormat, ZeroHide, EizenPhotoBoxH.HInfoData.hierarchyName);
 
-                if (TreeDeploymentType == Constants.TREE_DEPLOYMENT_TYPE.ALL)
+                if (TreeDeploymentType == Constants.OPTION_TREE_DEPLOYMENT_TYPE.ALL)
                 {
                     TreePhotoEizen.ExpandAll();
                 }
@@ -888,9 +884,9 @@ namespace PTViewer.Forms
 
                 //PHOTO.XMLの妥当性チェック
                 Constants.STATUS_PHOTO_XML status = xc.CheckPhotodata(Photodata_xml);
-                // NONE means valid. Any other status resets the view and reports the first problem
+                // NORMAL means valid. Any other status resets the view and reports the first problem
                 // that was found.
-                if (status != Constants.STATUS_PHOTO_XML.NONE)
+                if (status != Constants.STATUS_PHOTO_XML.NORMAL)
                 {
                     string strMsg = "不正なデータです。\n";
 
@@ -1126,7 +1122,7 @@ namespace PTViewer.Forms
                 //表示物を読み込んだ後にツリーの位置を変更
                 TreePhotoEizen.SelectedNode = TreePhotoEizen.Nodes[0];
 
-                if (TreeDeploymentType == Constants.TREE_DEPLOYMENT_TYPE.ALL)
+                if (TreeDeploymentType == Constants.OPTION_TREE_DEPLOYMENT_TYPE.ALL)
                 {
                     TreePhotoEizen.ExpandAll();
                 }

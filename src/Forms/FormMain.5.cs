@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using SharpDX.MediaFoundation;
 using PTViewer.Class;
 using static PTViewer.Class.Constants;
 using PTViewer.Custom;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.IO;
 using PTViewer.Class;
-using PTViewer.Class.Constants;
+using static PTViewer.Class.Constants;
 using PTViewer.Custom;
 using PTViewer.Util;
 using PTViewer.Data;
@@ -260,7 +260,7 @@ namespace PTViewer.Forms
         /// Desktop for AUTHENTICITY. If the registry read or the cast to string throws, it uses
         /// C:\.
         /// </summary>
-        private static string GetInitialDirectory(PATH_TYPE mode)
+        private string GetInitialDirectory(PATH_TYPE mode)
         {
             string initialPath = @"C:\";
             try

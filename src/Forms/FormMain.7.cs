@@ -1,5 +1,4 @@
 using Microsoft.VisualBasic.FileIO;
-using Microsoft.WindowsAPICodePack.Shell;
 using PTViewer.Class;
 using PTViewer.Data;
 using PTViewer.Data.Eizen;
@@ -141,7 +140,7 @@ namespace PTViewer.Forms
 
                 PTViewer.Custom.UC_ScrollFlowLayoutPanel panel;
 
-                if (OpenType == PTViewer.Class.Constants.OPEN_TYPE.photoXml)
+                if (OpenType == PTViewer.Class.Constants.OPEN_DATA_TYPE.FILE)
                 {
                     // In photo XML mode, the panel is the first control of the tab at
                     // ClassSelectedIndex, and PicDir already ends with a separator, since the file
@@ -201,7 +200,7 @@ namespace PTViewer.Forms
                 PTViewer.Util.FileUtil.DeleteTempFolder();
                 string sourceDir = PTViewer.Util.FileUtil.GetTempFolder() + "\\";
 
-                if (OpenType == PTViewer.Class.Constants.OPEN_TYPE.photoXml)
+                if (OpenType == PTViewer.Class.Constants.OPEN_DATA_TYPE.FILE)
                 {
                     PictureInfomationDao PictureInfo = this.SelectPictureInfoData();
                     // PicDir must end with a separator, because the file name is appended without
@@ -283,13 +282,13 @@ namespace PTViewer.Forms
                         }
                     }
 
-                    if (OpenType == PTViewer.Class.Constants.OPEN_TYPE.photoXml)
+                    if (OpenType == PTViewer.Class.Constants.OPEN_DATA_TYPE.FILE)
                     {
                         PictureInfomationDao[] targets = Photodata_xml.PictureInfomation.Where(x => whereSerialNum.Contains(x.PhotoFileInformation.SerialNumber)).ToArray();
 
                         // The detail dialog opens only for the failed photos. It is modal, so the
                         // comment refresh after it picks up any edits made there.
-                        FormPhotoInfo p = new FormPhotoInfo(PicDir, DraDir, targets, MediaNumber, PTViewer.Class.Constants.PHOTO_INFO_MODE.Picture, this.Category);
+                        FormPhotoInfo p = new FormPhotoInfo(PicDir, DraDir, targets, MediaNumber, 0, this.Category);
                         p.Owner = this;
                         p.ShowDialog();
                         UpdatePhoroScrollComment(null);
@@ -300,7 +299,7 @@ namespace PTViewer.Forms
                         // matching the null slots left in whereSerialNum.
                         PTViewer.Data.Eizen.EizenPhotoInfomationDao[] targets = EizenData.EizenPhotoInfomation.Where(x => whereSerialNum.Contains(x.SerialNumber) && x.SerialNumber != null).ToArray();
 
-                        FormPhotoInfo p = new FormPhotoInfo(targets, Class.Constants.PHOTO_INFO_MODE.Picture);
+                        FormPhotoInfo p = new FormPhotoInfo(targets, 0);
                         p.Owner = this;
                         p.ShowDialog();
                         UpdatePhoroScrollComment(null);
@@ -340,7 +339,7 @@ namespace PTViewer.Forms
         /// </summary>
         public void AlreadyRead()
         {
-            if (OpenType == PTViewer.Class.Constants.OPEN_TYPE.photoXml)
+            if (OpenType == PTViewer.Class.Constants.OPEN_DATA_TYPE.FILE)
             {
                 // The tab index decides which tree shows read state: 0 is normal, 1 is location
                 // and 2 is representative. Any other index keeps the normal tree set above.
@@ -644,13 +643,13 @@ namespace PTViewer.Forms
 
                 //開閉方式
                 int closingMethod = ClsRegistry.ReadRegistry_Int("OPTION", "Select_OpeningClosingMethod", 0, true);
-                // Only the value 1 selects flat, and any other value selects hierarchy. The same
+                // Only the value 1 selects 工種まで, and any other value selects すべて開く. The same
                 // rule applies to the photo box setting below.
-                TreeDeploymentType = (closingMethod == 1) ? PTViewer.Class.Constants.OPTION_TREE_DEPLOYMENT_TYPE.FLAT : PTViewer.Class.Constants.OPTION_TREE_DEPLOYMENT_TYPE.HIERARCHY;
+                TreeDeploymentType = (closingMethod == 1) ? PTViewer.Class.Constants.OPTION_TREE_DEPLOYMENT_TYPE.WORK : PTViewer.Class.Constants.OPTION_TREE_DEPLOYMENT_TYPE.ALL;
 
                 //写真箱構成
                 int pbNumber = ClsRegistry.ReadRegistry_Int("OPTION", "Select_PhotoBoxConfiguration", 0, true);
-                PhotoBoxConfigutation = (pbNumber == 1) ? PTViewer.Class.Constants.OPTION_PHOTOBOX_CONFIGURATION.FLAT : PTViewer.Class.Constants.OPTION_PHOTOBOX_CONFIGURATION.HIERARCHY;
+                PhotoBoxConfigutation = (pbNumber == 1) ? PTViewer.Class.Constants.OPTION_PHOTOBOX_CONFIGURATION.UNDER_ALL : PTViewer.Class.Constants.OPTION_PHOTOBOX_CONFIGURATION.DIRECTLY_BELOW;
 
                 //並び順
                 int eSort = ClsRegistry.ReadRegistry_Int("OPTION", "Select_Sort", 0, true);
@@ -701,7 +700,7 @@ namespace PTViewer.Forms
                 }
                 if (!string.IsNullOrEmpty(FilePath))
                 {
-                    if (OpenType == PTViewer.Class.Constants.OPEN_TYPE.photoXml)
+                    if (OpenType == PTViewer.Class.Constants.OPEN_DATA_TYPE.FILE)
                     {
                         // The second argument true marks a reload, so Init keeps the search
                         // history.
@@ -950,7 +949,7 @@ namespace PTViewer.Forms
                 if (List_Width != null)
                 {
                     PTViewer.Custom.Custom_ListView customListView;
-                    if (OpenType == PTViewer.Class.Constants.OPEN_TYPE.photoXml)
+                    if (OpenType == PTViewer.Class.Constants.OPEN_DATA_TYPE.FILE)
                     {
                         customListView = (PTViewer.Custom.Custom_ListView)this.TabPhotoList.TabPages[ClassSelectedIndex].Controls[0];
                     }
@@ -1046,7 +1045,7 @@ namespace PTViewer.Forms
                 if (SelectDispMode == PTViewer.Class.Constants.PANEL_DISPLAY_MODE.file)
                 {
                     PTViewer.Custom.Custom_ListView customListView;
-                    if (OpenType == PTViewer.Class.Constants.OPEN_TYPE.photoXml)
+                    if (OpenType == PTViewer.Class.Constants.OPEN_DATA_TYPE.FILE)
                     {
                         customListView = (PTViewer.Custom.Custom_ListView)this.TabPhotoList.TabPages[ClassSelectedIndex].Controls[0];
                     }

@@ -7,12 +7,6 @@ namespace PTViewer.Forms {
 
         #region コンポーネントデザイナーで生成されたコード
 
-        private Panel PnlMainTop;
-        private SplitContainer SplitContainerLeftRight;
-        private TabControl TabPhotoList;
-        private Panel PnlMainTopLeft;
-        private Panel PnlMainTopRight;
-
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormMain));

@@ -346,7 +346,7 @@ namespace PTViewer.Forms
                 // of a tree.
                 TreePhotoLocation.SelectedNode = TreePhotoLocation.Nodes[0];
                 // ツリー展開方法が全て展開の場合
-                if (this.TreeDeploymentType == Constants.OPTION_TREE_DEPLOYMENT_TYPE.ALL_DEPLOYMENT)
+                if (this.TreeDeploymentType == Constants.OPTION_TREE_DEPLOYMENT_TYPE.ALL)
                 {
                     TreePhotoLocation.ExpandAll();
                 }

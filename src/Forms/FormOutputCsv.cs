@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
 
-using PTViewer.Data.Option;
 using PTViewer.Class;
 using PTViewer.Data.Eizen;
-using PTViewer.Data.FileName;
-using PTViewer.Data.Csv;
 
 namespace PTViewer.Forms
 {

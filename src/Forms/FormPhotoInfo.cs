@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Collections.Generic;
 using PTViewer.Class;
-using PTViewer.Class.Constants;
+using static PTViewer.Class.Constants;
 using PTViewer.Data.Photo;
 using PTViewer.Data.Eizen;
 using System.Text;

@@ -473,7 +473,7 @@ namespace PTViewer.Forms
                         }
                         OntaiData = XmlClass.GetProperty(pData, Constants.DISP_ITEM_PROP[(int)Constants.DISP_ITEM_Prop.PropertyName][int.Parse(str)]);
                         //備考はダブルクオーテーションで囲む必要がある
-                        if (int.Parse(str) != (int)Constants.DISP_ITEM.Memo)
+                        if (int.Parse(str) != Constants.DISP_ITEM_PROP_COMMENT)
                         {
                             Title += XmlClass.ConvertObjToStr(OntaiData);
                         }

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using PTViewer.Class;
-using PTViewer.Class.Constants;
+using static PTViewer.Class.Constants;
 
 namespace PTViewer.Forms
 {

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using PTViewer.Class.Constants;
+using static PTViewer.Class.Constants;
 
 namespace PTViewer.Forms
 {

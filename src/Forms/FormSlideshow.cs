@@ -237,7 +237,7 @@ namespace PTViewer.Forms
             }
             else if (Constants.MovieExtensions.Contains(ext))
             {
-                PB_Main.Image = ClsMovie.CreateVideoBitmap(path);
+                PB_Main.Image = ClsMovie.CreateVideoBitmap(path, 0);
             }
             UpdateTitle();
 

@@ -322,7 +322,7 @@ namespace PTViewer.Util
             if (!File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\AuthenticityCheck.dll")) return data;
             if (!Constants.ImageExtensions.Contains(extension) && !"SVG".Contains(extension)) return data;
 
-            if (ExifInfo.GetExifInfo.GetFileInformation(imgFile, Sb) != 0) return data;
+            if (Class.ExifInfo.GetExifInfo.GetFileInformation(imgFile, Sb) != 0) return data;
 
             //文字列を返却
             exifString = Sb.ToString();

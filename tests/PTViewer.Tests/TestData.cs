@@ -1,0 +1,27 @@
+using System;
+using System.IO;
+using System.Text;
+
+namespace PTViewer.Tests
+{
+    /// <summary>
+    /// Paths of the test data copied beside the tests, and scratch folders.
+    /// </summary>
+    internal static class TestData
+    {
+        public static readonly Encoding ShiftJis = Encoding.GetEncoding("shift_jis");
+
+        public static string Dir => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
+
+        public static string PhotoXml => Path.Combine(Dir, "delivery", "MEDIA", "PHOTO", "PHOTO.XML");
+
+        public static string TempDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "ptviewer-tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        public static string TempFile(string name) => Path.Combine(TempDir(), name);
+    }
+}
