@@ -559,6 +559,7 @@ namespace PTViewer.Class
             {
                 return;
             }
+            if (rotate != 0) img = new System.Drawing.Bitmap(img);
             switch (rotate)
             {
                 case 0:

@@ -331,7 +331,7 @@ namespace PTViewer.Class
                                                      "ShootingTypeClassification.PhotoLargeClassification",  //4
                                                      "ShootingTypeClassification.PhotoClassification",    //5
                                                      "ShootingTypeClassification.WorkType",      //6
-                                                     "ShootingTypeClassification.type",          //7
+                                                     "ShootingTypeClassification.Type",          //7
                                                      "ShootingTypeClassification.Subdivision",   //8
                                                      "ShootingTypeClassification.PhotoTitle",    //9
                                                      "ShootingTypeClassification.ClassificationReserve",   //10

@@ -318,7 +318,7 @@ namespace PTViewer.Class
                     if (Constants.ImageExtensions.Contains(ext))
                     {
                         BtnVideoPlayBack.Visible = false;
-                        _image = new Bitmap(ImagePath);
+                        _image = new Bitmap(ImagePath.Replace('\\', Path.DirectorySeparatorChar));
                         // Apply the EXIF orientation so the photo appears upright before any user
                         // rotation.
                         _image.RotateFlip(FileUtil.GetOrientation(ImagePath));
@@ -586,7 +586,7 @@ namespace PTViewer.Class
         {
             try
             {
-                Process.Start(ImagePath);
+                Process.Start(ImagePath.Replace('\\', Path.DirectorySeparatorChar));
             } catch
             {
             }

@@ -721,7 +721,7 @@ namespace PTViewer.Custom
                                     // The original and the thumbnail are disposed right after
                                     // being added to the ImageList, which keeps its own copy of
                                     // the image.
-                                    Image original = Image.FromFile(jpg);
+                                    Image original = Image.FromFile(jpg.Replace('\\', Path.DirectorySeparatorChar));
                                     Image thumb = CreateThumbnail(original, 70, 70, Color.White);
                                     imgs.Images.Add(thumb);
                                     LvReferenceDiagram.Items.Add(info.ReferenceFigureFileName, i);
@@ -752,7 +752,7 @@ namespace PTViewer.Custom
                             jpg = EizenInfo.DirPath + "\\" + EizenInfo.RefDgmFileName;
                             if (File.Exists(jpg))
                             {
-                                Image original = Image.FromFile(jpg);
+                                Image original = Image.FromFile(jpg.Replace('\\', Path.DirectorySeparatorChar));
                                 Image thumb = CreateThumbnail(original, 70, 70, Color.White);
                                 imgs.Images.Add(thumb);
                                 LvReferenceDiagram.Items.Add(EizenInfo.RefDgmFileName, 0);
@@ -930,7 +930,7 @@ namespace PTViewer.Custom
             await Task.Run(() =>
             {
                 //0.5秒の時間のかかる処理
-                Image original = Image.FromFile(path);
+                Image original = Image.FromFile(path.Replace('\\', Path.DirectorySeparatorChar));
                 original.RotateFlip(Util.FileUtil.GetOrientation(path));
                 PTViewer.Class.Common.ImageRotete(ref original, Rotate);
                 Image img = CreateThumbnail(original, this.PicPhoto.Width - PNL_MARGIN_L - PNL_MARGIN_R, this.PicPhoto.Height - PNL_HEADER_H, this.PnlMain.BackColor);

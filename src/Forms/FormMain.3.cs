@@ -655,8 +655,9 @@ namespace PTViewer.Forms
         /// <param name="e">イベントデータを格納しているオブジェクト</param>
         private void TabPhotoList_Selected(object sender, TabControlEventArgs e)
         {
-            // Selecting a tab while the list is disabled or empty does not redraw anything.
-            if (TabPhotoList.TabPages.Count > 0 && TabPhotoList.Enabled)
+            // Selecting a tab while the list is disabled, hidden (being rebuilt) or empty does not
+            // redraw anything.
+            if (TabPhotoList.TabPages.Count > 0 && TabPhotoList.Enabled && TabPhotoList.Visible)
             {
                 switch (SelectDispMode)
                 {
@@ -781,7 +782,7 @@ namespace PTViewer.Forms
                     break;
                 case PANEL_DISPLAY_MODE.list:
                     Custom_Grid grid = (Custom_Grid) TabPhotoList.TabPages[ClassSelectedIndex].Controls[0];
-                    if (grid.SelectedCells.Count > 0)
+                    if (grid.SelectedCells.Count > 0 && grid.Rows[grid.SelectedCells[0].RowIndex].Cells[0].Value != null)
                     {
                         // The first grid column holds the serial number, and it is matched against
                         // the photo data. Single throws if there is no match or more than one.

@@ -33,8 +33,8 @@ namespace PTViewer.Forms
 		/// Probes the folder holding fileDir for INDEX_C, INDEX_MC, INDEX_EC and then PHOTO_JH, in
 		/// that order. The first file found decides Category, so a folder holding several index
 		/// files is always read as the earliest one in this list. The folder is everything up to
-		/// and including the last backslash, e.g. "D:\DATA\PHOTO.XML" gives "D:\DATA\". Without a
-		/// backslash the prefix is empty and a bare file name is probed.
+		/// and including the last separator, e.g. "D:\DATA\PHOTO.XML" gives "D:\DATA\". Without a
+		/// separator the prefix is empty and a bare file name is probed.
 		/// </summary>
 		private bool CheckIndexFormat(string fileDir)
 		{
@@ -43,7 +43,7 @@ namespace PTViewer.Forms
 			var fileName = "";
 			
 			//INDEX_C
-			fileName = fileDir.Substring(0, fileDir.LastIndexOf("\\")+1) + "INDEX_C.XML";
+			fileName = fileDir.Substring(0, fileDir.LastIndexOf(Path.DirectorySeparatorChar)+1) + "INDEX_C.XML";
 			retFlag = ReadConstructionData(fileName);
 			
 			if (retFlag == true)
@@ -53,7 +53,7 @@ namespace PTViewer.Forms
 			}
 			
 			//INDEX_MC
-			fileName = fileDir.Substring(0, fileDir.LastIndexOf("\\")+1) + "INDEX_MC.XML";
+			fileName = fileDir.Substring(0, fileDir.LastIndexOf(Path.DirectorySeparatorChar)+1) + "INDEX_MC.XML";
 			retFlag = ReadConstructionData(fileName);
 
 			if (retFlag == true)
@@ -63,7 +63,7 @@ namespace PTViewer.Forms
 			}
 
 			//INDEX_EC
-			fileName = fileDir.Substring(0, fileDir.LastIndexOf("\\")+1) + "INDEX_EC.XML";
+			fileName = fileDir.Substring(0, fileDir.LastIndexOf(Path.DirectorySeparatorChar)+1) + "INDEX_EC.XML";
 			retFlag = ReadConstructionData(fileName);
 
 			if (retFlag == true)
@@ -73,7 +73,7 @@ namespace PTViewer.Forms
 			}
 
 			//PHOTO_JH
-			fileName = fileDir.Substring(0, fileDir.LastIndexOf("\\") + 1) + "PHOTO_JH.XML";
+			fileName = fileDir.Substring(0, fileDir.LastIndexOf(Path.DirectorySeparatorChar) + 1) + "PHOTO_JH.XML";
 			// PHOTO_JH uses its own reader and data class. It is also the only format here that
 			// replaces ArrayClass with the JH category list.
 			retFlag = ReadConstructionDataBrabetec(fileName);

@@ -715,7 +715,7 @@ namespace PTViewer.Forms
                 return;
             }
             string initialDirectory = this.GetInitialDirectory(Constants.PATH_TYPE.PHOTO_XML_FILE);
-            string xmlFilePath = Common.OpenFileDialogShow("PHOTO.XML", "PHOTO.xml|PHOTO.xml", initialDirectory);
+            string xmlFilePath = Common.OpenFileDialogShow("PHOTO.XML", "PHOTO.xml|PHOTO.xml;PHOTO.XML", initialDirectory);
             // A cancelled dialog returns an empty path, and in that case nothing is opened.
             if (!string.IsNullOrEmpty(xmlFilePath))
             {

@@ -71,9 +71,6 @@ namespace PTViewer.Forms
             // transparent labels.
             g.FillRectangle(gb, ((Panel)sender).ClientRectangle);
             gb.Dispose();
-            // This disposes the Graphics handed in by the paint event, which the caller still
-            // owns.
-            g.Dispose();
             this.LblTitle.ForeColor = Color.FromArgb(10, 36, 106);
             this.LblExplanation.ForeColor = Color.FromArgb(10, 36, 106);
         }

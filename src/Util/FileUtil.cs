@@ -352,7 +352,7 @@ namespace PTViewer.Util
             RotateFlipType rotate = RotateFlipType.RotateNoneFlipNone;
             try
             {
-                using (Bitmap img = new Bitmap(imgFile))
+                using (Bitmap img = new Bitmap(imgFile.Replace('\\', Path.DirectorySeparatorChar)))
                 {
                     //ExifのOrientationに相当
                     if (img.PropertyItems.Any(i => i.Id == 0x0112))

@@ -23,5 +23,20 @@ namespace PTViewer.Tests
         }
 
         public static string TempFile(string name) => Path.Combine(TempDir(), name);
+
+        /// <summary>A scratch copy of the test delivery; returns the path of its PHOTO.XML.</summary>
+        public static string CopyDelivery()
+        {
+            string dir = TempDir();
+            Copy(Path.Combine(Dir, "delivery"), dir);
+            return Path.Combine(dir, "MEDIA", "PHOTO", "PHOTO.XML");
+        }
+
+        private static void Copy(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
+            foreach (string d in Directory.GetDirectories(from)) Copy(d, Path.Combine(to, Path.GetFileName(d)));
+        }
     }
 }

@@ -23,6 +23,12 @@ namespace PTViewer.Tests
         /// <summary>Answers for the next message boxes; OK (or the first button) when empty.</summary>
         public static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
 
+        /// <summary>What to do with the next windows the program opens (file dialogs, its own forms).</summary>
+        public static readonly Queue<Action<Form>> Dialogs = new Queue<Action<Form>>();
+
+        private static readonly HashSet<Form> Handled = new HashSet<Form>();
+        private static Exception DialogError;
+
         static Ui()
         {
             // The program builds paths as BaseDirectory + name, as an exe's base folder ends with a
@@ -36,10 +42,13 @@ namespace PTViewer.Tests
             Exception error = null;
             Messages.Clear();
             Answers.Clear();
+            Dialogs.Clear();
+            Handled.Clear();
+            DialogError = null;
             var thread = new Thread(() =>
             {
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += (s, e) => CloseMessageBoxes();
+                timer.Tick += (s, e) => HandleWindows();
                 timer.Start();
                 try { body(); }
                 catch (Exception e) { error = e; }
@@ -53,6 +62,8 @@ namespace PTViewer.Tests
             thread.Start();
             if (!thread.Join(TimeSpan.FromMinutes(3))) throw new TimeoutException("the UI did not finish");
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+            if (DialogError != null) ExceptionDispatchInfo.Capture(DialogError).Throw();
+            if (Dialogs.Count > 0) throw new InvalidOperationException(Dialogs.Count + " expected window(s) did not open");
         }
 
         /// <summary>Creates and shows the main window as Program.Main does, then lets it load.</summary>
@@ -74,14 +85,43 @@ namespace PTViewer.Tests
             } while (DateTime.Now < end);
         }
 
-        private static void CloseMessageBoxes()
+        private static void HandleWindows()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (!f.GetType().Name.Contains("MessageBox")) continue;
-                var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as string;
-                Messages.Add(text ?? f.Text);
-                f.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
+                if (f is FormMain || !f.Visible || Handled.Contains(f)) continue;
+                if (f.GetType().Name.Contains("MessageBox"))
+                {
+                    var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as string;
+                    Messages.Add(text ?? f.Text);
+                    f.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
+                }
+                else if (Dialogs.Count > 0)
+                {
+                    Handled.Add(f);
+                    try { Dialogs.Dequeue()(f); }
+                    catch (Exception e) { DialogError = DialogError ?? e; f.Close(); }
+                }
+            }
+        }
+
+        /// <summary>Types a full path into Mono's file dialog and confirms it.</summary>
+        public static Action<Form> ChooseFile(string path) => f =>
+        {
+            var all = All(f).ToList();
+            all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            all.OfType<Button>().First(b => b.Text.Contains("Open") || b.Text.Contains("Save")).PerformClick();
+        };
+
+        /// <summary>Confirms a folder dialog as it opens (on the folder it starts in).</summary>
+        public static readonly Action<Form> Confirm = f => All(f).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+
+        public static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c)) yield return d;
             }
         }
 
