@@ -45,6 +45,12 @@ namespace PTViewer.Tests
             Dialogs.Clear();
             Handled.Clear();
             DialogError = null;
+            // The program keeps its settings under HKCU\Software (a folder of files under Mono):
+            // every test starts with none.
+            using (var software = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software"))
+            {
+                foreach (string name in software.GetSubKeyNames()) software.DeleteSubKeyTree(name);
+            }
             var thread = new Thread(() =>
             {
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
