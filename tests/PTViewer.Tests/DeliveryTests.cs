@@ -134,5 +134,138 @@ namespace PTViewer.Tests
                 Assert.Equal("", string.Join("\n", Ui.Messages));
             });
         }
+
+        /// <summary>Opens the delivery with photo boxes showing all photos below them, and selects the root box.</summary>
+        internal static FormMain OpenWithBothPhotosShown()
+        {
+            PTViewer.Class.ClsRegistry.WriteRegistry("OPTION", "Select_PhotoBoxConfiguration", 1);
+            var form = OpenDelivery();
+            var tree = Ui.Get<TreeView>(form, "TreePhotoNormal");
+            tree.SelectedNode = tree.Nodes[0].Nodes[1];
+            tree.SelectedNode = tree.Nodes[0];
+            Ui.Pump();
+            Assert.Equal(2, Thumbnails(form).StrPics.Count);
+            return form;
+        }
+
+        /// <summary>Adds the second photo to the selection, as a Ctrl+click does.</summary>
+        internal static void SelectBothPhotos(FormMain form)
+        {
+            var panel = Thumbnails(form);
+            panel.SelectPic.Add(1);
+            Ui.Call(form, "Panel_Click", panel, System.EventArgs.Empty);
+            Ui.Pump();
+        }
+
+        [Fact]
+        public void PhotoInformationWindowTabsNavigatorAndComment()
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenWithBothPhotosShown();
+                Ui.Dialogs.Enqueue(f =>
+                {
+                    var tabs = Ui.Get<TabControl>(f, "TabC_Main");
+                    Assert.Equal(3, tabs.TabPages.Count);
+                    tabs.SelectedIndex = 1;
+                    Ui.Pump();
+                    Assert.NotNull(Ui.Get<PTViewer.Class.UC_ImageViewer>(f, "UC_ImgViewLarge").GetImage());
+                    tabs.SelectedIndex = 2;
+                    Ui.Pump();
+                    tabs.SelectedIndex = 0;
+                    Ui.Get<TextBox>(f, "TxtComment").Text = "要確認";
+                    var navigator = Ui.Get<PTViewer.Custom.UC_PhotoBoxNavigator>(f, "UC_PBoxNavigator");
+                    navigator.BtnNext.PerformClick();
+                    Ui.Pump();
+                    Assert.Equal(2, tabs.TabPages.Count);
+                    Assert.Equal("", Ui.Get<TextBox>(f, "TxtComment").Text);
+                    Ui.Get<Button>(f, "BtnOk").PerformClick();
+                });
+                Ui.Get<ToolStripMenuItem>(form, "MenuDispPhotoInfo").PerformClick();
+
+                var first = Ui.Get<PTViewer.Data.Photo.PhotodataDao>(form, "Photodata_xml").PictureInfomation[0];
+                Assert.Equal("要確認", first.Comment);
+                Assert.True(first.CommentChangeFlg);
+                Assert.Equal("", string.Join("\n", Ui.Messages));
+            });
+        }
+
+        [Fact]
+        public void BasicConstructionInformation()
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenDelivery();
+                string shown = null;
+                Ui.Dialogs.Enqueue(f =>
+                {
+                    var tree = Ui.Get<TreeView>(f, "TreeViewConstdata");
+                    tree.SelectedNode = tree.Nodes[1];
+                    Ui.Pump();
+                    var grid = Ui.Get<DataGridView>(f, "Custom_ML_ElementData");
+                    shown = string.Join(",", grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => c.Value));
+                    f.Close();
+                });
+                Ui.Get<ToolStripMenuItem>(form, "MenuDispBaseConstructionInfo").PerformClick();
+                Assert.Contains("試験道路改良工事", shown);
+            });
+        }
+
+        [Fact]
+        public void ComparisonOfTwoSelectedPhotos()
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenWithBothPhotosShown();
+                SelectBothPhotos(form);
+                string caption = null, titles = null;
+                Ui.Dialogs.Enqueue(f =>
+                {
+                    caption = f.Text;
+                    titles = Ui.Get<Label>(f, "LblFirst").Text + "|" + Ui.Get<Label>(f, "LblSecond").Text;
+                    Assert.NotNull(Ui.Get<PTViewer.Class.UC_ImageViewer>(f, "UC_ImgViewSecond").GetImage());
+                    f.Close();
+                });
+                Ui.Get<ToolStripMenuItem>(form, "MenuDispComparison").PerformClick();
+                Assert.Equal("写真対比 - 試験道路改良工事", caption);
+                Assert.Equal("着手前全景|舗設状況", titles);
+            });
+        }
+
+        [Theory]
+        [InlineData("RdoTargetConst", 2)]
+        [InlineData("RdoTargetPhotoBox", 0)]
+        [InlineData("RdoTargetPhotoboxUnder", 2)]
+        [InlineData("RdoTargetSelectPhoto", 1)]
+        public void SlideshowFromEachTarget(string target, int photos)
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenWithBothPhotosShown();
+                int shown = -1;
+                System.Drawing.Image image = null;
+                Ui.Dialogs.Enqueue(f =>
+                {
+                    Ui.Get<RadioButton>(f, target).Checked = true;
+                    Ui.Get<Button>(f, "BtnOk").PerformClick();
+                });
+                if (photos > 0)
+                {
+                    Ui.Dialogs.Enqueue(f =>
+                    {
+                        shown = Ui.Get<PTViewer.Class.Constants.PicturePath[]>(f, "SlidePhotos").Length;
+                        Ui.Pump(500);
+                        image = Ui.Get<PictureBox>(f, "PB_Main").Image;
+                        f.Close();
+                    });
+                }
+                Ui.Get<ToolStripMenuItem>(form, "MenuDispSlideshow").PerformClick();
+                if (photos > 0)
+                {
+                    Assert.Equal(photos, shown);
+                    Assert.NotNull(image);
+                }
+            });
+        }
     }
 }
