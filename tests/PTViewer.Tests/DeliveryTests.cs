@@ -267,5 +267,121 @@ namespace PTViewer.Tests
                 }
             });
         }
+
+        /// <summary>In the item dialog, replaces the chosen items with the one titled title, then confirms.</summary>
+        private static void ChooseItem(Form f, string title)
+        {
+            Ui.Answers.Enqueue(DialogResult.Yes);
+            Ui.Get<Button>(f, "BtnClear").PerformClick();
+            var items = Ui.Get<ListView>(f, "LvItems");
+            foreach (ListViewItem item in items.Items) item.Selected = item.Text == title;
+            Ui.Get<Button>(f, "BtnAdd").PerformClick();
+            Ui.Get<Button>(f, "BtnOk").PerformClick();
+        }
+
+        [Fact]
+        public void ThumbnailListAndCardDisplayItems()
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenDelivery();
+                SelectBox(form, 0);
+                Ui.Dialogs.Enqueue(f =>
+                {
+                    Ui.Get<ListBox>(f, "LBThumbnailDisplayItems").SelectedIndex = 7;
+                    Ui.Get<Button>(f, "BtnOk").PerformClick();
+                });
+                Ui.Get<ToolStripMenuItem>(form, "MenuDispThumbnailitemChange").PerformClick();
+                Ui.Pump();
+                Assert.Contains(Ui.All(Thumbnails(form).TheUCs[0]).OfType<Label>(), l => l.Text == "掘削工");
+
+                Ui.Get<ToolStripMenuItem>(form, "MenuDispModeList").PerformClick();
+                Ui.Dialogs.Enqueue(f => ChooseItem(f, "種別"));
+                Ui.Get<ToolStripMenuItem>(form, "MenuDispListitemChange").PerformClick();
+                Ui.Pump();
+                var grid = (DataGridView)Ui.Get<TabControl>(form, "TabPhotoList").SelectedTab.Controls[0];
+                Assert.Equal("種別", grid.Columns[grid.ColumnCount - 1].HeaderText);
+                Assert.Equal("掘削工", grid.Rows[0].Cells[grid.ColumnCount - 1].Value);
+
+                Ui.Get<ToolStripMenuItem>(form, "MenuDispModeCard").PerformClick();
+                Ui.Dialogs.Enqueue(f => ChooseItem(f, "撮影箇所"));
+                Ui.Get<ToolStripMenuItem>(form, "MenuDispCarditemChange").PerformClick();
+                Ui.Pump();
+                Assert.Equal(new[] { "11" }, Thumbnails(form).DispCardPropPath);
+                Assert.All(Ui.Messages, m => Assert.StartsWith("出力項目を全て削除します。", m));
+            });
+        }
+
+        [Fact]
+        public void PhotoInformationCsvOutput()
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenDelivery();
+                string csv = TestData.TempFile("info.csv");
+                Ui.Dialogs.Enqueue(f =>
+                {
+                    Ui.Dialogs.Enqueue(Ui.ChooseFile(csv));
+                    Ui.Get<Button>(f, "BtnSelectOutPutFolder").PerformClick();
+                    ChooseItem(f, "種別");
+                });
+                Ui.Get<ToolStripMenuItem>(form, "MenuFileOutPicInfoCsv").PerformClick();
+                Assert.Equal("種別\r\n掘削工\r\n表層工\r\n", System.IO.File.ReadAllText(csv, TestData.ShiftJis));
+            });
+        }
+
+        [Fact]
+        public void CommentCsvExportAndImport()
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenDelivery();
+                var photos = Ui.Get<PTViewer.Data.Photo.PhotodataDao>(form, "Photodata_xml").PictureInfomation;
+                photos[1].Comment = "再撮影";
+                string csv = TestData.TempFile("comment.csv");
+                Ui.Dialogs.Enqueue(Ui.ChooseFile(csv));
+                Ui.Get<ToolStripMenuItem>(form, "MenuFileOutCommentCsv").PerformClick();
+                var lines = System.IO.File.ReadAllLines(csv, TestData.ShiftJis);
+                Assert.StartsWith("シリアル番号,写真ファイル名,写真タイトル,コメント", lines[0]);
+                Assert.StartsWith("2,P0000002.JPG,舗設状況,再撮影,終点側", lines[2]);
+
+                System.IO.File.WriteAllText(csv, string.Join("\r\n", lines).Replace("再撮影", "確認済"), TestData.ShiftJis);
+                Ui.Dialogs.Enqueue(Ui.ChooseFile(csv));
+                Ui.Get<ToolStripMenuItem>(form, "MenuFileInCommentCsv").PerformClick();
+                Assert.Equal("確認済", photos[1].Comment);
+
+                System.IO.File.AppendAllText(csv, "\r\n9,P0000009.JPG,x,不明,,,,,,", TestData.ShiftJis);
+                Ui.Dialogs.Enqueue(Ui.ChooseFile(csv));
+                Ui.Get<ToolStripMenuItem>(form, "MenuFileInCommentCsv").PerformClick();
+                Assert.StartsWith("指定のファイルは不正なデータです。", Ui.Messages.Single());
+                Assert.Equal("", photos[1].Comment);
+            });
+        }
+
+        [Fact]
+        public void BrowsingStatusCsvExportResetAndImport()
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenDelivery();
+                SelectBox(form, 0);
+                var photos = Ui.Get<PTViewer.Data.Photo.PhotodataDao>(form, "Photodata_xml").PictureInfomation;
+                Assert.True(photos[0].AlreadyRead);
+                Assert.False(photos[1].AlreadyRead);
+                string csv = TestData.TempFile("state.csv");
+                Ui.Dialogs.Enqueue(Ui.ChooseFile(csv));
+                Ui.Get<ToolStripMenuItem>(form, "MenuFileOutBrowsingStatusCsv").PerformClick();
+                Assert.True(System.IO.File.Exists(csv));
+
+                Ui.Get<ToolStripMenuItem>(form, "MenuFileResetBrowsingStatus").PerformClick();
+                Assert.False(photos[0].AlreadyRead);
+
+                Ui.Dialogs.Enqueue(Ui.ChooseFile(csv));
+                Ui.Get<ToolStripMenuItem>(form, "MenuFileInBrowsingStatusCsv").PerformClick();
+                Assert.True(photos[0].AlreadyRead);
+                Assert.False(photos[1].AlreadyRead);
+                Assert.Equal("", string.Join("\n", Ui.Messages));
+            });
+        }
     }
 }

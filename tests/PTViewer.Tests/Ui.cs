@@ -66,7 +66,8 @@ namespace PTViewer.Tests
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            if (!thread.Join(TimeSpan.FromMinutes(3))) throw new TimeoutException("the UI did not finish");
+            if (!thread.Join(TimeSpan.FromMinutes(1)))
+                throw new TimeoutException("the UI did not finish; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " " + f.Text)));
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
             if (DialogError != null) ExceptionDispatchInfo.Capture(DialogError).Throw();
             if (Dialogs.Count > 0) throw new InvalidOperationException(Dialogs.Count + " expected window(s) did not open");
@@ -105,8 +106,14 @@ namespace PTViewer.Tests
                 else if (Dialogs.Count > 0)
                 {
                     Handled.Add(f);
-                    try { Dialogs.Dequeue()(f); }
-                    catch (Exception e) { DialogError = DialogError ?? e; f.Close(); }
+                    var handle = Dialogs.Dequeue();
+                    // Run outside the timer's tick, so that the timer goes on answering the
+                    // windows that the handler itself opens.
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        try { handle(f); }
+                        catch (Exception e) { DialogError = DialogError ?? e; f.Close(); }
+                    }));
                 }
             }
         }
