@@ -31,11 +31,22 @@ static int get_date(ExifData *ed, ExifTag tag, char out[20])
     return 1;
 }
 
+/* The program builds paths with '\\' (dir\\PIC\\x.JPG): turns them into this machine's form. */
+static char *local_path(const char *path)
+{
+    char *p = strdup(path), *c;
+    for (c = p; c != NULL && *c != '\0'; c++)
+        if (*c == '\\') *c = '/';
+    return p;
+}
+
 /* Reads the whole file; the caller frees the buffer. NULL when it cannot be read. */
 static unsigned char *read_file(const char *path, long *size)
 {
-    FILE *f = fopen(path, "rb");
+    char *local = local_path(path);
+    FILE *f = fopen(local, "rb");
     unsigned char *buf = NULL;
+    free(local);
     if (f == NULL) return NULL;
     if (fseek(f, 0, SEEK_END) == 0 && (*size = ftell(f)) >= 0 && fseek(f, 0, SEEK_SET) == 0) {
         buf = malloc(*size + 1);
@@ -53,8 +64,10 @@ static unsigned char *read_file(const char *path, long *size)
 int GetFileInformation(const char *path, char *info)
 {
     char date[20];
-    ExifData *ed = exif_data_new_from_file(path);
+    char *local = local_path(path);
+    ExifData *ed = exif_data_new_from_file(local);
     ExifEntry *version;
+    free(local);
     if (ed == NULL) return 1;
     if (!get_date(ed, EXIF_TAG_DATE_TIME_ORIGINAL, date)) {
         exif_data_unref(ed);

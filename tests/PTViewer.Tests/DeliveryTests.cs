@@ -383,5 +383,131 @@ namespace PTViewer.Tests
                 Assert.Equal("", string.Join("\n", Ui.Messages));
             });
         }
+
+        [Fact]
+        public void CopyPictures()
+        {
+            Ui.Run(() =>
+            {
+                string target = TestData.TempDir();
+                PTViewer.Class.ClsRegistry.WriteRegistry("OPTION", "Picture_Copy_Folder_Path", target);
+                var form = OpenWithBothPhotosShown();
+                SelectBothPhotos(form);
+                Ui.Dialogs.Enqueue(Ui.Confirm);
+                Ui.Get<ToolStripMenuItem>(form, "MenuFileCopyPicture").PerformClick();
+                Ui.Pump();
+                Assert.Equal(new[] { "P0000001.JPG", "P0000002.JPG" }, System.IO.Directory.GetFiles(target).Select(System.IO.Path.GetFileName).OrderBy(n => n));
+            });
+        }
+
+        [Fact]
+        public void RotateSelectedPhoto()
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenDelivery();
+                SelectBox(form, 0);
+                var photo = Thumbnails(form).TheUCs[0].PicInfo;
+                var viewer = Ui.Get<PTViewer.Class.UC_ImageViewer>(Ui.Get<PTViewer.Custom.UC_PhotoInfoPanel>(form, "UC_PIP_View"), "UC_ImgViewNormal");
+                Assert.Equal(64, viewer.GetImage().Width);
+                Ui.Get<ToolStripMenuItem>(form, "CMenuRightRotation").PerformClick();
+                Ui.Pump();
+                Assert.Equal(PTViewer.Class.Constants.IMG_ROTATE_RIGHT, photo.ImageRotateValue);
+                Assert.Equal(48, viewer.GetImage().Width);
+                Ui.Get<ToolStripMenuItem>(form, "CMenuInversion").PerformClick();
+                Ui.Pump();
+                Assert.Equal(PTViewer.Class.Constants.IMG_ROTATE_LEFT, photo.ImageRotateValue);
+                Assert.Equal(48, viewer.GetImage().Width);
+            });
+        }
+
+        [Fact]
+        public void JumpToPhotoBox()
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenWithBothPhotosShown();
+                Ui.Call(Thumbnails(form), "Panel_Click_Proc", 1);
+                Ui.Get<ToolStripMenuItem>(form, "CMenuJump").PerformClick();
+                Ui.Pump();
+                Assert.Equal("舗装工\t表層工", Ui.Get<TreeView>(form, "TreePhotoNormal").SelectedNode.Name);
+                Assert.Equal("舗設状況", Thumbnails(form).TheUCs[0].PicInfo.ShootingTypeClassification.PhotoTitle);
+            });
+        }
+
+        [Fact]
+        public void MissingMediaFolderButton()
+        {
+            Ui.Run(() =>
+            {
+                string photoXml = TestData.CopyDelivery();
+                string photoDir = System.IO.Path.GetDirectoryName(photoXml);
+                System.IO.File.WriteAllText(photoXml, System.IO.File.ReadAllText(photoXml, TestData.ShiftJis)
+                    .Replace("<写真ファイル名>P0000002.JPG</写真ファイル名>\n      <メディア番号>1", "<写真ファイル名>P0000002.JPG</写真ファイル名>\n      <メディア番号>2"), TestData.ShiftJis);
+                string media2 = TestData.TempDir();
+                System.IO.Directory.CreateDirectory(System.IO.Path.Combine(media2, "PIC"));
+                System.IO.File.Move(System.IO.Path.Combine(photoDir, "PIC", "P0000002.JPG"), System.IO.Path.Combine(media2, "PIC", "P0000002.JPG"));
+
+                var form = OpenDelivery(photoXml);
+                PTViewer.Class.ClsRegistry.WriteRegistry("OPTION", "Photo_Xml_File_Path", media2);
+                SelectBox(form, 1);
+                var panel = Thumbnails(form);
+                Ui.Dialogs.Enqueue(Ui.Confirm);
+                Ui.Call(panel, "BtnDisk_Click", panel.TheUCs[0], System.EventArgs.Empty);
+                Ui.Pump();
+                Assert.Equal(media2 + "\\PIC\\", panel.PicDir);
+                Assert.NotNull(Ui.Get<PictureBox>(panel.TheUCs[0], "PicPhoto").Image);
+            });
+        }
+
+        [Fact]
+        public void PicturePropertyAndExifDate()
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenDelivery();
+                SelectBox(form, 0);
+                string size = null, format = null;
+                Ui.Dialogs.Enqueue(f =>
+                {
+                    size = Ui.Get<Label>(f, "LblImageSizeValue").Text;
+                    format = Ui.Get<Label>(f, "LblFormatValue").Text;
+                    f.Close();
+                });
+                Ui.Get<ToolStripMenuItem>(form, "CMenuProperty").PerformClick();
+                Assert.Equal("64 X 48 (24BitColors)", size);
+                Assert.Equal("JPG", format);
+
+                string version, date;
+                Assert.True(PTViewer.Util.FileUtil.GetExifShootingDate(Ui.Get<string>(form, "PicDir") + "P0000001.JPG", out version, out date));
+                Assert.Equal("2.3", version);
+                Assert.Equal("2024/05/01 09:30:00", date);
+            });
+        }
+
+        [Fact]
+        public void AuthenticityCheckOfAllAndSelectedWithCsv()
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenWithBothPhotosShown();
+                string csv = TestData.TempFile("check.csv");
+                Ui.Answers.Enqueue(DialogResult.Yes);   // 信憑性チェックを実行します。
+                Ui.Answers.Enqueue(DialogResult.No);    // 結果: 異常あり、詳細を表示しますか
+                Ui.Answers.Enqueue(DialogResult.Yes);   // チェック結果をファイルに出力しますか？
+                Ui.Dialogs.Enqueue(Ui.ChooseFile(csv));
+                Ui.Get<ToolStripMenuItem>(form, "MenuToolCheckAuthenticity").PerformClick();
+                Assert.Contains("1件", Ui.Messages[1]);
+                var rows = System.IO.File.ReadAllLines(csv, TestData.ShiftJis);
+                Assert.Equal("チェック日時,チェック結果,工事名,ファイルパス", rows[0]);
+                Assert.Equal(3, rows.Length);
+
+                Ui.Messages.Clear();
+                Ui.Answers.Enqueue(DialogResult.Yes);
+                Ui.Answers.Enqueue(DialogResult.No);
+                Ui.Get<ToolStripMenuItem>(form, "CMenuCheckAuthenticity").PerformClick();
+                Assert.Equal(3, Ui.Messages.Count);
+            });
+        }
     }
 }
