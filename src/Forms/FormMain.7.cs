@@ -653,7 +653,7 @@ namespace PTViewer.Forms
 
                 //並び順
                 int eSort = ClsRegistry.ReadRegistry_Int("OPTION", "Select_Sort", 0, true);
-                Sort_Eizen = (eSort == 0) ? false : true;
+                Sort_Eizen = (eSort == 1) ? false : true;
 
                 //絞込み表示
                 int eFilter = ClsRegistry.ReadRegistry_Int("OPTION", "Select_Filter", 1, true);

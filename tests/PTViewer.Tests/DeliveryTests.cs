@@ -509,5 +509,111 @@ namespace PTViewer.Tests
                 Assert.Equal(3, Ui.Messages.Count);
             });
         }
+
+        [Fact]
+        public void OptionsAreReadBackByTheMainWindow()
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenDelivery();
+                Ui.Dialogs.Enqueue(f =>
+                {
+                    Ui.Get<ComboBox>(f, "CmbNumSheet").SelectedIndex = 1;
+                    Ui.Get<ComboBox>(f, "CmbOpeningClosingMethod").SelectedIndex = 1;
+                    Ui.Get<RadioButton>(f, "RdoSelectPhotoBoxUnder").Checked = true;
+                    Ui.Get<RadioButton>(f, "RdoSortOff").Checked = true;
+                    Ui.Get<CheckBox>(f, "ChkFilterDisplay").Checked = false;
+                    Ui.Get<CheckBox>(f, "ChkReferenceDiagramDisplay").Checked = true;
+                    Ui.Get<CheckBox>(f, "ChkPhotoBoxVisivle").Checked = true;
+                    Ui.Get<RadioButton>(f, "RdoPhotoClassSubmission").Checked = true;
+                    Ui.Get<Button>(f, "BtnOk").PerformClick();
+                });
+                Ui.Get<ToolStripMenuItem>(form, "MenuDispOption").PerformClick();
+                Ui.Pump();
+
+                Assert.Equal(System.Drawing.Color.FromArgb(255, 255, 128).ToArgb(), Ui.Get<System.Drawing.Color>(form, "Pnl_Color").ToArgb());
+                Assert.Equal(PTViewer.Class.Constants.TREE_NODE_FORMAT_MODE.DIRECTLY_BELOW, Ui.Get<PTViewer.Class.Constants.TREE_NODE_FORMAT_MODE>(form, "PhotoBoxLabelFormat"));
+                Assert.Equal(PTViewer.Class.Constants.OPTION_TREE_DEPLOYMENT_TYPE.WORK, Ui.Get<PTViewer.Class.Constants.OPTION_TREE_DEPLOYMENT_TYPE>(form, "TreeDeploymentType"));
+                Assert.Equal(PTViewer.Class.Constants.OPTION_PHOTOBOX_CONFIGURATION.UNDER_ALL, Ui.Get<PTViewer.Class.Constants.OPTION_PHOTOBOX_CONFIGURATION>(form, "PhotoBoxConfigutation"));
+                Assert.False(Ui.Get<bool>(form, "Sort_Eizen"));
+                Assert.False(Ui.Get<bool>(form, "FilterDisplay"));
+                Assert.True(Ui.Get<bool>(form, "ReferenceListVisible"));
+                Assert.True(Ui.Get<bool>(form, "ZeroHide"));
+                Assert.True(Ui.Get<bool>(form, "PhotoClassConfiguration"));
+                Assert.Equal("試験道路改良工事(0)", Ui.Get<TreeView>(form, "TreePhotoNormal").Nodes[0].Text);
+                Assert.Equal("", string.Join("\n", Ui.Messages));
+            });
+        }
+
+        [Fact]
+        public void EffectAdjustmentAndViewerZoomFitCopy()
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenDelivery();
+                SelectBox(form, 1);
+                Ui.Dialogs.Enqueue(info =>
+                {
+                    Ui.Get<TabControl>(info, "TabC_Main").SelectedIndex = 1;
+                    Ui.Pump();
+                    var viewer = Ui.Get<PTViewer.Class.UC_ImageViewer>(info, "UC_ImgViewLarge");
+                    Assert.True(viewer.GetImage().GetPixel(32, 24).R < 20);
+
+                    Ui.Dialogs.Enqueue(f =>
+                    {
+                        Ui.Get<TrackBar>(f, "TBarR").Value = 100;
+                        Ui.Call(f, "Red");
+                        Ui.Get<Button>(f, "BtnOk").PerformClick();
+                    });
+                    Ui.Get<Button>(viewer, "BtnEffect").PerformClick();
+                    Assert.True(viewer.GetImage().GetPixel(32, 24).R > 200);
+
+                    float fit = viewer._matAffine.Elements[0];
+                    Ui.Get<ToolStripMenuItem>(viewer, "CMenuZoomIn").PerformClick();
+                    Assert.Equal(fit * 1.5f, viewer._matAffine.Elements[0], 3);
+                    Ui.Get<ToolStripMenuItem>(viewer, "CMenuWindowMatch").PerformClick();
+                    Assert.Equal(fit, viewer._matAffine.Elements[0], 3);
+                    Ui.Get<ToolStripMenuItem>(viewer, "CMenuClipBoard").PerformClick();
+                    Assert.True(Clipboard.ContainsImage());
+                    info.Close();
+                });
+                Ui.Get<ToolStripMenuItem>(form, "MenuDispPhotoInfo").PerformClick();
+            });
+        }
+
+        [Fact]
+        public void MovieFileThumbnailAndSize()
+        {
+            Ui.Run(() =>
+            {
+                string photoXml = TestData.CopyDelivery();
+                string movie = "<写真情報><写真ファイル情報><シリアル番号>3</シリアル番号><写真ファイル名>M0000003.MP4</写真ファイル名><メディア番号>1</メディア番号></写真ファイル情報>"
+                    + "<撮影工種区分><写真-大分類>工事</写真-大分類><写真区分>施工状況写真</写真区分><工種>橋梁工</工種><種別>架設工</種別><写真タイトル>架設動画</写真タイトル></撮影工種区分>"
+                    + "<撮影情報><撮影箇所>中央</撮影箇所></撮影情報></写真情報></photodata>";
+                System.IO.File.WriteAllText(photoXml, System.IO.File.ReadAllText(photoXml, TestData.ShiftJis).Replace("</photodata>", movie), TestData.ShiftJis);
+
+                var form = OpenDelivery(photoXml);
+                var tree = Ui.Get<TreeView>(form, "TreePhotoNormal");
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Name == "橋梁工").Nodes[0];
+                Ui.Pump(1000);
+                var tile = Thumbnails(form).TheUCs[0];
+                Assert.Equal("M0000003.MP4", tile.PicInfo.PhotoFileInformation.PhotoFileName);
+                Assert.NotNull(Ui.Get<PictureBox>(tile, "PicPhoto").Image);
+                using (var frame = PTViewer.Class.ClsMovie.CreateVideoBitmap(Ui.Get<string>(form, "PicDir") + "M0000003.MP4", 0))
+                {
+                    Assert.Equal(64, frame.Width);
+                    Assert.NotEqual(0, frame.GetPixel(32, 24).ToArgb() & 0xFFFFFF);
+                }
+
+                string size = null;
+                Ui.Dialogs.Enqueue(f =>
+                {
+                    size = Ui.Get<Label>(f, "LblImageSizeValue").Text;
+                    f.Close();
+                });
+                Ui.Get<ToolStripMenuItem>(form, "CMenuProperty").PerformClick();
+                Assert.Equal("64 X 48", size);
+            });
+        }
     }
 }
