@@ -615,5 +615,76 @@ namespace PTViewer.Tests
                 Assert.Equal("64 X 48", size);
             });
         }
+
+        [Fact]
+        public void ExitAsksToSaveBrowsingStatusAndComments()
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenDelivery();
+                SelectBox(form, 0);
+                Ui.Get<PTViewer.Data.Photo.PhotodataDao>(form, "Photodata_xml").PictureInfomation[1].CommentChangeFlg = true;
+
+                Ui.Answers.Enqueue(DialogResult.Cancel);
+                Ui.Get<ToolStripMenuItem>(form, "MenuFileAppEnd").PerformClick();
+                Assert.True(form.Visible);
+
+                string csv = TestData.TempFile("state.csv");
+                Ui.Answers.Enqueue(DialogResult.Yes);
+                Ui.Dialogs.Enqueue(Ui.ChooseFile(csv));
+                Ui.Answers.Enqueue(DialogResult.No);
+                Ui.Get<ToolStripMenuItem>(form, "MenuFileAppEnd").PerformClick();
+                Assert.Equal(new[] { "現在の閲覧状況を保存しますか？", "現在の閲覧状況を保存しますか？", "コメントが変更されています。保存しますか？" }, Ui.Messages);
+                Assert.True(System.IO.File.Exists(csv));
+                Assert.True(form.IsDisposed);
+            });
+        }
+
+        [Fact]
+        public void StartUpOpensPhotoXmlBesideTheProgram()
+        {
+            // <exe folder>\..\PHOTO\PHOTO.XML, as on a delivered medium
+            string parent = System.IO.Path.GetDirectoryName(System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'));
+            string photo = System.IO.Path.Combine(parent, "PHOTO");
+            string index = System.IO.Path.Combine(parent, "INDEX_C.XML");
+            var delivery = System.IO.Path.GetDirectoryName(TestData.CopyDelivery());
+            System.IO.Directory.Move(delivery, photo);
+            System.IO.File.Copy(System.IO.Path.Combine(delivery, "..", "INDEX_C.XML"), index);
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var form = Ui.ShowMain();
+                    Assert.Equal("", string.Join("\n", Ui.Messages));
+                    Assert.StartsWith("試験道路改良工事", form.Text);
+                    Assert.Equal("試験道路改良工事[2](0)", Ui.Get<TreeView>(form, "TreePhotoNormal").Nodes[0].Text);
+                });
+            }
+            finally
+            {
+                System.IO.Directory.Delete(photo, true);
+                System.IO.File.Delete(index);
+            }
+        }
+
+        [Fact]
+        public void FileMenuOpensPhotoXmlThroughTheDialog()
+        {
+            Ui.Run(() =>
+            {
+                string photoXml = TestData.CopyDelivery();
+                var form = Ui.ShowMain();
+                Ui.Dialogs.Enqueue(f =>
+                {
+                    var files = Ui.All(f).OfType<ListView>().First();
+                    Assert.Contains(files.Items.Cast<ListViewItem>(), i => i.Text == "PHOTO.XML");
+                    Ui.ChooseFile(photoXml)(f);
+                });
+                PTViewer.Class.ClsRegistry.WriteRegistry("OPTION", "Photo_Xml_File_Path", System.IO.Path.GetDirectoryName(photoXml));
+                Ui.Get<ToolStripMenuItem>(form, "MenuFileItemOpenItemPhotoXml").PerformClick();
+                Ui.Pump();
+                Assert.StartsWith("試験道路改良工事", form.Text);
+            });
+        }
     }
 }
