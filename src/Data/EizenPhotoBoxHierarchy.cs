@@ -70,7 +70,7 @@ namespace PTViewer.Data
                     // For example, DirPath "C:\A\B\C" with BaseDir "C:\A" leaves "\B\C", which
                     // splits into ["", "B", "C"]. If BaseDir ends in a backslash, the result is
                     // ["B", "C"]. A single element means the record sits at the top level.
-                    string[] replace = pInfo.DirPath.Substring(baseLength).Split('\\');
+                    string[] replace = pInfo.DirPath.Substring(baseLength).Split(System.IO.Path.DirectorySeparatorChar);
 
                     //フォルダが作られていたら入れ込む
                     if (replace.Count() > 1)

@@ -418,7 +418,7 @@ namespace PTViewer.Forms
 				// is found, the part after PicDir is split on backslashes into tree node names.
 				// For example, PicDir "C:\a" and DirPath "C:\a\b\c" give "\b\c", which splits to
 				// "", "b", "c".
-				nodePath = eizenPhotoInfomationDao.DirPath.Substring(startIndex).Split(new char[]{'\\'});
+				nodePath = eizenPhotoInfomationDao.DirPath.Substring(startIndex).Split(new char[]{System.IO.Path.DirectorySeparatorChar});
 				TreeUtil.SearchTreeNode(out treeNode, this.TreePhotoEizen, nodePath);
 				this.TreePhotoEizen.SelectedNode = treeNode;
 				switch (this.SelectDispMode)

@@ -772,7 +772,7 @@ namespace PTViewer.Forms
                     ConstructioName = Path.GetFileNameWithoutExtension(baseDir);
                     // This keeps the parent directory with its trailing backslash. For example,
                     // "C:\\a\\b" gives the base directory "C:\\a\\" and the construction name "b".
-                    string tmpDir = baseDir.Substring(0, baseDir.LastIndexOf("\\") + 1);
+                    string tmpDir = baseDir.Substring(0, baseDir.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                     EizenPhotoBoxH.BaseDir = tmpDir;
                 }
                 
@@ -1068,7 +1068,7 @@ namespace PTViewer.Forms
                 Init(reload);
 
                 //親ﾌｫﾙﾀﾞ
-                PicDir = selectedPath.Substring(0, selectedPath.LastIndexOf("\\") + 1);
+                PicDir = selectedPath.Substring(0, selectedPath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 
                 DisplayModeEizen(true);
 

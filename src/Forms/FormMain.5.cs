@@ -246,7 +246,7 @@ namespace PTViewer.Forms
 
                     // The cells of a row form successive path segments with quotes stripped. The
                     // row ["Eizen","A"] under parent "D:" gives "D:\Eizen\A".
-                    nowPath = beforePath + "\\" + string.Join("\\", strArray).Replace("\"", "");
+                    nowPath = beforePath + Path.DirectorySeparatorChar + string.Join(Path.DirectorySeparatorChar.ToString(), strArray).Replace("\"", "");
 
                     // Rows naming folders that do not exist are dropped without notice.
                     if (Directory.Exists(nowPath))
@@ -1011,7 +1011,7 @@ namespace PTViewer.Forms
             // is overwritten as a side effect. A selected node is required.
             var treeSelPath = TreePhotoEizen.SelectedNode.Name;
             SelectedNodePath = treeSelPath.Split('\t');
-            var path = string.Join("\\", SelectedNodePath);
+            var path = string.Join(Path.DirectorySeparatorChar.ToString(), SelectedNodePath);
 
             return EizenPhotoBoxH.CreatePhotoListData(EizenData, path, SearchString, photoBoxConfigutation);
         }

@@ -242,7 +242,7 @@ namespace PTViewer.Util
                     pos += baseDir.Length;
                 }
 
-                string[] dir = d.DirPath.Substring(pos).Split('\\');
+                string[] dir = d.DirPath.Substring(pos).Split(Path.DirectorySeparatorChar);
 
                 csvData +=
                     d.SerialNumber + "," + string.Join("\\", dir) + "\\" + d.PhotoFileName + "," + Common.EncloseDoubleQuotesIfNeed(d.Comment) + ",\r\n";

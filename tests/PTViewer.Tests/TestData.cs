@@ -32,6 +32,14 @@ namespace PTViewer.Tests
             return Path.Combine(dir, "MEDIA", "PHOTO", "PHOTO.XML");
         }
 
+        /// <summary>A scratch copy of the building-works folder and its sort CSV; returns the folder 工事A.</summary>
+        public static string CopyEizen()
+        {
+            string dir = TempDir();
+            Copy(Path.Combine(Dir, "eizen"), dir);
+            return Path.Combine(dir, "工事A");
+        }
+
         private static void Copy(string from, string to)
         {
             Directory.CreateDirectory(to);
