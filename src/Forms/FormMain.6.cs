@@ -773,7 +773,7 @@ namespace PTViewer.Forms
                         // The path columns are joined into a relative folder and appended to
                         // PicDir. For example, PicDir "X\PIC\" and the columns "A","B" give
                         // "X\PIC\A\B", which must equal DirPath exactly.
-                        var nodeReserve = String.Join("\\", classValue);
+                        var nodeReserve = String.Join(Path.DirectorySeparatorChar.ToString(), classValue);
 
                         // Only entries that have both a folder path and a serial number are
                         // marked. Entries without a serial number are never marked read.

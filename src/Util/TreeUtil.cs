@@ -349,7 +349,7 @@ namespace PTViewer.Util
                 else
                 {
                     //自分より下位階層で未読データが1件以上ある場合は、
-                    string nodeReserve = String.Join(@"\", data.path);
+                    string nodeReserve = String.Join(System.IO.Path.DirectorySeparatorChar.ToString(), data.path);
 
                     // Only photos with a serial number count as belonging to the node.
                     if (pData.EizenPhotoInfomation.Where(i => i.DirPath != null && i.DirPath == baseDir + nodeReserve && i.SerialNumber != null).Count() > 0)
@@ -454,7 +454,7 @@ namespace PTViewer.Util
         {
             bool rtnValAlreadyRead = false;
 
-            string nodeReserve = String.Join(@"\", path);
+            string nodeReserve = String.Join(System.IO.Path.DirectorySeparatorChar.ToString(), path);
             if (pData.EizenPhotoInfomation.Where(i => i.DirPath != null && i.DirPath == baseDir + nodeReserve && i.AlreadyRead == false && i.SerialNumber != null).Count() > 0)
             {
                 //未読データが1件以上あるので、

@@ -53,5 +53,212 @@ namespace PTViewer.Tests
                 Assert.False(Ui.Get<ToolStripMenuItem>(form, "MenuDispModeList").Enabled);
             });
         }
+
+        [Fact]
+        public void KeywordSearch()
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenFolder();
+                Ui.Get<ComboBox>(form, "CmbSearch").Text = "測点";
+                Ui.Get<Button>(form, "BtnSearch").PerformClick();
+                Ui.Pump();
+                Assert.Equal("工事A[1](0)", Ui.Get<TreeView>(form, "TreePhotoEizen").Nodes[0].Text);
+            });
+        }
+
+        [Fact]
+        public void DisplayModes()
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenFolder();
+                SelectFolder(form, "01_着工前");
+                foreach (var item in new[] { "MenuDispModeFour", "MenuDispModeLarge", "MenuDispModeMedium", "MenuDispModeCard" })
+                {
+                    Ui.Get<ToolStripMenuItem>(form, item).PerformClick();
+                    Ui.Pump();
+                    Assert.Equal(2, Thumbnails(form).StrPics.Count);
+                    Assert.True(Ui.Get<ToolStripMenuItem>(form, item).Checked, item);
+                }
+                Ui.Get<ToolStripMenuItem>(form, "MenuDispModeFileList").PerformClick();
+                Ui.Pump();
+                var list = (ListView)Ui.Get<Panel>(form, "PnlMainTopRight_Eizen").Controls[0];
+                Assert.Equal("a.jpg", list.Items[0].Text);
+                Assert.Equal("", string.Join("\n", Ui.Messages));
+            });
+        }
+
+        [Fact]
+        public void PhotoInformationWithDiagramAndText()
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenFolder();
+                SelectFolder(form, "02_施工中");
+                string text = null;
+                Ui.Dialogs.Enqueue(f =>
+                {
+                    var tabs = Ui.Get<TabControl>(f, "TabC_Main");
+                    Assert.Equal(3, tabs.TabPages.Count);
+                    text = Ui.Get<TextBox>(Ui.Get<UC_PhotoInfoPanel>(f, "UC_PhotoInfo"), "TxtPhotoInfo").Text;
+                    tabs.SelectedIndex = 2;
+                    Ui.Pump();
+                    Assert.Equal(32, Ui.Get<PTViewer.Class.UC_ImageViewer>(f, "UC_ImgViewRefDgm").GetImage().Width);
+                    f.Close();
+                });
+                Ui.Get<ToolStripMenuItem>(form, "MenuDispPhotoInfo").PerformClick();
+                Assert.Contains("測点No.5", text);
+            });
+        }
+
+        [Fact]
+        public void ComparisonOfTwoPhotos()
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenFolder();
+                SelectFolder(form, "01_着工前");
+                var panel = Thumbnails(form);
+                panel.SelectPic.Add(1);
+                Ui.Call(form, "Panel_Click", panel, System.EventArgs.Empty);
+                string caption = null, titles = null;
+                Ui.Dialogs.Enqueue(f =>
+                {
+                    caption = f.Text;
+                    titles = Ui.Get<Label>(f, "LblFirst").Text + "|" + Ui.Get<Label>(f, "LblSecond").Text;
+                    Assert.NotNull(Ui.Get<PTViewer.Class.UC_ImageViewer>(f, "UC_ImgViewSecond").GetImage());
+                    f.Close();
+                });
+                Ui.Get<ToolStripMenuItem>(form, "MenuDispComparison").PerformClick();
+                Assert.Equal("写真対比 - 工事A", caption);
+                Assert.Equal("a.jpg|b.jpg", titles);
+            });
+        }
+
+        [Theory]
+        [InlineData("RdoTargetConst", 3)]
+        [InlineData("RdoTargetPhotoBox", 2)]
+        [InlineData("RdoTargetPhotoboxUnder", 2)]
+        [InlineData("RdoTargetSelectPhoto", 1)]
+        public void SlideshowFromEachTarget(string target, int photos)
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenFolder();
+                SelectFolder(form, "01_着工前");
+                int shown = -1;
+                System.Drawing.Image image = null;
+                Ui.Dialogs.Enqueue(f =>
+                {
+                    Ui.Get<RadioButton>(f, target).Checked = true;
+                    Ui.Get<Button>(f, "BtnOk").PerformClick();
+                });
+                Ui.Dialogs.Enqueue(f =>
+                {
+                    shown = Ui.Get<PTViewer.Class.Constants.PicturePath[]>(f, "SlidePhotos").Length;
+                    Ui.Pump(500);
+                    image = Ui.Get<PictureBox>(f, "PB_Main").Image;
+                    f.Close();
+                });
+                Ui.Get<ToolStripMenuItem>(form, "MenuDispSlideshow").PerformClick();
+                Assert.Equal(photos, shown);
+                Assert.NotNull(image);
+            });
+        }
+
+        [Fact]
+        public void ThumbnailDisplayItem()
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenFolder();
+                SelectFolder(form, "01_着工前");
+                Thumbnails(form).TheUCs[0].EizenInfo.Comment = "要確認";
+                Ui.Dialogs.Enqueue(f =>
+                {
+                    Ui.Get<ListBox>(f, "LBThumbnailDisplayItems").SelectedIndex = 1;
+                    Ui.Get<Button>(f, "BtnOk").PerformClick();
+                });
+                Ui.Get<ToolStripMenuItem>(form, "MenuDispThumbnailitemChange").PerformClick();
+                Ui.Pump();
+                Assert.Contains(Ui.All(Thumbnails(form).TheUCs[0]).OfType<Label>(), l => l.Text == "要確認");
+            });
+        }
+
+        [Fact]
+        public void CommentCsvExportAndImport()
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenFolder();
+                var photos = Ui.Get<EizenDataDao>(form, "EizenData").EizenPhotoInfomation;
+                var c = photos.Single(p => p.PhotoFileName == "c.jpg");
+                c.Comment = "再撮影";
+                string csv = TestData.TempFile("comment.csv");
+                Ui.Dialogs.Enqueue(Ui.ChooseFile(csv));
+                Ui.Get<ToolStripMenuItem>(form, "MenuFileOutCommentCsv").PerformClick();
+                var lines = System.IO.File.ReadAllLines(csv, TestData.ShiftJis);
+                Assert.Equal("シリアル番号,写真ファイル名,コメント", lines[0]);
+                Assert.Contains(c.SerialNumber + ",工事A\\02_施工中\\c.jpg,再撮影,", lines);
+
+                System.IO.File.WriteAllText(csv, string.Join("\r\n", lines).Replace("再撮影", "確認済"), TestData.ShiftJis);
+                c.Comment = "";
+                Ui.Dialogs.Enqueue(Ui.ChooseFile(csv));
+                Ui.Get<ToolStripMenuItem>(form, "MenuFileInCommentCsv").PerformClick();
+                Assert.Equal("確認済", c.Comment);
+                Assert.Equal("", string.Join("\n", Ui.Messages));
+            });
+        }
+
+        [Fact]
+        public void BrowsingStatusCsvExportResetAndImport()
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenFolder();
+                SelectFolder(form, "02_施工中");
+                var photos = Ui.Get<EizenDataDao>(form, "EizenData").EizenPhotoInfomation.Where(p => p.SerialNumber != null).ToList();
+                var c = photos.Single(p => p.PhotoFileName == "c.jpg");
+                Assert.True(c.AlreadyRead);
+                var read = photos.Select(p => p.AlreadyRead).ToList();
+                string csv = TestData.TempFile("state.csv");
+                Ui.Dialogs.Enqueue(Ui.ChooseFile(csv));
+                Ui.Get<ToolStripMenuItem>(form, "MenuFileOutBrowsingStatusCsv").PerformClick();
+
+                Ui.Get<ToolStripMenuItem>(form, "MenuFileResetBrowsingStatus").PerformClick();
+                Assert.False(c.AlreadyRead);
+
+                Ui.Dialogs.Enqueue(Ui.ChooseFile(csv));
+                Ui.Get<ToolStripMenuItem>(form, "MenuFileInBrowsingStatusCsv").PerformClick();
+                Assert.Equal(read, photos.Select(p => p.AlreadyRead));
+                Assert.Equal("", string.Join("\n", Ui.Messages));
+            });
+        }
+
+        [Fact]
+        public void CopyRotateAndAuthenticity()
+        {
+            Ui.Run(() =>
+            {
+                string target = TestData.TempDir();
+                PTViewer.Class.ClsRegistry.WriteRegistry("OPTION", "Picture_Copy_Folder_Path", target);
+                var form = OpenFolder();
+                SelectFolder(form, "02_施工中");
+                Ui.Dialogs.Enqueue(Ui.Confirm);
+                Ui.Get<ToolStripMenuItem>(form, "MenuFileCopyPicture").PerformClick();
+                Assert.True(System.IO.File.Exists(System.IO.Path.Combine(target, "c.jpg")));
+
+                Ui.Get<ToolStripMenuItem>(form, "CMenuRightRotation").PerformClick();
+                Ui.Pump();
+                Assert.Equal(PTViewer.Class.Constants.IMG_ROTATE_RIGHT, Thumbnails(form).TheUCs[0].EizenInfo.ImageRotateValue);
+
+                Ui.Answers.Enqueue(DialogResult.Yes);
+                Ui.Answers.Enqueue(DialogResult.No);
+                Ui.Answers.Enqueue(DialogResult.No);
+                Ui.Get<ToolStripMenuItem>(form, "MenuToolCheckAuthenticity").PerformClick();
+                Assert.Contains("1件", Ui.Messages[1]);
+            });
+        }
     }
 }
