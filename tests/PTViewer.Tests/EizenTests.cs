@@ -260,5 +260,52 @@ namespace PTViewer.Tests
                 Assert.Contains("1件", Ui.Messages[1]);
             });
         }
+
+        [Fact]
+        public void StartUpOpensTheFolderOfACsvBesideTheProgram()
+        {
+            // <exe folder>\..\X.csv with its folder X
+            string parent = System.IO.Path.GetDirectoryName(System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'));
+            string folder = System.IO.Path.Combine(parent, "工事A");
+            string csv = folder + ".csv";
+            string copy = TestData.CopyEizen();
+            System.IO.Directory.Move(copy, folder);
+            System.IO.File.Move(copy + ".csv", csv);
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var form = Ui.ShowMain();
+                    Assert.Equal("", string.Join("\n", Ui.Messages));
+                    Assert.Equal("工事A[3](0)", Ui.Get<TreeView>(form, "TreePhotoEizen").Nodes[0].Text);
+                });
+            }
+            finally
+            {
+                System.IO.Directory.Delete(folder, true);
+                System.IO.File.Delete(csv);
+            }
+        }
+
+        [Fact]
+        public void DeliveryAfterTheFolderAndBack()
+        {
+            Ui.Run(() =>
+            {
+                var form = OpenFolder();
+                SelectFolder(form, "01_着工前");
+                Assert.True((bool)Ui.Call(form, "OpenPhotoXml", TestData.CopyDelivery(), false));
+                Ui.Pump();
+                Assert.True(Ui.Get<TreeView>(form, "TreePhotoNormal").Visible);
+                DeliveryTests.SelectBox(form, 1);
+                Assert.Equal("舗設状況", DeliveryTests.Thumbnails(form).TheUCs[0].PicInfo.ShootingTypeClassification.PhotoTitle);
+
+                Ui.Answers.Enqueue(DialogResult.No);
+                OpenFolder(form);
+                SelectFolder(form, "02_施工中");
+                Assert.Equal("c.jpg", Thumbnails(form).TheUCs[0].EizenInfo.PhotoFileName);
+                Assert.All(Ui.Messages, m => Assert.Equal("現在の閲覧状況を保存しますか？", m));
+            });
+        }
     }
 }
