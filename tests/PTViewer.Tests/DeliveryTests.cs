@@ -149,12 +149,46 @@ namespace PTViewer.Tests
         }
 
         /// <summary>Adds the second photo to the selection, as a Ctrl+click does.</summary>
-        internal static void SelectBothPhotos(FormMain form)
+        internal static void SelectBothPhotos(FormMain form, UC_ScrollFlowLayoutPanel panel = null)
         {
-            var panel = Thumbnails(form);
+            panel = panel ?? Thumbnails(form);
             panel.SelectPic.Add(1);
             Ui.Call(form, "Panel_Click", panel, System.EventArgs.Empty);
             Ui.Pump();
+        }
+
+        /// <summary>Runs 写真対比 and returns its caption and the two titles shown.</summary>
+        internal static string Compare(FormMain form)
+        {
+            string shown = null;
+            Ui.Dialogs.Enqueue(f =>
+            {
+                Assert.NotNull(Ui.Get<PTViewer.Class.UC_ImageViewer>(f, "UC_ImgViewSecond").GetImage());
+                shown = f.Text + "|" + Ui.Get<Label>(f, "LblFirst").Text + "|" + Ui.Get<Label>(f, "LblSecond").Text;
+                f.Close();
+            });
+            Ui.Get<ToolStripMenuItem>(form, "MenuDispComparison").PerformClick();
+            return shown;
+        }
+
+        /// <summary>Runs the slideshow on the target chosen in its settings; returns how many photos it shows.</summary>
+        internal static int Slideshow(FormMain form, string target)
+        {
+            int shown = 0;
+            Ui.Dialogs.Enqueue(f =>
+            {
+                Ui.Get<RadioButton>(f, target).Checked = true;
+                Ui.Get<Button>(f, "BtnOk").PerformClick();
+            });
+            Ui.Dialogs.Enqueue(f =>
+            {
+                Ui.Pump(500);
+                Assert.NotNull(Ui.Get<PictureBox>(f, "PB_Main").Image);
+                shown = Ui.Get<PTViewer.Class.Constants.PicturePath[]>(f, "SlidePhotos").Length;
+                f.Close();
+            });
+            Ui.Get<ToolStripMenuItem>(form, "MenuDispSlideshow").PerformClick();
+            return shown;
         }
 
         [Fact]
@@ -218,53 +252,32 @@ namespace PTViewer.Tests
             {
                 var form = OpenWithBothPhotosShown();
                 SelectBothPhotos(form);
-                string caption = null, titles = null;
-                Ui.Dialogs.Enqueue(f =>
-                {
-                    caption = f.Text;
-                    titles = Ui.Get<Label>(f, "LblFirst").Text + "|" + Ui.Get<Label>(f, "LblSecond").Text;
-                    Assert.NotNull(Ui.Get<PTViewer.Class.UC_ImageViewer>(f, "UC_ImgViewSecond").GetImage());
-                    f.Close();
-                });
-                Ui.Get<ToolStripMenuItem>(form, "MenuDispComparison").PerformClick();
-                Assert.Equal("写真対比 - 試験道路改良工事", caption);
-                Assert.Equal("着手前全景|舗設状況", titles);
+                Assert.Equal("写真対比 - 試験道路改良工事|着手前全景|舗設状況", Compare(form));
             });
         }
 
         [Theory]
         [InlineData("RdoTargetConst", 2)]
-        [InlineData("RdoTargetPhotoBox", 0)]
         [InlineData("RdoTargetPhotoboxUnder", 2)]
         [InlineData("RdoTargetSelectPhoto", 1)]
         public void SlideshowFromEachTarget(string target, int photos)
         {
+            Ui.Run(() => Assert.Equal(photos, Slideshow(OpenWithBothPhotosShown(), target)));
+        }
+
+        [Fact]
+        public void SlideshowOfAnEmptyPhotoBoxDoesNotOpen()
+        {
             Ui.Run(() =>
             {
                 var form = OpenWithBothPhotosShown();
-                int shown = -1;
-                System.Drawing.Image image = null;
                 Ui.Dialogs.Enqueue(f =>
                 {
-                    Ui.Get<RadioButton>(f, target).Checked = true;
+                    Ui.Get<RadioButton>(f, "RdoTargetPhotoBox").Checked = true;
                     Ui.Get<Button>(f, "BtnOk").PerformClick();
                 });
-                if (photos > 0)
-                {
-                    Ui.Dialogs.Enqueue(f =>
-                    {
-                        shown = Ui.Get<PTViewer.Class.Constants.PicturePath[]>(f, "SlidePhotos").Length;
-                        Ui.Pump(500);
-                        image = Ui.Get<PictureBox>(f, "PB_Main").Image;
-                        f.Close();
-                    });
-                }
                 Ui.Get<ToolStripMenuItem>(form, "MenuDispSlideshow").PerformClick();
-                if (photos > 0)
-                {
-                    Assert.Equal(photos, shown);
-                    Assert.NotNull(image);
-                }
+                Assert.Single(Application.OpenForms);
             });
         }
 

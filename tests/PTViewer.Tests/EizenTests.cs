@@ -119,20 +119,8 @@ namespace PTViewer.Tests
             {
                 var form = OpenFolder();
                 SelectFolder(form, "01_着工前");
-                var panel = Thumbnails(form);
-                panel.SelectPic.Add(1);
-                Ui.Call(form, "Panel_Click", panel, System.EventArgs.Empty);
-                string caption = null, titles = null;
-                Ui.Dialogs.Enqueue(f =>
-                {
-                    caption = f.Text;
-                    titles = Ui.Get<Label>(f, "LblFirst").Text + "|" + Ui.Get<Label>(f, "LblSecond").Text;
-                    Assert.NotNull(Ui.Get<PTViewer.Class.UC_ImageViewer>(f, "UC_ImgViewSecond").GetImage());
-                    f.Close();
-                });
-                Ui.Get<ToolStripMenuItem>(form, "MenuDispComparison").PerformClick();
-                Assert.Equal("写真対比 - 工事A", caption);
-                Assert.Equal("a.jpg|b.jpg", titles);
+                DeliveryTests.SelectBothPhotos(form, Thumbnails(form));
+                Assert.Equal("写真対比 - 工事A|a.jpg|b.jpg", DeliveryTests.Compare(form));
             });
         }
 
@@ -147,23 +135,7 @@ namespace PTViewer.Tests
             {
                 var form = OpenFolder();
                 SelectFolder(form, "01_着工前");
-                int shown = -1;
-                System.Drawing.Image image = null;
-                Ui.Dialogs.Enqueue(f =>
-                {
-                    Ui.Get<RadioButton>(f, target).Checked = true;
-                    Ui.Get<Button>(f, "BtnOk").PerformClick();
-                });
-                Ui.Dialogs.Enqueue(f =>
-                {
-                    shown = Ui.Get<PTViewer.Class.Constants.PicturePath[]>(f, "SlidePhotos").Length;
-                    Ui.Pump(500);
-                    image = Ui.Get<PictureBox>(f, "PB_Main").Image;
-                    f.Close();
-                });
-                Ui.Get<ToolStripMenuItem>(form, "MenuDispSlideshow").PerformClick();
-                Assert.Equal(photos, shown);
-                Assert.NotNull(image);
+                Assert.Equal(photos, DeliveryTests.Slideshow(form, target));
             });
         }
 
