@@ -634,6 +634,9 @@ namespace PTViewer.Forms
         /// <param name="e">イベントデータを格納しているオブジェクト</param>
         private void Panel_Click(object sender, EventArgs e)
         {
+            // A grid being taken off its page by a display mode change (Mono raises its selection
+            // change then) is no longer the list shown.
+            if (sender is Custom_Grid grid && grid.Parent == null) return;
             Panel_Select();
         }
 

@@ -109,23 +109,31 @@ namespace PTViewer.Tests
         {
             Ui.Run(() =>
             {
-                var form = OpenDelivery();
-                SelectBox(form, 0);
+                var form = OpenWithBothPhotosShown();
                 var tabs = Ui.Get<TabControl>(form, "TabPhotoList");
                 foreach (var item in new[] { "MenuDispModeFour", "MenuDispModeLarge", "MenuDispModeMedium", "MenuDispModeCard" })
                 {
                     Ui.Get<ToolStripMenuItem>(form, item).PerformClick();
                     Ui.Pump();
-                    Assert.Single(Thumbnails(form).StrPics);
+                    Assert.Equal(2, Thumbnails(form).StrPics.Count);
                     Assert.True(Ui.Get<ToolStripMenuItem>(form, item).Checked, item);
                 }
                 Ui.Get<ToolStripMenuItem>(form, "MenuDispMovePageDown").PerformClick();
                 Ui.Get<ToolStripMenuItem>(form, "MenuDispMovePageUp").PerformClick();
 
-                Ui.Get<ToolStripMenuItem>(form, "MenuDispModeList").PerformClick();
-                Ui.Pump();
-                var grid = (DataGridView)tabs.SelectedTab.Controls[0];
-                Assert.Equal("1", grid.Rows[0].Cells[0].Value);
+                // From the list with its second row selected, back to the thumbnail modes.
+                foreach (var item in new[] { "MenuDispModeCard", "MenuDispModeFour" })
+                {
+                    Ui.Get<ToolStripMenuItem>(form, "MenuDispModeList").PerformClick();
+                    Ui.Pump();
+                    var grid = (DataGridView)tabs.SelectedTab.Controls[0];
+                    Assert.Equal("1", grid.Rows[0].Cells[0].Value);
+                    grid.CurrentCell = grid.Rows[1].Cells[1];
+                    Ui.Pump();
+                    Ui.Get<ToolStripMenuItem>(form, item).PerformClick();
+                    Ui.Pump();
+                    Assert.Equal(2, Thumbnails(form).TheUCs.Count(i => i.Visible));
+                }
 
                 Ui.Get<ToolStripMenuItem>(form, "MenuDispModeFileList").PerformClick();
                 Ui.Pump();
