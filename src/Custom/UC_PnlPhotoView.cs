@@ -718,15 +718,14 @@ namespace PTViewer.Custom
                                 jpg = DraPath + info.ReferenceFigureFileName;
                                 if (File.Exists(jpg))
                                 {
-                                    // The original and the thumbnail are disposed right after
-                                    // being added to the ImageList, which keeps its own copy of
-                                    // the image.
+                                    // The original is disposed once the thumbnail is made. The
+                                    // thumbnail is not: Mono's ImageList keeps that image and draws
+                                    // it later.
                                     Image original = Image.FromFile(jpg.Replace('\\', Path.DirectorySeparatorChar));
                                     Image thumb = CreateThumbnail(original, 70, 70, Color.White);
                                     imgs.Images.Add(thumb);
                                     LvReferenceDiagram.Items.Add(info.ReferenceFigureFileName, i);
                                     original.Dispose();
-                                    thumb.Dispose();
                                     i++;
                                 }
                             }
@@ -757,7 +756,6 @@ namespace PTViewer.Custom
                                 imgs.Images.Add(thumb);
                                 LvReferenceDiagram.Items.Add(EizenInfo.RefDgmFileName, 0);
                                 original.Dispose();
-                                thumb.Dispose();
                             }
                         }
                         else

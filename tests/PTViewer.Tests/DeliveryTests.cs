@@ -300,11 +300,24 @@ namespace PTViewer.Tests
             Ui.Get<Button>(f, "BtnOk").PerformClick();
         }
 
+        /// <summary>The first card's reference diagram list holds one thumbnail, and it draws.</summary>
+        internal static void AssertCardDiagramDraws(UC_ScrollFlowLayoutPanel panel)
+        {
+            var list = Ui.Get<ListView>(panel.TheUCs[0], "LvReferenceDiagram");
+            Assert.Single(list.Items);
+            using (var bitmap = new System.Drawing.Bitmap(70, 70))
+            using (var g = System.Drawing.Graphics.FromImage(bitmap))
+            {
+                list.LargeImageList.Draw(g, 0, 0, 0);
+            }
+        }
+
         [Fact]
         public void ThumbnailListAndCardDisplayItems()
         {
             Ui.Run(() =>
             {
+                PTViewer.Class.ClsRegistry.WriteRegistry("OPTION", "Select_ReferenceDiagramCard", 1);
                 var form = OpenDelivery();
                 SelectBox(form, 0);
                 Ui.Dialogs.Enqueue(f =>
@@ -329,6 +342,7 @@ namespace PTViewer.Tests
                 Ui.Get<ToolStripMenuItem>(form, "MenuDispCarditemChange").PerformClick();
                 Ui.Pump();
                 Assert.Equal(new[] { "11" }, Thumbnails(form).DispCardPropPath);
+                AssertCardDiagramDraws(Thumbnails(form));
                 Assert.All(Ui.Messages, m => Assert.StartsWith("出力項目を全て削除します。", m));
             });
         }

@@ -72,6 +72,7 @@ namespace PTViewer.Tests
         {
             Ui.Run(() =>
             {
+                PTViewer.Class.ClsRegistry.WriteRegistry("OPTION", "Select_ReferenceDiagramCard", 1);
                 var form = OpenFolder();
                 SelectFolder(form, "01_着工前");
                 foreach (var item in new[] { "MenuDispModeFour", "MenuDispModeLarge", "MenuDispModeMedium", "MenuDispModeCard" })
@@ -81,10 +82,12 @@ namespace PTViewer.Tests
                     Assert.Equal(2, Thumbnails(form).StrPics.Count);
                     Assert.True(Ui.Get<ToolStripMenuItem>(form, item).Checked, item);
                 }
+                SelectFolder(form, "02_施工中");
+                DeliveryTests.AssertCardDiagramDraws(Thumbnails(form));
                 Ui.Get<ToolStripMenuItem>(form, "MenuDispModeFileList").PerformClick();
                 Ui.Pump();
                 var list = (ListView)Ui.Get<Panel>(form, "PnlMainTopRight_Eizen").Controls[0];
-                Assert.Equal("a.jpg", list.Items[0].Text);
+                Assert.Equal("c.jpg", list.Items[0].Text);
                 Assert.Equal("", string.Join("\n", Ui.Messages));
             });
         }
