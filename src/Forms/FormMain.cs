@@ -402,11 +402,12 @@ namespace PTViewer.Forms
         /// </summary>
         private void Search()
         {
-            // キーワードの取得
+            // キーワードの取得（検索しない時は、ツリーを作ったキーワードのまま）
+            string searchStringInForce = this.SearchString;
             this.SearchString = this.CmbSearch.Text;
 
             // キーワードがなければ搜索しない
-            if (SearchString.Length == 0) return;
+            if (SearchString.Length == 0) { this.SearchString = searchStringInForce; return; }
 
             // キーワードを搜索ｺﾝﾎﾞの変数に格納
             if (this.CmbSearch.Items.IndexOf(SearchString) < 0)
@@ -445,7 +446,7 @@ namespace PTViewer.Forms
                 else
                 {
                     // 検索結果数がゼロであれば、メッセージを表示する
-                    this.SearchString = "";
+                    this.SearchString = searchStringInForce;
                     Common.MessageBoxShow("キーワードを含む写真がありません。", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
                 }
             }
@@ -460,7 +461,7 @@ namespace PTViewer.Forms
                 else
                 {
                     // 検索結果数がゼロであれば、メッセージを表示する
-                    this.SearchString = "";
+                    this.SearchString = searchStringInForce;
                     Common.MessageBoxShow("キーワードを含む写真がありません。", MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
                 }
             }

@@ -98,6 +98,18 @@ namespace PTViewer.Tests
                 Ui.Pump();
                 Assert.Equal("試験道路改良工事[1](0)", tree.Nodes[0].Text);
 
+                // A word with no match, then an empty box, keep the tree's keyword in force.
+                foreach (string word in new[] { "該当なし", "" })
+                {
+                    Ui.Get<ComboBox>(form, "CmbSearch").Text = word;
+                    Ui.Get<Button>(form, "BtnSearch").PerformClick();
+                    SelectBox(form, 0);
+                    Assert.Equal("掘削工[0](0)", tree.SelectedNode.Text);
+                    Assert.Equal("全体(0)", Ui.Get<TabControl>(form, "TabPhotoList").TabPages[0].Text);
+                    SelectBox(form, 1);
+                }
+                Assert.Equal(new[] { "キーワードを含む写真がありません。" }, Ui.Messages);
+
                 Ui.Get<Button>(form, "BtnRelease").PerformClick();
                 Ui.Pump();
                 Assert.Equal("試験道路改良工事[2](0)", tree.Nodes[0].Text);

@@ -64,6 +64,13 @@ namespace PTViewer.Tests
                 Ui.Get<Button>(form, "BtnSearch").PerformClick();
                 Ui.Pump();
                 Assert.Equal("工事A[1](0)", Ui.Get<TreeView>(form, "TreePhotoEizen").Nodes[0].Text);
+
+                // A word with no match keeps the tree's keyword in force.
+                Ui.Get<ComboBox>(form, "CmbSearch").Text = "該当なし";
+                Ui.Get<Button>(form, "BtnSearch").PerformClick();
+                SelectFolder(form, "01_着工前");
+                Assert.Equal("キーワードを含む写真がありません。", Ui.Messages.Single());
+                Assert.Empty(Thumbnails(form).StrPics);
             });
         }
 
