@@ -225,6 +225,11 @@ namespace PTViewer.Class
                                 break;
                         }
                     }
+                    else // 画像・SVG以外（動画など）は対象外
+                    {
+                        result = "NT";
+                        iNt++;
+                    }
 
                     cl.Set(currentDateTime, result, constructionName, pic.picturePath.picturePath);
                     CsvData.Add(cl);

@@ -156,16 +156,27 @@ namespace PTViewer.Tests
         }
 
         /// <summary>Opens the delivery with photo boxes showing all photos below them, and selects the root box.</summary>
-        internal static FormMain OpenWithBothPhotosShown()
+        internal static FormMain OpenWithBothPhotosShown(string photoXml = null)
         {
             PTViewer.Class.ClsRegistry.WriteRegistry("OPTION", "Select_PhotoBoxConfiguration", 1);
-            var form = OpenDelivery();
+            var form = OpenDelivery(photoXml);
             var tree = Ui.Get<TreeView>(form, "TreePhotoNormal");
             tree.SelectedNode = tree.Nodes[0].Nodes[1];
             tree.SelectedNode = tree.Nodes[0];
             Ui.Pump();
-            Assert.Equal(2, Thumbnails(form).StrPics.Count);
+            Assert.Equal(Ui.Get<PTViewer.Data.Photo.PhotodataDao>(form, "Photodata_xml").PictureInfomation.Length, Thumbnails(form).StrPics.Count);
             return form;
+        }
+
+        /// <summary>A scratch copy of the test delivery whose third record, under 橋梁工, is the movie M0000003.MP4.</summary>
+        internal static string CopyDeliveryWithMovie()
+        {
+            string photoXml = TestData.CopyDelivery();
+            string movie = "<写真情報><写真ファイル情報><シリアル番号>3</シリアル番号><写真ファイル名>M0000003.MP4</写真ファイル名><メディア番号>1</メディア番号></写真ファイル情報>"
+                + "<撮影工種区分><写真-大分類>工事</写真-大分類><写真区分>施工状況写真</写真区分><工種>橋梁工</工種><種別>架設工</種別><写真タイトル>架設動画</写真タイトル></撮影工種区分>"
+                + "<撮影情報><撮影箇所>中央</撮影箇所></撮影情報></写真情報></photodata>";
+            System.IO.File.WriteAllText(photoXml, System.IO.File.ReadAllText(photoXml, TestData.ShiftJis).Replace("</photodata>", movie), TestData.ShiftJis);
+            return photoXml;
         }
 
         /// <summary>Adds the second photo to the selection, as a Ctrl+click does.</summary>
@@ -537,7 +548,8 @@ namespace PTViewer.Tests
         {
             Ui.Run(() =>
             {
-                var form = OpenWithBothPhotosShown();
+                // The movie follows photo 2, which was re-saved after it was taken.
+                var form = OpenWithBothPhotosShown(CopyDeliveryWithMovie());
                 string csv = TestData.TempFile("check.csv");
                 Ui.Answers.Enqueue(DialogResult.Yes);   // 信憑性チェックを実行します。
                 Ui.Answers.Enqueue(DialogResult.No);    // 結果: 異常あり、詳細を表示しますか
@@ -545,9 +557,12 @@ namespace PTViewer.Tests
                 Ui.Dialogs.Enqueue(Ui.ChooseFile(csv));
                 Ui.Get<ToolStripMenuItem>(form, "MenuToolCheckAuthenticity").PerformClick();
                 Assert.Contains("1件", Ui.Messages[1]);
+                Assert.Contains("対象外ファイル数\t：1件", Ui.Messages[1]);
                 var rows = System.IO.File.ReadAllLines(csv, TestData.ShiftJis);
                 Assert.Equal("チェック日時,チェック結果,工事名,ファイルパス", rows[0]);
-                Assert.Equal(3, rows.Length);
+                Assert.Equal(4, rows.Length);
+                Assert.Equal("NT", rows[3].Split(',')[1]);
+                Assert.EndsWith("M0000003.MP4", rows[3]);
 
                 Ui.Messages.Clear();
                 Ui.Answers.Enqueue(DialogResult.Yes);
@@ -633,13 +648,7 @@ namespace PTViewer.Tests
         {
             Ui.Run(() =>
             {
-                string photoXml = TestData.CopyDelivery();
-                string movie = "<写真情報><写真ファイル情報><シリアル番号>3</シリアル番号><写真ファイル名>M0000003.MP4</写真ファイル名><メディア番号>1</メディア番号></写真ファイル情報>"
-                    + "<撮影工種区分><写真-大分類>工事</写真-大分類><写真区分>施工状況写真</写真区分><工種>橋梁工</工種><種別>架設工</種別><写真タイトル>架設動画</写真タイトル></撮影工種区分>"
-                    + "<撮影情報><撮影箇所>中央</撮影箇所></撮影情報></写真情報></photodata>";
-                System.IO.File.WriteAllText(photoXml, System.IO.File.ReadAllText(photoXml, TestData.ShiftJis).Replace("</photodata>", movie), TestData.ShiftJis);
-
-                var form = OpenDelivery(photoXml);
+                var form = OpenDelivery(CopyDeliveryWithMovie());
                 var tree = Ui.Get<TreeView>(form, "TreePhotoNormal");
                 tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Name == "橋梁工").Nodes[0];
                 Ui.Pump(1000);
