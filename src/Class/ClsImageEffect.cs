@@ -62,6 +62,7 @@ namespace PTViewer.Class {
             ImgAttr.SetColorMatrix(CMX);
             grp.DrawImage(img, new Rectangle(0, 0, img.Width, img.Height), 0, 0,
                                 img.Width, img.Height, GraphicsUnit.Pixel, ImgAttr);
+            ImgAttr.Dispose();
             grp.Dispose();
 
             GC.Collect();

@@ -36,6 +36,7 @@ namespace PTViewer.Class {
                         long duration = sourceReader.GetPresentationAttribute<long>(SourceReaderIndex.MediaSource, PresentationDescriptionAttributeKeys.Duration);
                         long frameSize = currentType.Get(MediaTypeAttributeKeys.FrameSize);
                         int defaultStride = currentType.Get(MediaTypeAttributeKeys.DefaultStride);
+                        currentType.Dispose();
 
                         var frameSource = new Rectangle();
                         // FrameSize packs width in the high 32 bits and height in the low 32 bits.
@@ -62,7 +63,9 @@ namespace PTViewer.Class {
                                 // Copy the smallest of the source frame, the bytes actually
                                 // delivered and the bitmap area, so neither buffer is overrun.
                                 // Rows are copied as one block, so matching strides are assumed.
-                                long copyLength = Math.Min((long)defaultStride * frameSource.Height,
+                                // A negative stride marks a bottom-up frame: the rows are copied
+                                // the same way and the bitmap is flipped afterwards.
+                                long copyLength = Math.Min((long)Math.Abs(defaultStride) * frameSource.Height,
                                     Math.Min((long)pcbCurrentLength, (long)Math.Abs(bmpData.Stride) * bmpData.Height));
                                 if(copyLength > 0) {
                                     RtlMoveMemory(bmpData.Scan0, sampleBuffer, (int)copyLength);
@@ -70,6 +73,9 @@ namespace PTViewer.Class {
 
                                 bitmap.UnlockBits(bmpData);
                                 mediaBuffer.Unlock();
+                                if(defaultStride < 0) {
+                                    bitmap.RotateFlip(RotateFlipType.RotateNoneFlipY);
+                                }
 
                                 return bitmap;
                             }
@@ -108,6 +114,7 @@ namespace PTViewer.Class {
 
                         MediaAttributes currentType = sourceReader.GetCurrentMediaType(SourceReaderIndex.FirstVideoStream);
                         long frameSize = currentType.Get(MediaTypeAttributeKeys.FrameSize);
+                        currentType.Dispose();
                         w = (int)(frameSize >> 32);
                         h = (int)(frameSize & 0xFFFFFFFF); ;
                     }

@@ -64,20 +64,20 @@ namespace PTViewer.Class {
             int ret = defaultValue;
 
             try {
-                RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Calberia Japan Inc.\\CALSMASTERフォトXMLビューア\\" + dir, false);
+                using(RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Calberia Japan Inc.\\CALSMASTERフォトXMLビューア\\" + dir, false)) {
+                    if(rKey == null) {
+                        return ret;
+                    }
 
-                if(rKey == null) {
-                    return ret;
+                    ret = (int)rKey.GetValue(name);
+
+                    //不正値のチェック
+                    if(unsigned && ret < 0) {
+                        ret = defaultValue;
+                    }
+
+                    rKey.Close();
                 }
-
-                ret = (int)rKey.GetValue(name);
-
-                //不正値のチェック
-                if(unsigned && ret < 0) {
-                    ret = defaultValue;
-                }
-
-                rKey.Close();
             } catch(Exception e) {
                 WriteRegistry(dir, name, defaultValue);
                 ret = defaultValue;
@@ -94,20 +94,20 @@ namespace PTViewer.Class {
             int ret = defaultValue;
 
             try {
-                RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Calberia Japan Inc.\\CALSMASTERフォトXMLビューア\\" + dir, false);
+                using(RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Calberia Japan Inc.\\CALSMASTERフォトXMLビューア\\" + dir, false)) {
+                    if(rKey == null) {
+                        return ret;
+                    }
 
-                if(rKey == null) {
-                    return ret;
+                    ret = (int)rKey.GetValue(name);
+
+                    //不正値のチェック
+                    if(unsigned && ret < 0) {
+                        ret = defaultValue;
+                    }
+
+                    rKey.Close();
                 }
-
-                ret = (int)rKey.GetValue(name);
-
-                //不正値のチェック
-                if(unsigned && ret < 0) {
-                    ret = defaultValue;
-                }
-
-                rKey.Close();
             } catch(Exception e) {
                 ret = defaultValue;
                 Console.WriteLine(e.StackTrace);

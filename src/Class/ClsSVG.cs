@@ -41,12 +41,12 @@ namespace PTViewer.Class {
         /// SVG画像のバイナリを取得する
         /// </summary>
         public static string ReadSVG(string svgFile, bool bAnno, bool bCgalk) {
-            XmlTextReader rdr = new XmlTextReader(svgFile);
-            // Skips DTDs so external entity declarations are not fetched while loading.
-            rdr.DtdProcessing = DtdProcessing.Ignore;
-
             var doc = new XmlDocument();
-            doc.Load(rdr);
+            using (XmlTextReader rdr = new XmlTextReader(svgFile)) {
+                // Skips DTDs so external entity declarations are not fetched while loading.
+                rdr.DtdProcessing = DtdProcessing.Ignore;
+                doc.Load(rdr);
+            }
 
             //社内など部分注釈
             XmlNodeList ndSvgGroup = doc.GetElementsByTagName("g");
@@ -75,10 +75,11 @@ namespace PTViewer.Class {
         /// <param name="svgFile">SVGのパス</param>
         public static void GetSVGSize(string svgFile, ref int w, ref int h) {
             try {
-                var rdr = new XmlTextReader(svgFile);
-                rdr.DtdProcessing = DtdProcessing.Ignore;
                 var doc = new XmlDocument();
-                doc.Load(rdr);
+                using (var rdr = new XmlTextReader(svgFile)) {
+                    rdr.DtdProcessing = DtdProcessing.Ignore;
+                    doc.Load(rdr);
+                }
                 XmlElement e = (XmlElement)doc.GetElementsByTagName("svg").Item(0);
                 // Values with units such as "px" or percentages fail to parse and leave 0; parse
                 // errors and load errors are ignored.

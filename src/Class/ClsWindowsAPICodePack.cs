@@ -9,15 +9,16 @@ namespace PTViewer.Class {
         /// <param name="initialDirectory">ダイアログを開くディレクトリの指定</param>
         /// <returns>選択されたファイル名</returns>
         public static string Show_CommonOpenFileDialog(string title, string initialDirectory) {
-            var dialog = new CommonOpenFileDialog(title);
-            dialog.IsFolderPicker = true;
-            dialog.InitialDirectory = initialDirectory;
-            dialog.RestoreDirectory = false;
+            using(var dialog = new CommonOpenFileDialog(title)) {
+                dialog.IsFolderPicker = true;
+                dialog.InitialDirectory = initialDirectory;
+                dialog.RestoreDirectory = false;
 
-            if(dialog.ShowDialog() == CommonFileDialogResult.Ok) {
-                return dialog.FileName;
-            } else {
-                return null;
+                if(dialog.ShowDialog() == CommonFileDialogResult.Ok) {
+                    return dialog.FileName;
+                } else {
+                    return null;
+                }
             }
         }
     }

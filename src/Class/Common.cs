@@ -36,19 +36,21 @@ namespace PTViewer.Class
         {
             try
             {
-                OpenFileDialog od = new OpenFileDialog();
-                od.FileName = fileName;
-                od.InitialDirectory = InitialDirectory;
-                od.Filter = filter;
-                od.Title = "ファイルを開く";
-                // RestoreDirectory puts the process's working directory back after the dialog
-                // closes.
-                od.RestoreDirectory = true;
-                od.CheckFileExists = true;
-                od.CheckPathExists = true;
-                if (od.ShowDialog() == DialogResult.OK)
+                using (OpenFileDialog od = new OpenFileDialog())
                 {
-                    return od.FileName;
+                    od.FileName = fileName;
+                    od.InitialDirectory = InitialDirectory;
+                    od.Filter = filter;
+                    od.Title = "ファイルを開く";
+                    // RestoreDirectory puts the process's working directory back after the dialog
+                    // closes.
+                    od.RestoreDirectory = true;
+                    od.CheckFileExists = true;
+                    od.CheckPathExists = true;
+                    if (od.ShowDialog() == DialogResult.OK)
+                    {
+                        return od.FileName;
+                    }
                 }
             }
             catch (PathTooLongException ex)
@@ -66,20 +68,22 @@ namespace PTViewer.Class
         {
             try
             {
-                SaveFileDialog sd = new SaveFileDialog();
-                sd.FileName = fileName;
-                sd.InitialDirectory = initialDirectory;
-                sd.Filter = "Csv files(*.csv)|*.csv";
-                // The filter has a single entry, so index 2 is out of range; the dialog then shows
-                // that single entry.
-                sd.FilterIndex = 2;
-                sd.Title = title;
-                sd.RestoreDirectory = false;
-                sd.OverwritePrompt = overwritePrompt;
-                sd.CheckPathExists = true;
-                if (sd.ShowDialog() == DialogResult.OK)
+                using (SaveFileDialog sd = new SaveFileDialog())
                 {
-                    return sd.FileName;
+                    sd.FileName = fileName;
+                    sd.InitialDirectory = initialDirectory;
+                    sd.Filter = "Csv files(*.csv)|*.csv";
+                    // The filter has a single entry, so index 2 is out of range; the dialog then
+                    // shows that single entry.
+                    sd.FilterIndex = 2;
+                    sd.Title = title;
+                    sd.RestoreDirectory = false;
+                    sd.OverwritePrompt = overwritePrompt;
+                    sd.CheckPathExists = true;
+                    if (sd.ShowDialog() == DialogResult.OK)
+                    {
+                        return sd.FileName;
+                    }
                 }
             }
             catch (PathTooLongException ex)
@@ -306,7 +310,9 @@ namespace PTViewer.Class
                         // "幅:1.5･1.48m" gives the design "1.5" and, later, the actual "1.48" and
                         // the unit "m".
                         strWk2 = strWk.Substring(iStart2); // 区切りの後方を保持
-                        mc = Regex.Matches(strWk, @"\d");
+                        // Only the design part before the separator is searched, so a design
+                        // without digits does not take its value from the actual part.
+                        mc = Regex.Matches(strWk.Substring(0, iStart2), @"\d");
                         // 検索文字列内に一文字以上存在した場合
                         if (mc.Count > 0)
                         {

@@ -30,6 +30,8 @@ namespace PTViewer.Class
             InitializeComponent();
             // MouseWheel is not listed in the designer, so it is attached here.
             picImage.MouseWheel += new MouseEventHandler(picImage_MouseWheel);
+            // The mouse and menu handlers use the matrix before any file is opened.
+            this._matAffine = new Matrix();
         }
 
         private int Rotate = 0;
@@ -52,6 +54,7 @@ namespace PTViewer.Class
             // zoom or rotation carries over from the previous file.
             CreateGraphics(this.picImage, ref this._gPic);
 
+            this._matAffine.Dispose();
             this._matAffine = new Matrix();
 
             this.picImage.AllowDrop = false;
@@ -126,6 +129,7 @@ namespace PTViewer.Class
 
                 var pt = new PointF[] { e.Location };
                 invMat.TransformPoints(pt);
+                invMat.Dispose();
             }
         }
 
@@ -306,6 +310,8 @@ namespace PTViewer.Class
             if (_image != null)
             {
                 _image.Dispose();
+                // Until a new image is read, none is shown, so nothing draws the disposed one.
+                _image = null;
             }
 
             try
@@ -323,7 +329,7 @@ namespace PTViewer.Class
                         // rotation.
                         _image.RotateFlip(FileUtil.GetOrientation(ImagePath));
                     }
-                    else if ("SVG".Contains(ext))
+                    else if ("SVG" == ext)
                     {
                         BtnVideoPlayBack.Visible = false;
                         Disp_SVGMenu(true);
@@ -404,8 +410,8 @@ namespace PTViewer.Class
             // Every redraw repaints the whole back buffer: clear to the box's background colour,
             // draw the image through _matAffine, then Refresh so the PictureBox shows the updated
             // bitmap. The last DrawImage argument is true when the scale is at or below the fit
-            // scale.
-            _gPic.Clear(this.picImage.BackColor);
+            // scale. Init leaves no back buffer until the next file or resize; nothing is drawn then.
+            _gPic?.Clear(this.picImage.BackColor);
 
             ClsAffineImage.DrawImage(_gPic, _image, _matAffine, picImage, _matAffine != null && _matAffine.Elements[0] <= MaxScale);
 
@@ -542,6 +548,7 @@ namespace PTViewer.Class
 
                 OnConvertedImage();
             }
+            frm.Dispose();
         }
 
         protected virtual void OnConvertedImage()
@@ -568,6 +575,9 @@ namespace PTViewer.Class
 
                 //画像を画面にフィットさせて表示
                 ClsAffineImage.ZoomFit(_matAffine, picImage, _image, 0);
+
+                //最大倍率取得
+                MaxScale = _matAffine.Elements[0];
 
                 RedrawImage();
             }

@@ -32,15 +32,16 @@ namespace PTViewer.Class
 
             try
             {
-                FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
+                using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+                {
+                    XmlSerializer serializer = new XmlSerializer(typeof(PhotodataDao));
 
-                XmlSerializer serializer = new XmlSerializer(typeof(PhotodataDao));
+                    result = (PhotodataDao)serializer.Deserialize(fileStream);
 
-                result = (PhotodataDao)serializer.Deserialize(fileStream);
+                    fileStream.Flush();
 
-                fileStream.Flush();
-
-                fileStream.Close();
+                    fileStream.Close();
+                }
             }
             catch (Exception e)
             {
@@ -81,15 +82,16 @@ namespace PTViewer.Class
 
             try
             {
-                FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
+                using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+                {
+                    XmlSerializer serializer = new XmlSerializer(typeof(ConstdataDao));
 
-                XmlSerializer serializer = new XmlSerializer(typeof(ConstdataDao));
+                    result = (ConstdataDao)serializer.Deserialize(fileStream);
 
-                result = (ConstdataDao)serializer.Deserialize(fileStream);
+                    fileStream.Flush();
 
-                fileStream.Flush();
-
-                fileStream.Close();
+                    fileStream.Close();
+                }
             }
             catch (Exception e)
             {
@@ -106,15 +108,16 @@ namespace PTViewer.Class
 
             try
             {
-                FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
+                using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+                {
+                    XmlSerializer serializer = new XmlSerializer(typeof(Brabetec_ConstdataDao));
 
-                XmlSerializer serializer = new XmlSerializer(typeof(Brabetec_ConstdataDao));
+                    result = (Brabetec_ConstdataDao)serializer.Deserialize(fileStream);
 
-                result = (Brabetec_ConstdataDao)serializer.Deserialize(fileStream);
+                    fileStream.Flush();
 
-                fileStream.Flush();
-
-                fileStream.Close();
+                    fileStream.Close();
+                }
             }
             catch (Exception e)
             {
@@ -142,14 +145,15 @@ namespace PTViewer.Class
                 foreach (string prop in strPr.Split('.'))
                 {
                     // An unknown property name makes GetProperty return null, and the GetValue
-                    // call then throws. The catch below returns the last value reached, so a
-                    // failed path can hand back a partial result rather than null.
+                    // call then throws. The catch below then returns null, not the last value
+                    // reached.
                     obj = obj.GetType().GetProperty(prop).GetValue(obj);
                 }
             }
             catch (Exception e)
             {
                 Console.WriteLine(e.StackTrace);
+                obj = null;
             }
 
             return obj;

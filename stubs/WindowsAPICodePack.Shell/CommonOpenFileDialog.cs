@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Microsoft.WindowsAPICodePack.Dialogs
 {
-    public class CommonOpenFileDialog
+    public class CommonOpenFileDialog : System.IDisposable
     {
         private readonly string title;
 
@@ -34,5 +34,8 @@ namespace Microsoft.WindowsAPICodePack.Dialogs
             }
             return CommonFileDialogResult.Ok;
         }
+
+        /// <summary>The dialog shown is disposed in ShowDialog; nothing is held here.</summary>
+        public void Dispose() { }
     }
 }
