@@ -202,11 +202,10 @@ namespace PTViewer.Data
                             chkbl = true;
                             break;
                         }
-                        //layerが小さかったら、
+                        //layerが小さかったら、次の階層と比べる
                         else
                         {
-                            chkbl = true;
-                            break;
+                            continue;
                         }
                     }
                     //既存階層に入れ込めなかった場合はreserveを階層に入れる
@@ -457,9 +456,10 @@ namespace PTViewer.Data
             else { //下の階層を含む場合
                 // The subfolder option uses a case-insensitive prefix test. Its matching can
                 // therefore differ in letter case from the exact test used for the direct-only
-                // list.
+                // list. Both sides end in a separator, so a sibling whose name only starts with
+                // the node's name is not taken.
                 photoList = eizenData.EizenPhotoInfomation.Where(i =>
-                    i.DirPath != null && ((i.DirPath.StartsWith(BaseDir + nodeReserve, StringComparison.OrdinalIgnoreCase)) && (i.SerialNumber != null)));
+                    i.DirPath != null && (((i.DirPath + System.IO.Path.DirectorySeparatorChar).StartsWith(BaseDir + nodeReserve + System.IO.Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase)) && (i.SerialNumber != null)));
 
                 // The order matters here. Every record in the subtree is first marked Under, and
                 // then the records directly in the node are reset to false. The flags change the

@@ -662,8 +662,9 @@ namespace PTViewer.Data {
 
 				if(searchLocation != null)
 				{
-					searchLocation = (searchLocation == "") ? null : searchLocation;
-					data = data.Where(p => p.ShootingInformation.ShootingLocation == searchLocation);
+					// A local per tab, so "" still stands for no location on the next tab.
+					string location = (searchLocation == "") ? null : searchLocation;
+					data = data.Where(p => p.ShootingInformation.ShootingLocation == location);
 				}
 
 				// The text search is applied after the hierarchy and location filters, so the

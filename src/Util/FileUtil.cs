@@ -241,6 +241,11 @@ namespace PTViewer.Util
                 {
                     pos += baseDir.Length;
                 }
+                else
+                {
+                    // A folder outside the base is written with its whole path.
+                    pos = 0;
+                }
 
                 string[] dir = d.DirPath.Substring(pos).Split(Path.DirectorySeparatorChar);
 
@@ -282,7 +287,7 @@ namespace PTViewer.Util
                         }
                     }
                 }
-                else if ("SVG".Contains(extension))
+                else if ("SVG" == extension)
                 {
                     int width = 0;
                     int height = 0;
@@ -320,7 +325,7 @@ namespace PTViewer.Util
             // Without this DLL next to the executable, the method reports no Exif data instead of
             // failing.
             if (!File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\AuthenticityCheck.dll")) return data;
-            if (!Constants.ImageExtensions.Contains(extension) && !"SVG".Contains(extension)) return data;
+            if (!Constants.ImageExtensions.Contains(extension) && "SVG" != extension) return data;
 
             if (Class.ExifInfo.GetExifInfo.GetFileInformation(imgFile, Sb) != 0) return data;
 

@@ -44,6 +44,8 @@ namespace PTViewer.Util
                 imgList.Images.Add(Resources.Node_Reserve_Select); //9
                 imgList.Images.Add(Resources.NodeAlreadyRead_On);  //10
                 imgList.Images.Add(Resources.NodeAlreadyRead_Off);  //11
+                // The list of the tree's previous build is released when it is replaced.
+                tv.ImageList?.Dispose();
                 tv.ImageList = imgList;
 
                 //一番上のノードを作成
