@@ -174,9 +174,12 @@ namespace PTViewer.Custom
             CustomDgvML_PInfo.Rows.Clear();
             TxtPhotoInfo.Text = "";
             CustomDgvConstructionControlValue.Rows.Clear();
-            // Clearing the items while the list is enabled can raise SelectedIndexChanged. The
-            // handler then runs with an index of -1 against the stored data.
+            // Clearing the items can raise SelectedIndexChanged with an index of -1, so the list
+            // is disabled meanwhile, as the handler skips a disabled list.
+            bool lbImageEnabled = LBImage.Enabled;
+            LBImage.Enabled = false;
             LBImage.Items.Clear();
+            LBImage.Enabled = lbImageEnabled;
             InitLbl();
         }
 

@@ -637,6 +637,10 @@ namespace PTViewer.Custom
                 //コメントの中央揃え（コメントの表示幅以下の場合）
                 LblComment.TextAlign = ContentAlignment.MiddleCenter;
             }
+            else
+            {
+                LblComment.TextAlign = ContentAlignment.TopLeft;
+            }
         }
 
         private int CalcPaintLblWidth(string str, Font font)
@@ -710,6 +714,7 @@ namespace PTViewer.Custom
                             // item's image index counts only files that exist, so the index stays
                             // aligned with the ImageList even when some files are skipped.
                             imgs.ImageSize = new Size(70, 70);
+                            LvReferenceDiagram.LargeImageList?.Dispose();
                             LvReferenceDiagram.LargeImageList = imgs;
 
                             //参考図のファイルから取得する形に修正
@@ -745,6 +750,7 @@ namespace PTViewer.Custom
                             string jpg = "";
 
                             imgs.ImageSize = new Size(70, 70);
+                            LvReferenceDiagram.LargeImageList?.Dispose();
                             LvReferenceDiagram.LargeImageList = imgs;
 
                             //参考図のファイルから取得する形に修正
@@ -806,7 +812,7 @@ namespace PTViewer.Custom
 					}
 				}
                 //SVG画像表示
-                else if ("SVG".Contains(extension))
+                else if ("SVG" == extension)
                 {
                     // An SVG is rendered by a WebBrowser that is never shown; the snapshot is
                     // taken only after DocumentCompleted fires, and the browser is disposed in
@@ -913,9 +919,12 @@ namespace PTViewer.Custom
                         //メモリ解放
                         g.Dispose();
                         //元画像にステータスを上書き
+                        Image old = PicPhoto.Image;
                         PicPhoto.Image = bmp;
+                        old.Dispose();
                     }
                 }));
+                img.Dispose();
             });
 
             return 1;
@@ -944,9 +953,12 @@ namespace PTViewer.Custom
                         //メモリ解放
                         g.Dispose();
                         //元画像にステータスを上書き
+                        Image old = PicPhoto.Image;
                         PicPhoto.Image = bmp;
+                        old.Dispose();
                     }
                 }));
+                img.Dispose();
 
                 if (original != null)
                 {
@@ -976,9 +988,12 @@ namespace PTViewer.Custom
                         //メモリ解放
                         g.Dispose();
                         //元画像にステータスを上書き
+                        Image old = PicPhoto.Image;
                         PicPhoto.Image = bmp;
+                        old.Dispose();
                     }
                 }));
+                img.Dispose();
             });
 
             return 1;
@@ -1007,9 +1022,12 @@ namespace PTViewer.Custom
                         //メモリ解放
                         g.Dispose();
                         //元画像にステータスを上書き
+                        Image old = PicPhoto.Image;
                         PicPhoto.Image = bmp;
+                        old.Dispose();
                     }
                 }));
+                img.Dispose();
                 if (originalMov != null)
                 {
                     originalMov.Dispose();
@@ -1038,9 +1056,12 @@ namespace PTViewer.Custom
                         //メモリ解放
                         g.Dispose();
                         //元画像にステータスを上書き
+                        Image old = PicPhoto.Image;
                         PicPhoto.Image = bmp;
+                        old.Dispose();
                     }
                 }));
+                img.Dispose();
                 if (original != null)
                 {
                     original.Dispose();

@@ -177,6 +177,7 @@ namespace PTViewer.Custom
         private void Panel_Click_Proc(int selectIndex)
         {
             var ctrlPre = SelectPic.Last();
+            var countPre = SelectPic.Count;
             
             // Ctrl toggles the item, but the last remaining selection cannot be removed. Setting
             // selectIndex to -1 after a removal makes sure the repaint below runs.
@@ -236,8 +237,8 @@ namespace PTViewer.Custom
             }
 
             // Colours are repainted, and the click event is raised, only when the resulting index
-            // differs from the previous last selection.
-            if (selectIndex != ctrlPre)
+            // differs from the previous last selection or the number of selected items changed.
+            if (selectIndex != ctrlPre || SelectPic.Count != countPre)
             {
                 Panel_Click_Color();
             }
@@ -416,7 +417,7 @@ namespace PTViewer.Custom
 
             if (line == true)
             {
-                if (Math.Abs((this.VScroll_C_FlowLayoutPnl.Value + 1 + view) - (this.SelectPic.Last() / this.LineSize)) == 1)
+                if ((this.VScroll_C_FlowLayoutPnl.Value + 1 + view) - (this.SelectPic.Last() / this.LineSize) == 1)
                 {
                     this.VScroll_C_FlowLayoutPnl.Value += 1;
                 }
@@ -674,10 +675,10 @@ namespace PTViewer.Custom
                 {
                     try
                     {
-                        // Single throws if the serial is not on a tile or appears on more than
-                        // one. The exception is swallowed, so an item that is off screen is just
-                        // skipped.
-                        var view = this.TheUCs.Single((i) => i.PicInfo != null && i.PicInfo.PhotoFileInformation.SerialNumber == serialNum);
+                        // Single throws if the serial is not on a shown tile. The exception is
+                        // swallowed, so an item that is off screen is just skipped; a hidden tile
+                        // that still holds the item is not counted.
+                        var view = this.TheUCs.Single((i) => i.PicInfo != null && i.PicInfo.PhotoFileInformation.SerialNumber == serialNum && i.Visible);
                         view.DispPhotoInfo();
                     }
                     catch
@@ -741,8 +742,8 @@ namespace PTViewer.Custom
                 case PANEL_DISPLAY_MODE.four:
                     // Four mode fits two tiles across and two down in the panel, but never goes
                     // below the middle size of 155x153.
-                    UcSizeHeight = ((this.C_FlowLayoutPnl.Size.Height) - (this.C_FlowLayoutPnl.Margin.Top - this.C_FlowLayoutPnl.Margin.Bottom) * 2) / 2 - 10;
-                    UcSizeWidth = ((this.C_FlowLayoutPnl.Size.Width) - (this.C_FlowLayoutPnl.Margin.Left - this.C_FlowLayoutPnl.Margin.Right) * 2) / 2 - 3;
+                    UcSizeHeight = ((this.C_FlowLayoutPnl.Size.Height) - (this.C_FlowLayoutPnl.Margin.Top + this.C_FlowLayoutPnl.Margin.Bottom) * 2) / 2 - 10;
+                    UcSizeWidth = ((this.C_FlowLayoutPnl.Size.Width) - (this.C_FlowLayoutPnl.Margin.Left + this.C_FlowLayoutPnl.Margin.Right) * 2) / 2 - 3;
                     UcSizeHeight = UcSizeHeight < 153 ? 153 : UcSizeHeight;
                     UcSizeWidth = UcSizeWidth < 155 ? 155 : UcSizeWidth;
                     break;
