@@ -46,11 +46,16 @@ namespace PTViewer.Tests
                 Assert.Equal(2, tree.Nodes[0].Nodes.Count);
                 Assert.Equal("箱以降　2件", Ui.Get<ToolStripStatusLabel>(form, "StatusBarLblMiddle").Text);
 
-                SelectBox(form, 0);
-                Assert.Equal("全体(1)", Ui.Get<TabControl>(form, "TabPhotoList").TabPages[0].Text);
+                tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];
                 var thumbnail = Thumbnails(form).TheUCs[0];
+                var icons = Ui.Get<PictureBox>(thumbnail, "PicPhoto").Image;
+                Ui.Pump();
+                Assert.Equal("全体(1)", Ui.Get<TabControl>(form, "TabPhotoList").TabPages[0].Text);
                 Assert.Equal("着手前全景", thumbnail.PicInfo.ShootingTypeClassification.PhotoTitle);
+                Assert.NotSame(icons, Ui.Get<PictureBox>(thumbnail, "PicPhoto").Image);
                 Assert.NotNull(Ui.Get<PictureBox>(thumbnail, "PicPhoto").Image);
+                // The card's image that the thumbnail was drawn onto is released.
+                Assert.Throws<System.ArgumentException>(() => icons.Width);
                 Assert.Equal("箱内　1件", Ui.Get<ToolStripStatusLabel>(form, "StatusBarLblSmall").Text);
             });
         }
@@ -60,7 +65,11 @@ namespace PTViewer.Tests
         {
             Ui.Run(() =>
             {
-                var form = OpenDelivery();
+                // Photo 1 has no shooting location.
+                string photoXml = TestData.CopyDelivery();
+                System.IO.File.WriteAllText(photoXml, System.IO.File.ReadAllText(photoXml, TestData.ShiftJis).Replace("<撮影箇所>起点側</撮影箇所>", ""), TestData.ShiftJis);
+                PTViewer.Class.ClsRegistry.WriteRegistry("OPTION", "Select_PhotoBoxConfiguration", 1);
+                var form = OpenDelivery(photoXml);
                 var tabs = Ui.Get<TabControl>(form, "TabPhotoBoxHierarchy");
 
                 tabs.SelectedIndex = 1;
@@ -72,6 +81,15 @@ namespace PTViewer.Tests
                 Ui.Pump();
                 Assert.Equal("掘削工[0](0)", location.Nodes[0].Nodes[0].Nodes[0].Text);
                 Assert.Equal("表層工[1](1)", location.Nodes[0].Nodes[1].Nodes[0].Text);
+
+                // The blank location counts, on every photo-class tab, only the photos without one.
+                filter.SelectedIndex = 1;
+                Ui.Pump();
+                location.SelectedNode = location.Nodes[0].Nodes[0];
+                location.SelectedNode = location.Nodes[0];
+                Ui.Pump();
+                var classTabs = Ui.Get<TabControl>(form, "TabPhotoList").TabPages;
+                Assert.Equal(new[] { "全体(1)", "着手前･完成(1)", "施工状況(0)" }, classTabs.Cast<TabPage>().Take(3).Select(t => t.Text));
 
                 tabs.SelectedIndex = 2;
                 Ui.Pump();
@@ -169,13 +187,42 @@ namespace PTViewer.Tests
         }
 
         /// <summary>A scratch copy of the test delivery whose third record, under 橋梁工, is the movie M0000003.MP4.</summary>
-        internal static string CopyDeliveryWithMovie()
+        internal static string CopyDeliveryWithMovie() => CopyDeliveryWithThird("M0000003.MP4");
+
+        /// <summary>A scratch copy of the test delivery whose third record, under 橋梁工, is the file named fileName.</summary>
+        internal static string CopyDeliveryWithThird(string fileName)
         {
             string photoXml = TestData.CopyDelivery();
-            string movie = "<写真情報><写真ファイル情報><シリアル番号>3</シリアル番号><写真ファイル名>M0000003.MP4</写真ファイル名><メディア番号>1</メディア番号></写真ファイル情報>"
+            string movie = "<写真情報><写真ファイル情報><シリアル番号>3</シリアル番号><写真ファイル名>" + fileName + "</写真ファイル名><メディア番号>1</メディア番号></写真ファイル情報>"
                 + "<撮影工種区分><写真-大分類>工事</写真-大分類><写真区分>施工状況写真</写真区分><工種>橋梁工</工種><種別>架設工</種別><写真タイトル>架設動画</写真タイトル></撮影工種区分>"
                 + "<撮影情報><撮影箇所>中央</撮影箇所></撮影情報></写真情報></photodata>";
             System.IO.File.WriteAllText(photoXml, System.IO.File.ReadAllText(photoXml, TestData.ShiftJis).Replace("</photodata>", movie), TestData.ShiftJis);
+            return photoXml;
+        }
+
+        /// <summary>Selects the photo box of the third record (橋梁工).</summary>
+        internal static void SelectThirdBox(FormMain form)
+        {
+            var tree = Ui.Get<TreeView>(form, "TreePhotoNormal");
+            tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Name == "橋梁工").Nodes[0];
+            Ui.Pump(1000);
+        }
+
+        /// <summary>A scratch copy of the test delivery with copies of photo 1, serials 3 to last, under 掘削工.</summary>
+        internal static string CopyDeliveryWithPhotos(int last)
+        {
+            string photoXml = TestData.CopyDelivery();
+            string pic = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(photoXml), "PIC");
+            string records = "";
+            for (int n = 3; n <= last; n++)
+            {
+                string name = "P" + n.ToString("0000000") + ".JPG";
+                System.IO.File.Copy(System.IO.Path.Combine(pic, "P0000001.JPG"), System.IO.Path.Combine(pic, name));
+                records += "<写真情報><写真ファイル情報><シリアル番号>" + n + "</シリアル番号><写真ファイル名>" + name + "</写真ファイル名><メディア番号>1</メディア番号></写真ファイル情報>"
+                    + "<撮影工種区分><写真-大分類>工事</写真-大分類><写真区分>施工状況写真</写真区分><工種>道路土工</工種><種別>掘削工</種別><写真タイトル>掘削" + n + "</写真タイトル></撮影工種区分>"
+                    + "<撮影情報><撮影箇所>中央</撮影箇所></撮影情報></写真情報>";
+            }
+            System.IO.File.WriteAllText(photoXml, System.IO.File.ReadAllText(photoXml, TestData.ShiftJis).Replace("</photodata>", records + "</photodata>"), TestData.ShiftJis);
             return photoXml;
         }
 
@@ -284,6 +331,11 @@ namespace PTViewer.Tests
                 var form = OpenWithBothPhotosShown();
                 SelectBothPhotos(form);
                 Assert.Equal("写真対比 - 試験道路改良工事|着手前全景|舗設状況", Compare(form));
+
+                // A plain click on the last of the two leaves it alone selected.
+                Ui.Call(Thumbnails(form), "Panel_Click_Proc", 1);
+                Assert.NotEqual(System.Drawing.Color.Lime, Thumbnails(form).TheUCs[0].PnlBorder.BackColor);
+                Assert.False(Ui.Get<ToolStripMenuItem>(form, "MenuDispComparison").Enabled);
             });
         }
 
@@ -367,6 +419,51 @@ namespace PTViewer.Tests
                 Assert.Equal(new[] { "11" }, Thumbnails(form).DispCardPropPath);
                 AssertCardDiagramDraws(Thumbnails(form));
                 Assert.All(Ui.Messages, m => Assert.StartsWith("出力項目を全て削除します。", m));
+            });
+        }
+
+        [Fact]
+        public void CardCommentOnTheLastPageFromTheAuthenticityDetails()
+        {
+            Ui.Run(() =>
+            {
+                // Nine photos under 掘削工, six cards a page and two a row; serial 9, like
+                // serial 2, was re-saved after it was taken.
+                string photoXml = CopyDeliveryWithPhotos(10);
+                string pic = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(photoXml), "PIC");
+                System.IO.File.Copy(System.IO.Path.Combine(pic, "P0000002.JPG"), System.IO.Path.Combine(pic, "P0000009.JPG"), true);
+                var form = OpenDelivery(photoXml);
+                SelectBox(form, 0);
+                Ui.Get<ToolStripMenuItem>(form, "MenuDispModeCard").PerformClick();
+                Ui.Pump();
+                var panel = Thumbnails(form);
+                Assert.Equal(6, panel.TheUCs.Count);
+                var scroll = Ui.Get<VScrollBar>(panel, "VScroll_C_FlowLayoutPnl");
+                scroll.Value = 1;
+                scroll.Value = 2;
+                Ui.Pump();
+                // The hidden last card still holds serial 9, which the fourth card shows.
+                var card = panel.TheUCs[3];
+                Assert.Equal("9", card.PicInfo.PhotoFileInformation.SerialNumber);
+
+                string shown = null;
+                Ui.Answers.Enqueue(DialogResult.Yes);   // 信憑性チェックを実行します。
+                Ui.Answers.Enqueue(DialogResult.Yes);   // 抽出された写真を確認しますか？
+                Ui.Answers.Enqueue(DialogResult.No);    // チェック結果をファイルに出力しますか？
+                Ui.Dialogs.Enqueue(f =>
+                {
+                    var navigator = Ui.Get<UC_PhotoBoxNavigator>(f, "UC_PBoxNavigator");
+                    navigator.BtnNext.PerformClick();
+                    Ui.Get<TextBox>(f, "TxtComment").Text = "要確認";
+                    // Moving on registers the comment and updates its card.
+                    navigator.BtnPrev.PerformClick();
+                    var rows = Ui.Get<DataGridView>(card, "DgvPhotoInfo").Rows.Cast<DataGridViewRow>();
+                    shown = (string)rows.Single(r => (string)r.Cells[0].Value == "コメント").Cells[1].Value;
+                    f.Close();
+                });
+                Ui.Get<ToolStripMenuItem>(form, "MenuToolCheckAuthenticity").PerformClick();
+                Assert.Contains("2件", Ui.Messages[1]);
+                Assert.Equal("要確認", shown);
             });
         }
 
@@ -649,9 +746,7 @@ namespace PTViewer.Tests
             Ui.Run(() =>
             {
                 var form = OpenDelivery(CopyDeliveryWithMovie());
-                var tree = Ui.Get<TreeView>(form, "TreePhotoNormal");
-                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Name == "橋梁工").Nodes[0];
-                Ui.Pump(1000);
+                SelectThirdBox(form);
                 var tile = Thumbnails(form).TheUCs[0];
                 Assert.Equal("M0000003.MP4", tile.PicInfo.PhotoFileInformation.PhotoFileName);
                 Assert.NotNull(Ui.Get<PictureBox>(tile, "PicPhoto").Image);
@@ -669,6 +764,52 @@ namespace PTViewer.Tests
                 });
                 Ui.Get<ToolStripMenuItem>(form, "CMenuProperty").PerformClick();
                 Assert.Equal("64 X 48", size);
+            });
+        }
+
+        [Fact]
+        public void SvgPhotoInformationReleasesTheFile()
+        {
+            Ui.Run(() =>
+            {
+                string photoXml = CopyDeliveryWithThird("P0000003.SVG");
+                string svg = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(photoXml), "PIC", "P0000003.SVG");
+                System.IO.File.WriteAllText(svg, "<svg xmlns=\"http://www.w3.org/2000/svg\" width=\"40\" height=\"30\"><g id=\"dcp_annotation\"><rect width=\"10\" height=\"10\"/></g></svg>");
+                var form = OpenDelivery(photoXml);
+                SelectThirdBox(form);
+
+                // The photo information panel read the SVG for its view and its size.
+                var panel = Ui.Get<UC_PhotoInfoPanel>(form, "UC_PIP_View");
+                Assert.Equal("40 X 30", Ui.Get<Label>(panel, "LblImageSizeValue").Text);
+                using (System.IO.File.Open(svg, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None)) { }
+            });
+        }
+
+        [Theory]
+        [InlineData("P0000003.DAT", "")]
+        [InlineData("P0000003.SVG", "<svg")]
+        public void PhotoThatCannotBeShownAfterAPhoto(string fileName, string text)
+        {
+            Ui.Run(() =>
+            {
+                string photoXml = CopyDeliveryWithThird(fileName);
+                System.IO.File.WriteAllText(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(photoXml), "PIC", fileName), text);
+                var form = OpenWithBothPhotosShown(photoXml);
+                Ui.Call(Thumbnails(form), "Panel_Click_Proc", 1);
+                Ui.Dialogs.Enqueue(f =>
+                {
+                    var viewer = Ui.Get<PTViewer.Class.UC_ImageViewer>(f, "UC_ImgViewLarge");
+                    Assert.NotNull(viewer.GetImage());
+                    Ui.Get<UC_PhotoBoxNavigator>(f, "UC_PBoxNavigator").BtnNext.PerformClick();
+                    Ui.Pump();
+                    Assert.Null(viewer.GetImage());
+                    Ui.Get<ToolStripMenuItem>(viewer, "CMenuWindowMatch").PerformClick();
+                    Ui.Get<UC_PhotoBoxNavigator>(f, "UC_PBoxNavigator").BtnPrev.PerformClick();
+                    Ui.Pump();
+                    Assert.Equal(64, viewer.GetImage().Width);
+                    f.Close();
+                });
+                Ui.Get<ToolStripMenuItem>(form, "MenuDispPhotoInfo").PerformClick();
             });
         }
 

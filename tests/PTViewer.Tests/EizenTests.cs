@@ -13,9 +13,11 @@ namespace PTViewer.Tests
     public class EizenTests
     {
         /// <summary>Opens the folder through File > 営繕工事のフォルダを開く and its folder dialog.</summary>
-        internal static FormMain OpenFolder(FormMain form = null)
+        internal static FormMain OpenFolder(FormMain form = null) => OpenFolder(TestData.CopyEizen(), form);
+
+        /// <summary>Opens the given building-works folder through the same menu and dialog.</summary>
+        internal static FormMain OpenFolder(string folder, FormMain form = null)
         {
-            string folder = TestData.CopyEizen();
             form = form ?? Ui.ShowMain();
             PTViewer.Class.ClsRegistry.WriteRegistry("OPTION", "Eizen_Folder_path", folder);
             Ui.Dialogs.Enqueue(Ui.Confirm);
@@ -51,6 +53,39 @@ namespace PTViewer.Tests
                 Assert.NotNull(Ui.Get<PictureBox>(panel.TheUCs[0], "PicPhoto").Image);
                 Assert.Equal("箱内　2件", Ui.Get<ToolStripStatusLabel>(form, "StatusBarLblSmall").Text);
                 Assert.False(Ui.Get<ToolStripMenuItem>(form, "MenuDispModeList").Enabled);
+            });
+        }
+
+        [Fact]
+        public void SubfolderListedInTheSortCsvBeforeItsSiblings()
+        {
+            Ui.Run(() =>
+            {
+                string folder = TestData.CopyEizen();
+                System.IO.Directory.CreateDirectory(System.IO.Path.Combine(folder, "02_施工中", "詳細"));
+                System.IO.File.Copy(System.IO.Path.Combine(folder, "01_着工前", "a.jpg"), System.IO.Path.Combine(folder, "02_施工中", "詳細", "d.jpg"));
+                System.IO.File.WriteAllText(folder + ".csv", "工事,写真箱\r\n工事A,02_施工中,詳細\r\n工事A,02_施工中\r\n工事A,01_着工前\r\n", TestData.ShiftJis);
+                var form = OpenFolder(folder);
+
+                var tree = Ui.Get<TreeView>(form, "TreePhotoEizen");
+                Assert.Equal("工事A[4](0)", tree.Nodes[0].Text);
+                Assert.Contains("01_着工前[2](2)", tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            });
+        }
+
+        [Fact]
+        public void SubfolderModeLeavesOutASiblingWithALongerName()
+        {
+            Ui.Run(() =>
+            {
+                string folder = TestData.CopyEizen();
+                System.IO.Directory.CreateDirectory(System.IO.Path.Combine(folder, "01_着工前2"));
+                System.IO.File.Copy(System.IO.Path.Combine(folder, "01_着工前", "a.jpg"), System.IO.Path.Combine(folder, "01_着工前2", "e.jpg"));
+                PTViewer.Class.ClsRegistry.WriteRegistry("OPTION", "Select_PhotoBoxConfiguration", 1);
+                var form = OpenFolder(folder);
+
+                SelectFolder(form, "01_着工前[");
+                Assert.Equal(new[] { "a.jpg", "b.jpg" }, Thumbnails(form).StrPics.Cast<EizenPhotoInfomationDao>().Select(p => p.PhotoFileName));
             });
         }
 
