@@ -656,7 +656,8 @@ namespace PTViewer.Forms
             basic_path.Construcion = new List<BasicConstGrid>();
             basic_path.Others = new List<TreeDataFormat>();
             Array.Resize(ref basic_path.path, 1);
-            MainPathCnt++;
+            // The next list position, so a skipped software section leaves no gap.
+            MainPathCnt = AnalysisData.Count;
             basic_path.title = "●工事情報";
 
             // 発注年度を格納

@@ -29,7 +29,7 @@ namespace PTViewer.Forms {
         /// <summary>彩度調整値。範囲は0～2</summary>
         private float SaturationValue = 1.0f;
         /// <summary>シャープネス調整値。範囲は0～2</summary>
-        private float SharpnessValue = 0.0f;
+        private float SharpnessValue = 1.0f;
         /// <summary>明度調整値。範囲は-255～255</summary>
         private int BrightnessValue = 0;
 
@@ -85,7 +85,8 @@ namespace PTViewer.Forms {
             // Saturation().
             SaturationValue = 1.0f;
             BrightnessValue = 0;
-            SharpnessValue = 0;
+            // 1.0 is the bar's middle of 20 in the mapping used by Sharpness().
+            SharpnessValue = 1.0f;
 
             ChangeImage();
         }
@@ -288,11 +289,17 @@ namespace PTViewer.Forms {
             ClsImageEffect.SetColorMatrix(bit, RedValue, GreenValue, BlueValue, ContrastValue,
                SaturationValue, BrightnessValue);
 
-            if (SharpnessValue != 20) {
-                bit = ClsImageEffect.AdjustSharpness(bit, SharpnessValue);
+            // The bar's middle (1.0) leaves the picture unsharpened.
+            if (SharpnessValue != 1.0f) {
+                Bitmap sharp = ClsImageEffect.AdjustSharpness(bit, SharpnessValue);
+                bit.Dispose();
+                bit = sharp;
             }
 
+            // The previous preview is released, but never the viewer's own picture.
+            Image old = PBAfter.Image;
             PBAfter.Image = bit;
+            if (old != PBBefor.Image) old.Dispose();
         }
     }
 }

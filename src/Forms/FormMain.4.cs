@@ -1018,9 +1018,8 @@ namespace PTViewer.Forms
                 Init(false);
                 //メッセージ表示
                 Common.MessageBoxShow(e.Message, MessageBoxIcon.Error, MessageBoxButtons.OK);
+                return false;
             }
-            // When an exception has been caught this still returns true. Only the validation paths
-            // return false.
             return true;
         }
 

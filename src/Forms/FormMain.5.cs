@@ -744,6 +744,9 @@ namespace PTViewer.Forms
             catch
             {
                 //レジストリ開いているが項目0だと落ちるので全て登録
+                //途中まで登録した列は消し、カウンタも戻す
+                while (lstKubun.Columns.Count > 1) lstKubun.Columns.RemoveAt(1);
+                i = 0;
                 lstItem = null;
             }
             finally

@@ -229,8 +229,9 @@ namespace PTViewer.Forms
                 {
                     case DialogResult.Yes:
                         ret = this.Output_CSV(MODE_OUTPUT_CSV.COMMENT);
-                        // The change flags are cleared on the Yes path whatever the save result
-                        // was, so a second prompt will not appear for the same edits.
+                        // The change flags are cleared only when the save succeeded, so a
+                        // cancelled or failed save prompts again for the same edits.
+                        if (!ret) break;
                         if (this.OpenType == OPEN_DATA_TYPE.NORMAL)
                         {
                             Photodata_xml.PictureInfomation.ToList().ForEach(i => i.CommentChangeFlg = false);
@@ -813,6 +814,8 @@ namespace PTViewer.Forms
         /// </summary>
         private bool ImportComment(List<string[]> commentData)
         {
+            // The comments before the import, put back if a row fails.
+            var comments = this.Photodata_xml.PictureInfomation.Select(i => i.Comment).ToList();
             try
             {
                 bool headerFlg = true;
@@ -823,7 +826,8 @@ namespace PTViewer.Forms
                     {
                         headerFlg = false;
                         // ヘッダが不正
-                        if (row[0] != "シリアル番号" ||
+                        if (row.Length < 10 ||
+                            row[0] != "シリアル番号" ||
                             row[1] != "写真ファイル名" ||
                             row[2] != "写真タイトル" ||
                             row[3] != "コメント" ||
@@ -849,9 +853,9 @@ namespace PTViewer.Forms
             catch (Exception ex)
             {
                 Common.MessageBoxShow("指定のファイルは不正なデータです。\n\n" + ex.Message, MessageBoxIcon.Error, MessageBoxButtons.OK);
-                // On any failure, every comment is cleared, not just the ones already applied, so
+                // On any failure, every comment goes back to what it was before the import, so
                 // no half-imported set stays in place.
-                Photodata_xml.PictureInfomation.ToList().ForEach(i => i.Comment = "");
+                for (int i = 0; i < comments.Count; i++) Photodata_xml.PictureInfomation[i].Comment = comments[i];
                 return false;
             }
         }

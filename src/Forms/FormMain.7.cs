@@ -21,6 +21,8 @@ namespace PTViewer.Forms
         /// </summary>
         private bool ImportCommentEizen(List<string[]> commentData)
         {
+            // The comments before the import, put back if a row fails.
+            var comments = EizenData.EizenPhotoInfomation.Select(i => i.Comment).ToList();
             // Every row must hold at least three cells, because the header check reads row[0],
             // row[1] and row[2] and later rows read row[2]. A shorter row throws IndexOutOfRange,
             // which lands in the catch below.
@@ -65,10 +67,10 @@ namespace PTViewer.Forms
             catch (Exception e)
             {
                 PTViewer.Class.Common.MessageBoxShow("指定のファイルは不正なデータです。" + "\n" + "\n" + e.Message, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxButtons.OK);
-                // When a row fails, comments from earlier rows have already been applied. Clearing
-                // every comment keeps the list from being left half imported, but it also wipes
-                // the comments that were there before the import.
-                EizenData.EizenPhotoInfomation.ToList().ForEach(i => i.Comment = "");
+                // When a row fails, comments from earlier rows have already been applied. Putting
+                // back the comments from before the import keeps the list from being left half
+                // imported.
+                for (int i = 0; i < comments.Count; i++) EizenData.EizenPhotoInfomation[i].Comment = comments[i];
             }
 
             // This is reached only from the catch, so a false return means either the header was

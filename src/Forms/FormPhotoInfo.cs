@@ -452,7 +452,7 @@ namespace PTViewer.Forms
                 // only panel item.
                 this.UC_SFLP_RefDgm.StrPics.Add(PicInfoEizen);
                 this.UC_SFLP_RefDgm.Init();
-                this.UC_ImgViewRefDgm.OpenImageFile(DraDir + "\\" + PicInfoEizen.RefDgmFileName, 0);
+                this.UC_ImgViewRefDgm.OpenImageFile(PicInfoEizen.DirPath + "\\" + PicInfoEizen.RefDgmFileName, 0);
             }
         }
         

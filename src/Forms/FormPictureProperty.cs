@@ -59,6 +59,9 @@ namespace PTViewer.Forms
 
             // フォーマットの初期化
             this.LblFormatValue.Text = "";
+
+            // 画像サイズの初期化
+            this.LblImageSizeValue.Text = "";
         }
 
         /// <summary>

@@ -108,6 +108,8 @@ namespace PTViewer.Forms
             }
             catch
             {
+                // Items added before the failure are dropped, as the whole list follows.
+                LvOutputItem.Items.Clear();
                 regArray = null;
             }
             finally

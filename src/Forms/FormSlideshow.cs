@@ -229,7 +229,7 @@ namespace PTViewer.Forms
                 // "JPG", "PNG", "BMP"
                 PB_Main.ImageLocation = path;
             }
-            else if("SVG".Contains(ext))
+            else if("SVG" == ext)
             {
                 this.TSMenu_Layer.Visible = true;
                 this.toolStripSeparator4.Visible = true;
