@@ -303,11 +303,39 @@ namespace PTViewer.Tests
         }
 
         [Fact]
-        public void BasicConstructionInformation()
+        public void ListModeWithAStoredItemOutOfRangeShowsEveryItem()
         {
             Ui.Run(() =>
             {
+                PTViewer.Class.ClsRegistry.WriteRegistry("OPTION", "ListDisplayItem", new[] { "7", "999" });
                 var form = OpenDelivery();
+                SelectBox(form, 0);
+                Ui.Get<ToolStripMenuItem>(form, "MenuDispModeList").PerformClick();
+                Ui.Pump();
+                var grid = (DataGridView)Ui.Get<TabControl>(form, "TabPhotoList").SelectedTab.Controls[0];
+                Assert.Equal(PTViewer.Class.Constants.DISP_ITEM_PROP[0], grid.Columns.Cast<DataGridViewColumn>().Skip(1).Select(c => c.HeaderText));
+                Assert.Equal("掘削工", grid.Rows[0].Cells["種別"].Value);
+            });
+        }
+
+        [Theory]
+        [InlineData(false, "試験道路改良工事")]
+        [InlineData(true, "試験高速道路工事")]
+        public void BasicConstructionInformation(bool expressway, string name)
+        {
+            Ui.Run(() =>
+            {
+                string photoXml = TestData.CopyDelivery();
+                if (expressway)
+                {
+                    // An expressway index whose software section holds no values.
+                    string media = System.IO.Path.GetDirectoryName(System.IO.Path.GetDirectoryName(photoXml));
+                    System.IO.File.Delete(System.IO.Path.Combine(media, "INDEX_C.XML"));
+                    System.IO.File.WriteAllText(System.IO.Path.Combine(media, "PHOTO_JH.XML"), "<?xml version=\"1.0\" encoding=\"Shift_JIS\"?>\n<constdata DTD_version=\"01\"><ソフトウェア情報></ソフトウェア情報>"
+                        + "<基礎情報><メディア番号>1</メディア番号><適用要領>JH</適用要領><写真フォルダ名>PHOTO</写真フォルダ名></基礎情報>"
+                        + "<工事件名等><発注年度>2024</発注年度><工事名称>試験高速道路工事</工事名称></工事件名等></constdata>", TestData.ShiftJis);
+                }
+                var form = OpenDelivery(photoXml);
                 string shown = null;
                 Ui.Dialogs.Enqueue(f =>
                 {
@@ -319,7 +347,7 @@ namespace PTViewer.Tests
                     f.Close();
                 });
                 Ui.Get<ToolStripMenuItem>(form, "MenuDispBaseConstructionInfo").PerformClick();
-                Assert.Contains("試験道路改良工事", shown);
+                Assert.Contains(name, shown);
             });
         }
 
@@ -505,11 +533,19 @@ namespace PTViewer.Tests
                 Ui.Get<ToolStripMenuItem>(form, "MenuFileInCommentCsv").PerformClick();
                 Assert.Equal("確認済", photos[1].Comment);
 
+                // A row with an unknown serial rejects the file and keeps the comments.
                 System.IO.File.AppendAllText(csv, "\r\n9,P0000009.JPG,x,不明,,,,,,", TestData.ShiftJis);
                 Ui.Dialogs.Enqueue(Ui.ChooseFile(csv));
                 Ui.Get<ToolStripMenuItem>(form, "MenuFileInCommentCsv").PerformClick();
                 Assert.StartsWith("指定のファイルは不正なデータです。", Ui.Messages.Single());
-                Assert.Equal("", photos[1].Comment);
+                Assert.Equal("確認済", photos[1].Comment);
+
+                // A file with fewer columns is not a comment file, and the comments stay.
+                System.IO.File.WriteAllText(csv, "シリアル番号,写真ファイル名\r\n2,P0000002.JPG", TestData.ShiftJis);
+                Ui.Dialogs.Enqueue(Ui.ChooseFile(csv));
+                Ui.Get<ToolStripMenuItem>(form, "MenuFileInCommentCsv").PerformClick();
+                Assert.Equal("指定のファイルはコメントデータではありません。", Ui.Messages.Last());
+                Assert.Equal("確認済", photos[1].Comment);
             });
         }
 
@@ -826,12 +862,20 @@ namespace PTViewer.Tests
                 Ui.Get<ToolStripMenuItem>(form, "MenuFileAppEnd").PerformClick();
                 Assert.True(form.Visible);
 
+                // Saving the comments, then cancelling the save, keeps the window and the edits.
                 string csv = TestData.TempFile("state.csv");
                 Ui.Answers.Enqueue(DialogResult.Yes);
                 Ui.Dialogs.Enqueue(Ui.ChooseFile(csv));
+                Ui.Answers.Enqueue(DialogResult.Yes);
+                Ui.Dialogs.Enqueue(Ui.Cancel);
+                Ui.Get<ToolStripMenuItem>(form, "MenuFileAppEnd").PerformClick();
+                Assert.True(form.Visible);
+
+                Ui.Answers.Enqueue(DialogResult.No);
                 Ui.Answers.Enqueue(DialogResult.No);
                 Ui.Get<ToolStripMenuItem>(form, "MenuFileAppEnd").PerformClick();
-                Assert.Equal(new[] { "現在の閲覧状況を保存しますか？", "現在の閲覧状況を保存しますか？", "コメントが変更されています。保存しますか？" }, Ui.Messages);
+                string browsing = "現在の閲覧状況を保存しますか？", comments = "コメントが変更されています。保存しますか？";
+                Assert.Equal(new[] { browsing, browsing, comments, browsing, comments }, Ui.Messages);
                 Assert.True(System.IO.File.Exists(csv));
                 Assert.True(form.IsDisposed);
             });

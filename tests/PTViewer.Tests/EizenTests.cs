@@ -225,6 +225,13 @@ namespace PTViewer.Tests
                 Ui.Get<ToolStripMenuItem>(form, "MenuFileInCommentCsv").PerformClick();
                 Assert.Equal("確認済", c.Comment);
                 Assert.Equal("", string.Join("\n", Ui.Messages));
+
+                // A row with an unknown serial rejects the file and keeps the comments.
+                System.IO.File.AppendAllText(csv, "\r\n999,工事A\\x.jpg,不明,", TestData.ShiftJis);
+                Ui.Dialogs.Enqueue(Ui.ChooseFile(csv));
+                Ui.Get<ToolStripMenuItem>(form, "MenuFileInCommentCsv").PerformClick();
+                Assert.StartsWith("指定のファイルは不正なデータです。", Ui.Messages.Single());
+                Assert.Equal("確認済", c.Comment);
             });
         }
 
@@ -270,11 +277,23 @@ namespace PTViewer.Tests
                 Ui.Pump();
                 Assert.Equal(PTViewer.Class.Constants.IMG_ROTATE_RIGHT, Thumbnails(form).TheUCs[0].EizenInfo.ImageRotateValue);
 
+                // The details of the photos found (b.jpg has no Exif date) show c.jpg's
+                // reference drawing c.bmp.
+                Ui.Answers.Enqueue(DialogResult.Yes);
                 Ui.Answers.Enqueue(DialogResult.Yes);
                 Ui.Answers.Enqueue(DialogResult.No);
-                Ui.Answers.Enqueue(DialogResult.No);
+                int drawingWidth = 0;
+                Ui.Dialogs.Enqueue(f =>
+                {
+                    Ui.Get<UC_PhotoBoxNavigator>(f, "UC_PBoxNavigator").BtnNext.PerformClick();
+                    Ui.Get<TabControl>(f, "TabC_Main").SelectedIndex = 2;
+                    Ui.Pump();
+                    drawingWidth = Ui.Get<PTViewer.Class.UC_ImageViewer>(f, "UC_ImgViewRefDgm").GetImage().Width;
+                    f.Close();
+                });
                 Ui.Get<ToolStripMenuItem>(form, "MenuToolCheckAuthenticity").PerformClick();
-                Assert.Contains("1件", Ui.Messages[1]);
+                Assert.Contains("2件", Ui.Messages[1]);
+                Assert.Equal(32, drawingWidth);
             });
         }
 

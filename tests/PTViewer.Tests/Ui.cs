@@ -126,6 +126,9 @@ namespace PTViewer.Tests
             all.OfType<Button>().First(b => b.Text.Contains("Open") || b.Text.Contains("Save")).PerformClick();
         };
 
+        /// <summary>Cancels Mono's file dialog.</summary>
+        public static readonly Action<Form> Cancel = f => All(f).OfType<Button>().First(b => b.Text == "Cancel").PerformClick();
+
         /// <summary>Confirms a folder dialog as it opens (on the folder it starts in).</summary>
         public static readonly Action<Form> Confirm = f => All(f).OfType<Button>().First(b => b.Text == "OK").PerformClick();
 
