@@ -186,7 +186,7 @@ namespace PTViewer.Class
                                 break;
                         }
                     }
-                    else if ("SVG" == extension) // SVGの場合
+                    else if (Constants.SvgExtensions == extension) // SVGの場合
                     {
                         switch (AuthenticityCheck.JCOMSIA_SVG_CheckHashValue(pic.picturePath.picturePath))
                         {
@@ -312,12 +312,7 @@ namespace PTViewer.Class
                                 break;
                         }
                     }
-                    else if ("SVG" == extension) // SVGの場合
-                    {
-                        result = "NT";
-                        iNt++;
-                    }
-                    else // 画像・SVG以外（動画など）は対象外
+                    else // SVG・画像以外（動画など）は対象外
                     {
                         result = "NT";
                         iNt++;

@@ -329,7 +329,7 @@ namespace PTViewer.Class
                         // rotation.
                         _image.RotateFlip(FileUtil.GetOrientation(ImagePath));
                     }
-                    else if ("SVG" == ext)
+                    else if (Constants.SvgExtensions == ext)
                     {
                         BtnVideoPlayBack.Visible = false;
                         Disp_SVGMenu(true);

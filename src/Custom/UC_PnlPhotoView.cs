@@ -812,7 +812,7 @@ namespace PTViewer.Custom
 					}
 				}
                 //SVG画像表示
-                else if ("SVG" == extension)
+                else if (Class.Constants.SvgExtensions == extension)
                 {
                     // An SVG is rendered by a WebBrowser that is never shown; the snapshot is
                     // taken only after DocumentCompleted fires, and the browser is disposed in

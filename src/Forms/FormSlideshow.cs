@@ -229,7 +229,7 @@ namespace PTViewer.Forms
                 // "JPG", "PNG", "BMP"
                 PB_Main.ImageLocation = path;
             }
-            else if("SVG" == ext)
+            else if(Constants.SvgExtensions == ext)
             {
                 this.TSMenu_Layer.Visible = true;
                 this.toolStripSeparator4.Visible = true;

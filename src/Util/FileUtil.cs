@@ -287,7 +287,7 @@ namespace PTViewer.Util
                         }
                     }
                 }
-                else if ("SVG" == extension)
+                else if (Constants.SvgExtensions == extension)
                 {
                     int width = 0;
                     int height = 0;
@@ -325,7 +325,7 @@ namespace PTViewer.Util
             // Without this DLL next to the executable, the method reports no Exif data instead of
             // failing.
             if (!File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\AuthenticityCheck.dll")) return data;
-            if (!Constants.ImageExtensions.Contains(extension) && "SVG" != extension) return data;
+            if (!Constants.ImageExtensions.Contains(extension) && Constants.SvgExtensions != extension) return data;
 
             if (Class.ExifInfo.GetExifInfo.GetFileInformation(imgFile, Sb) != 0) return data;
 
