@@ -110,7 +110,7 @@ namespace PTViewer.Class
         #endregion
 
         #region *** フォーム固定文言 ***
-        public const string PTVIEWER_TEMPLATE_FOLDER = @"PTViewer_Temp";
+        public const string PTVIEWER_TEMP_FOLDER = @"PTViewer_Temp";
         public const string PTVIEWER_MANUAL = @"PTMANUAL.PDF";
         public const string PTVIEWER_LICENSE = @"License.txt";
 

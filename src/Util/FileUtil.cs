@@ -294,7 +294,7 @@ namespace PTViewer.Util
 
                     ClsSVG.GetSVGSize(picturePath, ref width, ref height);
 
-                    imageSize = string.Format("{0} X {1}", width, height);
+                    imageSize = string.Format(Constants.LBL_IMAGE_SIZE, width, height);
                 }
                 else if (Constants.MovieExtensions.Contains(extension))
                 {
@@ -303,7 +303,7 @@ namespace PTViewer.Util
 
                     ClsMovie.GetMovieSize(picturePath, ref width, ref height);
 
-                    imageSize = string.Format("{0} X {1}", width, height);
+                    imageSize = string.Format(Constants.LBL_IMAGE_SIZE, width, height);
                 }
             }
             catch
@@ -313,7 +313,6 @@ namespace PTViewer.Util
 
         public static bool GetExifShootingDate(string imgFile, out string version, out string shootingDate)
         {
-            bool data = false;
             version = "";
             shootingDate = "【Exif情報がありません】";
             string extension = Common.GetUppercaseExtension(imgFile);
@@ -324,10 +323,10 @@ namespace PTViewer.Util
 
             // Without this DLL next to the executable, the method reports no Exif data instead of
             // failing.
-            if (!File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\AuthenticityCheck.dll")) return data;
-            if (!Constants.ImageExtensions.Contains(extension) && Constants.SvgExtensions != extension) return data;
+            if (!File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\" + Constants.DLL_AUTHENTICITYCHECK)) return false;
+            if (!Constants.ImageExtensions.Contains(extension) && Constants.SvgExtensions != extension) return false;
 
-            if (Class.ExifInfo.GetExifInfo.GetFileInformation(imgFile, Sb) != 0) return data;
+            if (Class.ExifInfo.GetExifInfo.GetFileInformation(imgFile, Sb) != 0) return false;
 
             //文字列を返却
             exifString = Sb.ToString();
@@ -348,7 +347,7 @@ namespace PTViewer.Util
                 return true;
             }
 
-            return data;
+            return false;
         }
 
         //Exifの回転情報を取得
@@ -390,7 +389,7 @@ namespace PTViewer.Util
             return rotate;
         }
 
-        //добавление конвертирования в KB
+        //KB単位に変換
         public static string Byte_to_KByte(long n)
         {
             // Integer division rounds down, so 1536 bytes becomes "1 KB" and anything under 1024
@@ -435,7 +434,7 @@ namespace PTViewer.Util
         public static string GetTempFolder()
         {
             // テンポラリフォルダの絶対パスを取得
-            string tempFolder = Path.Combine(Path.GetTempPath(), "PTViewer_Temp");
+            string tempFolder = Path.Combine(Path.GetTempPath(), Constants.PTVIEWER_TEMP_FOLDER);
             // The folder name is fixed, so every running copy uses the same temp folder.
             try
             {
@@ -465,7 +464,7 @@ namespace PTViewer.Util
         public static void DeleteTempFolder()
         {
             // テンポラリフォルダの絶対パスを取得
-            string tempFolder = Path.Combine(Path.GetTempPath(), "PTViewer_Temp");
+            string tempFolder = Path.Combine(Path.GetTempPath(), Constants.PTVIEWER_TEMP_FOLDER);
             try
             {
                 //削除対象のフォルダのフルパスを取得

@@ -161,10 +161,10 @@ namespace PTViewer.Util
                 Action<TreeNode, Constants.HierarchyInfoData, Constants.TREE_MODE, Constants.TREE_NODE_FORMAT_MODE, bool> addTreeNode = null;
 
                 //メソッドを再起呼び出しするラムダを宣言
-                addTreeNode = (tnFoo, hdFoo, m, cm, zh) =>
+                addTreeNode = (tnParent, hdLow, m, cm, zh) =>
                 {
                     //再起呼び出し
-                    AddTreeNode(ref tnBefore, tnNextSub, hdFoo, m, cm,zh);
+                    AddTreeNode(ref tnBefore, tnNextSub, hdLow, m, cm,zh);
                 };
 
                 //下位階層が存在しているかをチェック
@@ -191,17 +191,17 @@ namespace PTViewer.Util
             switch (countMode)
             {
                 case Constants.TREE_NODE_FORMAT_MODE.NONE:
-                    strTreeNodeText = string.Format("{0}", hd.hierarchyName);
+                    strTreeNodeText = string.Format(Constants.TREE_NODE_TEXT_FORMAT_NONE, hd.hierarchyName);
                     break;
                 case Constants.TREE_NODE_FORMAT_MODE.TOTAL:
                     switch (mode)
                     {
                         case Constants.TREE_MODE.NORMAL:
                         default:
-                            strTreeNodeText = string.Format("{0}[{1}]", hd.hierarchyName, hd.total);
+                            strTreeNodeText = string.Format(Constants.TREE_NODE_TEXT_FORMAT_TOTAL, hd.hierarchyName, hd.total);
                             break;
                         case Constants.TREE_MODE.REPRESENTATIVE:
-                            strTreeNodeText = string.Format("{0}[{1}]", hd.hierarchyName, hd.representativeTotal);
+                            strTreeNodeText = string.Format(Constants.TREE_NODE_TEXT_FORMAT_TOTAL, hd.hierarchyName, hd.representativeTotal);
                             break;
                     }
                     break;
@@ -210,10 +210,10 @@ namespace PTViewer.Util
                     {
                         case Constants.TREE_MODE.NORMAL:
                         default:
-                            strTreeNodeText = string.Format("{0}({1})", hd.hierarchyName, hd.directlyBelow);
+                            strTreeNodeText = string.Format(Constants.TREE_NODE_TEXT_FORMAT_DIRECTLY_BELOW, hd.hierarchyName, hd.directlyBelow);
                             break;
                         case Constants.TREE_MODE.REPRESENTATIVE:
-                            strTreeNodeText = string.Format("{0}({1})", hd.hierarchyName, hd.representativeDirectlyBelow);
+                            strTreeNodeText = string.Format(Constants.TREE_NODE_TEXT_FORMAT_DIRECTLY_BELOW, hd.hierarchyName, hd.representativeDirectlyBelow);
                             break;
                     }
                     break;
@@ -223,10 +223,10 @@ namespace PTViewer.Util
                     {
                         case Constants.TREE_MODE.NORMAL:
                         default:
-                            strTreeNodeText = string.Format("{0}[{1}]({2})", hd.hierarchyName, hd.total, hd.directlyBelow);
+                            strTreeNodeText = string.Format(Constants.TREE_NODE_TEXT_FORMAT_ALL, hd.hierarchyName, hd.total, hd.directlyBelow);
                             break;
                         case Constants.TREE_MODE.REPRESENTATIVE:
-                            strTreeNodeText = string.Format("{0}[{1}]({2})", hd.hierarchyName, hd.representativeTotal, hd.representativeDirectlyBelow);
+                            strTreeNodeText = string.Format(Constants.TREE_NODE_TEXT_FORMAT_ALL, hd.hierarchyName, hd.representativeTotal, hd.representativeDirectlyBelow);
                             break;
                     }
                     break;
@@ -526,7 +526,7 @@ namespace PTViewer.Util
         {
             // If the path is null or has no match, the first root node is returned together with
             // false.
-            bool re = false;
+            bool found = false;
             //一番上のノードを取得
             getNode = tv.Nodes[0];
 
@@ -545,10 +545,10 @@ namespace PTViewer.Util
                     getNode = selectNode[0];
 
                     //データあり
-                    re = true;
+                    found = true;
                 }
             }
-            return re;
+            return found;
         }
 
         /// <summary>
