@@ -121,10 +121,6 @@ namespace PTViewer.Class
         {
             FILE,
             FOLDER,
-            NORMAL = FILE,
-            Normal = FILE,
-            PHOTO = FILE,
-            EIZEN = FOLDER,
         }
         #endregion
 
@@ -172,8 +168,7 @@ namespace PTViewer.Class
         public enum TREE_MODE
         {
             NORMAL,
-            REPRESENTATIVE,
-            ALL = NORMAL
+            REPRESENTATIVE
         }
         // ツリー呼称表示形式 
         public enum TREE_NODE_FORMAT_MODE
@@ -282,8 +277,7 @@ namespace PTViewer.Class
             MC,
             EC,
             JH,
-            None,
-            ROUND = C
+            None
         }
         #endregion
 
@@ -544,9 +538,7 @@ namespace PTViewer.Class
             list,
             card,
             file,
-            RefDgm,
-            standard = four,
-            standardOld = large
+            RefDgm
         }
 
         /// <summary>
@@ -589,9 +581,7 @@ namespace PTViewer.Class
         public enum OPTION_PHOTOBOX_CONFIGURATION
         {
             DIRECTLY_BELOW,
-            UNDER_ALL,
-            ALL = DIRECTLY_BELOW,
-            UNDERFILTER_NOT = DIRECTLY_BELOW
+            UNDER_ALL
         }
         #endregion
     }

@@ -801,8 +801,8 @@ namespace PTViewer.Custom
 					// GetThumbnailImage path.
 					switch(this.DisplatMode)
                     {
-                        case PANEL_DISPLAY_MODE.standard:
-                        case PANEL_DISPLAY_MODE.standardOld:
+                        case PANEL_DISPLAY_MODE.four:
+                        case PANEL_DISPLAY_MODE.large:
                         case PANEL_DISPLAY_MODE.card:
 							AsyncMethod(ImagePath, FILE_TYPE.IMAGE_HIGH);
 							break;
@@ -826,8 +826,8 @@ namespace PTViewer.Custom
                 {
                     switch (this.DisplatMode)
                     {
-                        case PANEL_DISPLAY_MODE.standard:
-                        case PANEL_DISPLAY_MODE.standardOld:
+                        case PANEL_DISPLAY_MODE.four:
+                        case PANEL_DISPLAY_MODE.large:
                         case PANEL_DISPLAY_MODE.card:
                             AsyncMethod(ImagePath, FILE_TYPE.MOVIE_HIGH);
                             break;

@@ -446,7 +446,7 @@ namespace PTViewer.Data
 
             #region 設定画面での出力設定を基に写真リストを作成 2014-03-20
             // デフォルト（直下の階層のみ）
-            if (photoBoxConfiguration == Constants.OPTION_PHOTOBOX_CONFIGURATION.UNDERFILTER_NOT)
+            if (photoBoxConfiguration == Constants.OPTION_PHOTOBOX_CONFIGURATION.DIRECTLY_BELOW)
             {
                 // Where is evaluated lazily. photoList is enumerated again below, so each pass
                 // re-reads EizenPhotoInfomation.

@@ -630,7 +630,7 @@ namespace PTViewer.Data {
 			int picRepresentative;
 
 			// Any mode other than REPRESENTATIVE counts all photos.
-			if (mode == TREE_MODE.ALL)
+			if (mode == TREE_MODE.NORMAL)
 			{
 				picRepresentative = 0;//全写真は0にする
 			}
@@ -707,7 +707,7 @@ namespace PTViewer.Data {
 
 			int picRepresentative;
 
-			if (mode == TREE_MODE.ALL)
+			if (mode == TREE_MODE.NORMAL)
 			{
 				picRepresentative = 0;//全写真は0にする
 			}
@@ -1430,7 +1430,7 @@ namespace PTViewer.Data {
 			IEnumerable<PictureInfomationDao> searched_Box;
 
 			// 選択フォルダ内の写真データを抽出
-			if(photoBoxConfiguration == OPTION_PHOTOBOX_CONFIGURATION.ALL)
+			if(photoBoxConfiguration == OPTION_PHOTOBOX_CONFIGURATION.DIRECTLY_BELOW)
 			{
 				// 1 means representative photos only; they are compared with RepresentativePhoto
 				// as the string "1".
@@ -1526,7 +1526,7 @@ namespace PTViewer.Data {
 
 			// With ALL, a node shows only photos whose reserve items equal the node's exactly.
 			// With no reserve node selected, only photos with no reserve items are shown.
-			if (photoBoxConfiguration == OPTION_PHOTOBOX_CONFIGURATION.ALL)
+			if (photoBoxConfiguration == OPTION_PHOTOBOX_CONFIGURATION.DIRECTLY_BELOW)
 			{
 				if (nodeReserve == null)
 				{

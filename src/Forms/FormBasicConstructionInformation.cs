@@ -266,7 +266,7 @@ namespace PTViewer.Forms
             AddRowData(ref basic_path, "◎", "発注者-中分類", indexData.OrdererInformation.Orderer_MiddleClassification);
 
             // 発注者-小分類を格納
-            if (Category == APPLICABLE_CATEGORY.ROUND)
+            if (Category == APPLICABLE_CATEGORY.C)
                 AddRowData(ref basic_path, "○", "発注者-小分類", indexData.OrdererInformation.Orderer_SmallClassification);
             else
                 AddRowData(ref basic_path, "◎", "発注者-小分類", indexData.OrdererInformation.Orderer_SmallClassification);
@@ -499,12 +499,12 @@ namespace PTViewer.Forms
             #endregion
 
             #region 施設情報
-            // Facility rows depend on the category. Only ROUND and EC produce facility nodes, and
+            // Facility rows depend on the category. Only C and EC produce facility nodes, and
             // other categories add none.
             if (indexData.FacilityInformation != null)
             {
                 // 2016.08.30 発注者によって異なるので注意。
-                if (Category == APPLICABLE_CATEGORY.ROUND)
+                if (Category == APPLICABLE_CATEGORY.C)
                 {
                     for (i = 0; i < indexData.FacilityInformation.Count(); i++)
                     {

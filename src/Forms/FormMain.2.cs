@@ -22,7 +22,7 @@ namespace PTViewer.Forms
 		private void UpdateListItem_Comment(string serialNum)
 		{
 			// ファイルが開いていてデータタイプが通常であれば
-			if (!string.IsNullOrEmpty(FilePath) && OpenType == Constants.OPEN_DATA_TYPE.NORMAL)
+			if (!string.IsNullOrEmpty(FilePath) && OpenType == Constants.OPEN_DATA_TYPE.FILE)
 			{
 				// レジストリから表示項目を取得
 				var dispItems = (string[])ClsRegistry.ReadRegistry
@@ -99,7 +99,7 @@ namespace PTViewer.Forms
 					case Constants.EDIT_DISP_ITEM.LIST:
 						///現在の表示モードがリストで通常であればリスト再描画
 						if (SelectDispMode == Constants.PANEL_DISPLAY_MODE.list
-							&& OpenType == Constants.OPEN_DATA_TYPE.NORMAL
+							&& OpenType == Constants.OPEN_DATA_TYPE.FILE
 						) Display_Grid();
 						break;
 
@@ -107,7 +107,7 @@ namespace PTViewer.Forms
 					case Constants.EDIT_DISP_ITEM.CARD:
 						///現在の表示モードがカードで通常であればカード再描画
 						if (SelectDispMode == Constants.PANEL_DISPLAY_MODE.card
-							&& OpenType == Constants.OPEN_DATA_TYPE.NORMAL
+							&& OpenType == Constants.OPEN_DATA_TYPE.FILE
 						) {
 							// 写真カード表示プロパティ取得
 							tempDispProps = GetDispCardPropPath();
@@ -160,7 +160,7 @@ namespace PTViewer.Forms
 					switch (formSettingSlideshow.Target)
 					{
 					case Constants.SLIDESHOW_FILTER_TYPE.ALL:
-						if (OpenType == Constants.OPEN_DATA_TYPE.NORMAL)
+						if (OpenType == Constants.OPEN_DATA_TYPE.FILE)
 						{
 							// Array.Resize on a null array allocates a new one of that length. Its
 							// elements are default structs that are filled in below.
@@ -186,7 +186,7 @@ namespace PTViewer.Forms
 						}
 						break;
 					case Constants.SLIDESHOW_FILTER_TYPE.DIRECTLY_BELOW:
-						if (OpenType == Constants.OPEN_DATA_TYPE.NORMAL)
+						if (OpenType == Constants.OPEN_DATA_TYPE.FILE)
 						{
 							List<PictureInfomationDao> photoList = new List<PictureInfomationDao>();
 							photoList = GetPhotoListFromSelNode(Constants.OPTION_PHOTOBOX_CONFIGURATION.DIRECTLY_BELOW);
@@ -212,7 +212,7 @@ namespace PTViewer.Forms
 						}
 						break;
 					case Constants.SLIDESHOW_FILTER_TYPE.UNDER_ALL:
-						if (OpenType == Constants.OPEN_DATA_TYPE.NORMAL)
+						if (OpenType == Constants.OPEN_DATA_TYPE.FILE)
 						{
 							List<PictureInfomationDao> photoList = new List<PictureInfomationDao>();
 							photoList = GetPhotoListFromSelNode(Constants.OPTION_PHOTOBOX_CONFIGURATION.UNDER_ALL);
@@ -238,7 +238,7 @@ namespace PTViewer.Forms
 						}
 						break;
 					case Constants.SLIDESHOW_FILTER_TYPE.SELECT:
-						if (OpenType == Constants.OPEN_DATA_TYPE.NORMAL)
+						if (OpenType == Constants.OPEN_DATA_TYPE.FILE)
 						{
 							switch (this.SelectDispMode)
 							{
@@ -349,7 +349,7 @@ namespace PTViewer.Forms
 			List<string> classificationList = new List<string>();
 			string[] nodePath = null;
 			TreeNode treeNode = new TreeNode();
-			if (OpenType == Constants.OPEN_DATA_TYPE.NORMAL)
+			if (OpenType == Constants.OPEN_DATA_TYPE.FILE)
 			{
 				ShootingTypeClassificationDao shootingTypeClassification = Photodata_xml.PictureInfomation.Single((PictureInfomationDao i) => i.PhotoFileInformation.SerialNumber == serialNum).ShootingTypeClassification;
 				classificationList.Add(shootingTypeClassification.WorkType);
@@ -460,7 +460,7 @@ namespace PTViewer.Forms
 		}
 		private void MovePageUp_Click(object sender, EventArgs e)
 		{
-			if (this.OpenType == Constants.OPEN_DATA_TYPE.NORMAL)
+			if (this.OpenType == Constants.OPEN_DATA_TYPE.FILE)
 			{
 				((UC_ScrollFlowLayoutPanel)this.TabPhotoList.TabPages[this.ClassSelectedIndex].Controls[0]).PageUp(false);
 				return;
@@ -470,7 +470,7 @@ namespace PTViewer.Forms
 
 		private void MovePageDown_Click(object sender, EventArgs e)
 		{
-			if (this.OpenType == Constants.OPEN_DATA_TYPE.NORMAL)
+			if (this.OpenType == Constants.OPEN_DATA_TYPE.FILE)
 			{
 				((UC_ScrollFlowLayoutPanel)this.TabPhotoList.TabPages[this.ClassSelectedIndex].Controls[0]).PageDown(false);
 				return;
@@ -509,7 +509,7 @@ namespace PTViewer.Forms
 			// list is not drawn.
 			this.ChangeCheckDisplayMode(Constants.PANEL_DISPLAY_MODE.list);
 			this.Enable_Scroll(false);
-			if (this.OpenType == Constants.OPEN_DATA_TYPE.NORMAL)
+			if (this.OpenType == Constants.OPEN_DATA_TYPE.FILE)
 			{
 				// This check is always true here because of the early return above. SelectDispMode
 				// is changed first so that the pages are rebuilt for the list mode.
@@ -536,7 +536,7 @@ namespace PTViewer.Forms
 			}
 			this.ChangeCheckDisplayMode(Constants.PANEL_DISPLAY_MODE.file);
 			this.Enable_Scroll(false);
-			if (this.OpenType == Constants.OPEN_DATA_TYPE.NORMAL)
+			if (this.OpenType == Constants.OPEN_DATA_TYPE.FILE)
 			{
 				if (this.SelectDispMode != Constants.PANEL_DISPLAY_MODE.file)
 				{
@@ -578,7 +578,7 @@ namespace PTViewer.Forms
 		}
 		private void MenuFileResetBrowsingStatus_Click(object sender, EventArgs e)
 		{
-			if (this.OpenType == Constants.OPEN_DATA_TYPE.NORMAL)
+			if (this.OpenType == Constants.OPEN_DATA_TYPE.FILE)
 			{
 				TreeView treeView = this.TreePhotoNormal;
 				switch (this.TabPhotoBoxHierarchy.SelectedIndex)

@@ -23,7 +23,7 @@ namespace PTViewer.Forms
         /// <param name="rotate">回転方向</param>
         private void Click_Rotate(ROTATE rotate)
         {
-            if (OpenType == OPEN_DATA_TYPE.PHOTO)
+            if (OpenType == OPEN_DATA_TYPE.FILE)
             {
                 var panel = (UC_ScrollFlowLayoutPanel) TabPhotoList.TabPages[ClassSelectedIndex].Controls[0];
                 // All selected photos get the same rotation. Each value is changed through ref
@@ -99,7 +99,7 @@ namespace PTViewer.Forms
         private void UpdateSelectPanel()
         {
             UC_ScrollFlowLayoutPanel panel;
-            if (OpenType == OPEN_DATA_TYPE.PHOTO)
+            if (OpenType == OPEN_DATA_TYPE.FILE)
             {
                 panel = (UC_ScrollFlowLayoutPanel) TabPhotoList.TabPages[ClassSelectedIndex].Controls[0];
             }
@@ -117,7 +117,7 @@ namespace PTViewer.Forms
         /// <param name="e">イベントデータを格納しているオブジェクト</param>
         private void CMenuProperty_Click(object sender, EventArgs e)
         {
-            if (OpenType == OPEN_DATA_TYPE.PHOTO)
+            if (OpenType == OPEN_DATA_TYPE.FILE)
             {
                 // A null result from SelectPictureInfoData, meaning nothing is selected, throws on
                 // the next line. The menu therefore has to be reached only while a photo is
@@ -150,7 +150,7 @@ namespace PTViewer.Forms
             {
                 try
                 {
-                    if (OpenType == OPEN_DATA_TYPE.PHOTO)
+                    if (OpenType == OPEN_DATA_TYPE.FILE)
                     {
                         // When there are no photos this produces an empty array, and
                         // AuthenticityCheck is still called with it.
@@ -206,7 +206,7 @@ namespace PTViewer.Forms
             {
                 try
                 {
-                    if (OpenType == OPEN_DATA_TYPE.PHOTO)
+                    if (OpenType == OPEN_DATA_TYPE.FILE)
                     {
                         var panel = (UC_ScrollFlowLayoutPanel) TabPhotoList.TabPages[ClassSelectedIndex].Controls[0];
                         // The check covers only the selected photos, in selection order, and not
@@ -691,7 +691,7 @@ namespace PTViewer.Forms
             bool jumpFlg = false;
             bool twoSelect = false;
             bool dgmDisp = false;
-            if (OpenType == OPEN_DATA_TYPE.PHOTO)
+            if (OpenType == OPEN_DATA_TYPE.FILE)
             {
                 switch (SelectDispMode)
                 {

@@ -78,7 +78,7 @@ namespace PTViewer.Forms
             Custom_Grid uc_grid = new Custom_Grid();
 
             //モードチェック
-            if (OpenType == Constants.OPEN_DATA_TYPE.PHOTO)
+            if (OpenType == Constants.OPEN_DATA_TYPE.FILE)
             {
                 #region 写真XML
                 //写真XMLの場合
@@ -170,7 +170,7 @@ namespace PTViewer.Forms
             NavigatePhotoEnable(navi);
 
             //移動先の画像情報を参照する
-            if (OpenType == Constants.OPEN_DATA_TYPE.PHOTO)
+            if (OpenType == Constants.OPEN_DATA_TYPE.FILE)
             {
                 // The photo info form is built from the selection after the move, and returned to
                 // the caller to show.
@@ -426,7 +426,7 @@ namespace PTViewer.Forms
 
 
             //モードチェック
-            if (OpenType == Constants.OPEN_DATA_TYPE.PHOTO)
+            if (OpenType == Constants.OPEN_DATA_TYPE.FILE)
             {
                 #region 写真XML
                 //写真XMLの場合
@@ -532,7 +532,7 @@ namespace PTViewer.Forms
             }
 
             //利用するツリー選択
-            if (OpenType == Constants.OPEN_DATA_TYPE.PHOTO)
+            if (OpenType == Constants.OPEN_DATA_TYPE.FILE)
             {
                 switch (TabPhotoBoxHierarchy.SelectedIndex)
                 {
@@ -596,7 +596,7 @@ namespace PTViewer.Forms
 
             string[] strData = null;
 
-            if (OpenType == Constants.OPEN_DATA_TYPE.PHOTO)
+            if (OpenType == Constants.OPEN_DATA_TYPE.FILE)
             {
                 switch (TabPhotoBoxHierarchy.SelectedIndex)
                 {

@@ -134,7 +134,7 @@ namespace PTViewer.Forms
         {
             // Normal data and Eizen data keep their photo lists in different structures, so the
             // serial number to jump to is read from whichever one is open.
-            if (this.OpenType == OPEN_DATA_TYPE.NORMAL)
+            if (this.OpenType == OPEN_DATA_TYPE.FILE)
             {
                 // 選択中の写真データを取得
                 var selectData = SelectPictureInfoData();
@@ -166,7 +166,7 @@ namespace PTViewer.Forms
             }
 
             bool AlreadyReadFlg = false;
-            if (this.OpenType == OPEN_DATA_TYPE.NORMAL)
+            if (this.OpenType == OPEN_DATA_TYPE.FILE)
             {
                 // The prompt appears only when at least one photo is marked as read. With no
                 // viewed photos, there is no browsing state worth saving.
@@ -214,7 +214,7 @@ namespace PTViewer.Forms
             }
 
             bool CommentChangeFlg = false;
-            if (this.OpenType == OPEN_DATA_TYPE.NORMAL)
+            if (this.OpenType == OPEN_DATA_TYPE.FILE)
             {
                 CommentChangeFlg = Photodata_xml.PictureInfomation.Any(i => i.CommentChangeFlg);
             }
@@ -232,7 +232,7 @@ namespace PTViewer.Forms
                         // The change flags are cleared only when the save succeeded, so a
                         // cancelled or failed save prompts again for the same edits.
                         if (!ret) break;
-                        if (this.OpenType == OPEN_DATA_TYPE.NORMAL)
+                        if (this.OpenType == OPEN_DATA_TYPE.FILE)
                         {
                             Photodata_xml.PictureInfomation.ToList().ForEach(i => i.CommentChangeFlg = false);
                         }
@@ -355,7 +355,7 @@ namespace PTViewer.Forms
                 {
                     case MODE_OUTPUT_CSV.COMMENT:
                         // 出力CSV（コメント）ファイル
-                        if (this.OpenType == OPEN_DATA_TYPE.NORMAL)
+                        if (this.OpenType == OPEN_DATA_TYPE.FILE)
                         {
                             ret = FileUtil.SaveCsv(path, FileUtil.CreateCommentCsv(Photodata_xml.PictureInfomation));
                         }
@@ -372,7 +372,7 @@ namespace PTViewer.Forms
                         }
                         break;
                     case MODE_OUTPUT_CSV.BROWSING:
-                        if (this.OpenType == OPEN_DATA_TYPE.NORMAL)
+                        if (this.OpenType == OPEN_DATA_TYPE.FILE)
                         {
                             // The read marks are copied into the tree before the CSV is built,
                             // because the browsing CSV is generated from the tree nodes and not
@@ -415,7 +415,7 @@ namespace PTViewer.Forms
         /// </summary>
         private void ResetCommentChangeFlg()
         {
-            if (this.OpenType == OPEN_DATA_TYPE.NORMAL)
+            if (this.OpenType == OPEN_DATA_TYPE.FILE)
             {
                 Photodata_xml.PictureInfomation.ToList().ForEach(i => i.CommentChangeFlg = false);
             }
@@ -528,7 +528,7 @@ namespace PTViewer.Forms
             {
                 case MODE_OUTPUT_CSV.COMMENT:
                     // コメントファイル取込
-                    if (this.OpenType == OPEN_DATA_TYPE.NORMAL)
+                    if (this.OpenType == OPEN_DATA_TYPE.FILE)
                     {
                         res = ImportComment(readValue);
                     }
@@ -539,7 +539,7 @@ namespace PTViewer.Forms
                     break;
                 case MODE_OUTPUT_CSV.BROWSING:
                     // 閲覧状況ファイル取込
-                    if (this.OpenType == OPEN_DATA_TYPE.NORMAL)
+                    if (this.OpenType == OPEN_DATA_TYPE.FILE)
                     {
                         res = this.ImportBrowsing(readValue);
                     }
@@ -561,7 +561,7 @@ namespace PTViewer.Forms
                     // does not undo the import.
                     case MODE_OUTPUT_CSV.COMMENT:
                         // コメント再検索
-                        if (this.OpenType == OPEN_DATA_TYPE.NORMAL)
+                        if (this.OpenType == OPEN_DATA_TYPE.FILE)
                         {
                             ReSelect();
                         }

@@ -27,7 +27,7 @@ namespace PTViewer.Forms
         ConstdataDao Constdata_xml = null;            // CONSTDATA.XML
         Brabetec_ConstdataDao N_Constdata_xml = null;          // JH_Config.xml
         string MediaNumber;            // 媒体番号
-        Constants.OPEN_DATA_TYPE OpenType = Constants.OPEN_DATA_TYPE.Normal;
+        Constants.OPEN_DATA_TYPE OpenType = Constants.OPEN_DATA_TYPE.FILE;
         // ダウンロード用
         string PicDir = "";
         string DraDir = "";
@@ -416,7 +416,7 @@ namespace PTViewer.Forms
                 // list is not added twice.
                 this.CmbSearch.Items.Insert(0, SearchString);
             }
-            if (OpenType == Constants.OPEN_DATA_TYPE.Normal)
+            if (OpenType == Constants.OPEN_DATA_TYPE.FILE)
             {
                 int nowtab = this.TabPhotoBoxHierarchy.SelectedIndex;
                 string Location = null;
@@ -521,7 +521,7 @@ namespace PTViewer.Forms
             this.BtnSearch.Enabled = false;
             this.BtnRelease.Enabled = false;
 
-            if (this.OpenType == Constants.OPEN_DATA_TYPE.Normal)
+            if (this.OpenType == Constants.OPEN_DATA_TYPE.FILE)
             {
                 this.DisplayTree();
             }
@@ -831,7 +831,7 @@ namespace PTViewer.Forms
         /// <param name="selectTabIndex"></param>
         private void ShowPictureInfo_From_SelectData(int selectTabIndex = 0)
         {
-            if (this.OpenType == Constants.OPEN_DATA_TYPE.Normal)
+            if (this.OpenType == Constants.OPEN_DATA_TYPE.FILE)
             {
                 // The dialog is modal, and the comments are refreshed after it closes because the
                 // dialog may have edited the selected photo's comment. It is disposed explicitly
@@ -888,7 +888,7 @@ namespace PTViewer.Forms
         /// </summary>
         private void Comparison_Click(object sender, EventArgs e)
         {
-            if (this.OpenType == Constants.OPEN_DATA_TYPE.Normal)
+            if (this.OpenType == Constants.OPEN_DATA_TYPE.FILE)
             {
                 // Both SelectPic.First and SelectPic.Last must exist: with one photo selected the
                 // same photo is compared with itself, and with none First throws.
@@ -949,7 +949,7 @@ namespace PTViewer.Forms
                         // update.
                         if (!string.IsNullOrEmpty(this.FilePath))
                         {
-                            if (this.OpenType == Constants.OPEN_DATA_TYPE.Normal)
+                            if (this.OpenType == Constants.OPEN_DATA_TYPE.FILE)
                             {
                                 // 9 is the default item when nothing has been saved. The saved
                                 // index selects a property path from DISP_ITEM_PROP[1] and must be
@@ -1023,7 +1023,7 @@ namespace PTViewer.Forms
         {
             if (!string.IsNullOrEmpty(this.FilePath))
             {
-                if (this.OpenType == Constants.OPEN_DATA_TYPE.Normal)
+                if (this.OpenType == Constants.OPEN_DATA_TYPE.FILE)
                 {
                     // 「サムネイル表示の時の選択設定」が17以外
                     if (ClsRegistry.ReadRegistry_Int("OPTION", "ThumbnailDisplayItem", 9, true) != 17) return;
@@ -1047,7 +1047,7 @@ namespace PTViewer.Forms
         {
             if (!string.IsNullOrEmpty(this.FilePath))
             {
-                if (this.OpenType == Constants.OPEN_DATA_TYPE.Normal)
+                if (this.OpenType == Constants.OPEN_DATA_TYPE.FILE)
                 {
                     string[] str = (string[])ClsRegistry.ReadRegistry("OPTION", "CardDisplayItem");
                     if (str != null)

@@ -9,7 +9,7 @@ namespace PTViewer.Forms
 {
     /// <summary>
     /// Dialog for picking the thumbnail caption item, stored under a separate registry value for
-    /// the EIZEN data type and for all others.
+    /// the FOLDER data type and for all others.
     /// </summary>
     public class FormSelectThumbnailDisplayItem : Form
     {
@@ -52,7 +52,7 @@ namespace PTViewer.Forms
         private void FormSelectThumbnailDisplayItem_Load(object sender, EventArgs e)
         {
             // 写真箱選択によってリストを切り替え
-            if (this.OpenType == OPEN_DATA_TYPE.EIZEN)
+            if (this.OpenType == OPEN_DATA_TYPE.FOLDER)
             {
                 // Only the first entry of the item table supplies the list captions; the saved
                 // index refers to this list.
@@ -99,7 +99,7 @@ namespace PTViewer.Forms
         private void Save_SelectItem()
         {
             // 写真箱選択によってレジストリを切り替え
-            if (this.OpenType == OPEN_DATA_TYPE.EIZEN)
+            if (this.OpenType == OPEN_DATA_TYPE.FOLDER)
             {
                 // SelectedIndex is written as is; with nothing selected this stores -1, which the
                 // loaders treat as "use the default".
