@@ -21,7 +21,7 @@ namespace PTViewer.Class {
 
             // The source rectangle covers the whole bitmap in pixels; only three corners are
             // passed because DrawImage derives the fourth as a parallelogram.
-            var rt = new RectangleF(-0, -0, bmp.Width, bmp.Height);
+            var rt = new RectangleF(0, 0, bmp.Width, bmp.Height);
             var pts = new PointF[] {
                  new PointF(rt.Left,rt.Top),
                  new PointF(rt.Right,rt.Top),

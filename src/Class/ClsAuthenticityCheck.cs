@@ -73,11 +73,11 @@ namespace PTViewer.Class
         {
             string msg = "";
 
-            if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\AuthenticityCheck.dll"))
+            if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\" + Constants.DLL_AUTHENTICITYCHECK))
             {
                 msg = AuthentisityCheck(ref files, constructionName);
             }
-            else if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\JACIC_CheckHash.dll"))
+            else if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\" + Constants.DLL_JACIC_CHECKHASH))
             {
                 msg = JACIC_CheckHash(ref files, constructionName);
             }
@@ -138,15 +138,13 @@ namespace PTViewer.Class
             String currentDateTime = judgeDateTime.ToString();
 
             // Index into files that advances for every entry, skipped ones included, so files[i]
-            // stays aligned with value.
+            // stays aligned with pic.
             int i = 0;
 
-            foreach (var value in files)
+            // pic is a copy of the element, so the abnormal flag has to be written through
+            // files[i].
+            foreach (Constants.PicturePathAuthenticity pic in files)
             {
-                // value is a copy of the element, so the abnormal flag has to be written through
-                // files[i].
-                Constants.PicturePathAuthenticity pic = value;
-
                 // Missing files get no CSV row and are left out of every count.
                 if (TargetAuthenticityFile(pic.picturePath.picturePath))
                 {
@@ -238,8 +236,7 @@ namespace PTViewer.Class
                 i++;
             }
 
-            // Example: 2 NG, 1 NG(IMAGE), 0 NG(DATE) and iNg_comb 0 give 5 files... rather 3
-            // abnormal files.
+            // Example: 2 NG, 1 NG(IMAGE), 0 NG(DATE) and iNg_comb 0 give 3 abnormal files.
             iNg_total = iNg + iNg_img + iNg_date + iNg_comb;
 
             return ((iNg_total > 0 ? string.Format("工事写真の信憑性チェックで{0}件の写真が抽出されました。\n" +
@@ -272,10 +269,8 @@ namespace PTViewer.Class
             String currentDateTime = judgeDateTime.ToString();
 
             int i = 0;
-            foreach (var value in files)
+            foreach (Constants.PicturePathAuthenticity pic in files)
             {
-                Constants.PicturePathAuthenticity pic = value;
-
                 if (TargetAuthenticityFile(pic.picturePath.picturePath))
                 {
                     cl = new CsvLine_CheckHash();

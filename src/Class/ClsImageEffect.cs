@@ -78,17 +78,15 @@ namespace PTViewer.Class {
         public static Bitmap AdjustSharpness(Bitmap img, float level) {
             // The input is read and left unchanged; the result is a new copy, so the caller owns
             // and must dispose both bitmaps.
-            Bitmap bmpRet = img;
-
             //シャープネス処理に使用するイメージ
-            Bitmap bmpSharpness = new Bitmap(bmpRet);
+            Bitmap bmpSharpness = new Bitmap(img);
 
             //処理する画像のビットデータをロック
-            BitmapData bmpSrc = bmpRet.LockBits(new Rectangle(0, 0, bmpRet.Width, bmpRet.Height),
+            BitmapData bmpSrc = img.LockBits(new Rectangle(0, 0, img.Width, img.Height),
                                             ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
             // Buffers assume 4 bytes per pixel with no padding; this holds for 32bpp because each
             // row is already a multiple of 4 bytes.
-            byte[] SrcPixcel = new byte[bmpRet.Width * bmpRet.Height * 4];
+            byte[] SrcPixcel = new byte[img.Width * img.Height * 4];
             //処理する画像をbyte配列に変換
             Marshal.Copy(bmpSrc.Scan0, SrcPixcel, 0, SrcPixcel.Length);
 
@@ -101,16 +99,16 @@ namespace PTViewer.Class {
 
             // Outer rows and columns are skipped because the kernel needs all four neighbours;
             // they keep their original values from the copy.
-            for(int y = 1; y < bmpRet.Height - 1; y++) {
+            for(int y = 1; y < img.Height - 1; y++) {
                 //注目ピクセルの上下左右4ピクセルの位置をあらかじめ計算しておく
                 //上のピクセルの位置を計算しておく
-                int PositionUpper = (y - 1) * (bmpRet.Width * 4);
+                int PositionUpper = (y - 1) * (img.Width * 4);
                 //注目ピクセルの位置を計算しておく
-                int PositionCenter = y * (bmpRet.Width * 4);
+                int PositionCenter = y * (img.Width * 4);
                 //下のピクセルの位置を計算しておく
-                int PositionLower = (y + 1) * (bmpRet.Width * 4);
+                int PositionLower = (y + 1) * (img.Width * 4);
 
-                for(int x = 1; x < bmpRet.Width - 1; x++) {
+                for(int x = 1; x < img.Width - 1; x++) {
                     //左のピクセルの位置を計算しておく
                     int PositionLeft = (x - 1) * 4;
                     //注目ピクセルの位置を計算しておく
@@ -146,7 +144,7 @@ namespace PTViewer.Class {
             bmpSharpness.UnlockBits(DestImgSrc);
 
             //処理する画像のロックを解除
-            bmpRet.UnlockBits(bmpSrc);
+            img.UnlockBits(bmpSrc);
 
             GC.Collect();
 

@@ -116,7 +116,7 @@ namespace PTViewer.Class {
                         long frameSize = currentType.Get(MediaTypeAttributeKeys.FrameSize);
                         currentType.Dispose();
                         w = (int)(frameSize >> 32);
-                        h = (int)(frameSize & 0xFFFFFFFF); ;
+                        h = (int)(frameSize & 0xFFFFFFFF);
                     }
                 }
             } catch(Exception e) {

@@ -11,8 +11,8 @@ namespace PTViewer.Class {
         /// <param name="positionOfPercent">取得する一コマの位置(再生時間を基準に百分率で指定する)</param>
         public static Bitmap CreateVideoBitmap(string moviePath, double positionOfPercent) {
             try {
-                if(File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\SharpDX.dll")
-                    && File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\SharpDX.MediaFoundation.dll")) {
+                if(File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\" + Constants.DLL_SHARP_DX)
+                    && File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\" + Constants.DLL_SHARP_DX_MEDIA_FOUNDATION)) {
                     return ClsMediaFoundation.CreateVideoBitmap(moviePath, positionOfPercent);
                 } else {
                     return null;
@@ -31,8 +31,8 @@ namespace PTViewer.Class {
         public static void GetMovieSize(string moviePath, ref int w, ref int h) {
             // If the libraries are missing or reading fails, w and h are left unchanged.
             try {
-                if(File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\SharpDX.dll")
-                    && File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\SharpDX.MediaFoundation.dll")) {
+                if(File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\" + Constants.DLL_SHARP_DX)
+                    && File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\" + Constants.DLL_SHARP_DX_MEDIA_FOUNDATION)) {
                     ClsMediaFoundation.GetMovieSize(moviePath, ref w, ref h);
                 }
             } catch(Exception e) {

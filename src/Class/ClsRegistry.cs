@@ -18,7 +18,7 @@ namespace PTViewer.Class {
             try {
                 // Creates the key path if absent; every setting lives under this fixed per-user
                 // path plus dir.
-                RegistryKey rKey = Registry.CurrentUser.CreateSubKey("Software\\Calberia Japan Inc.\\CALSMASTERフォトXMLビューア\\" + dir);
+                RegistryKey rKey = Registry.CurrentUser.CreateSubKey(Constants.REG_PATH_ROOT + dir);
                 rKey.SetValue(name, value);
                 rKey.Close();
             } catch(Exception e) {
@@ -39,7 +39,7 @@ namespace PTViewer.Class {
             object ret = null;
 
             try {
-                RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Calberia Japan Inc.\\CALSMASTERフォトXMLビューア\\" + dir, false);
+                RegistryKey rKey = Registry.CurrentUser.OpenSubKey(Constants.REG_PATH_ROOT + dir, false);
 
                 if(rKey == null) {
                     return ret;
@@ -64,7 +64,7 @@ namespace PTViewer.Class {
             int ret = defaultValue;
 
             try {
-                using(RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Calberia Japan Inc.\\CALSMASTERフォトXMLビューア\\" + dir, false)) {
+                using(RegistryKey rKey = Registry.CurrentUser.OpenSubKey(Constants.REG_PATH_ROOT + dir, false)) {
                     if(rKey == null) {
                         return ret;
                     }
@@ -94,7 +94,7 @@ namespace PTViewer.Class {
             int ret = defaultValue;
 
             try {
-                using(RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Calberia Japan Inc.\\CALSMASTERフォトXMLビューア\\" + dir, false)) {
+                using(RegistryKey rKey = Registry.CurrentUser.OpenSubKey(Constants.REG_PATH_ROOT + dir, false)) {
                     if(rKey == null) {
                         return ret;
                     }

@@ -11,8 +11,7 @@ namespace PTViewer.Class {
         [DllImport("ole32.dll")]
         private static extern int OleDraw(IntPtr pUnk, int dwAspect, IntPtr hdcDraw, ref Rectangle lprcBounds);
 
-        public static Bitmap Convert_WebbrowserToBitmap(WebBrowser webb) {
-            WebBrowser wb = webb;
+        public static Bitmap Convert_WebbrowserToBitmap(WebBrowser wb) {
             // The control is resized to the full scroll size of the content so the whole drawing
             // is rendered, not just the visible part.
             wb.Width = wb.Document.ActiveElement.ScrollRectangle.Width;
@@ -40,7 +39,7 @@ namespace PTViewer.Class {
         /// <summary>
         /// SVG画像のバイナリを取得する
         /// </summary>
-        public static string ReadSVG(string svgFile, bool bAnno, bool bCgalk) {
+        public static string ReadSVG(string svgFile, bool bAnno, bool bChalk) {
             var doc = new XmlDocument();
             using (XmlTextReader rdr = new XmlTextReader(svgFile)) {
                 // Skips DTDs so external entity declarations are not fetched while loading.
@@ -49,23 +48,23 @@ namespace PTViewer.Class {
             }
 
             //社内など部分注釈
-            XmlNodeList ndSvgGroup = doc.GetElementsByTagName("g");
+            XmlNodeList ndSvgGroup = doc.GetElementsByTagName(Constants.SVG_TAG_GROUP);
             for(int i = 0; i < ndSvgGroup.Count; i++) {
                 XmlElement e = (XmlElement)ndSvgGroup.Item(i);
 
                 // Clearing InnerXml keeps the empty group element and only removes its drawing
                 // content.
-                if(!bAnno && e.GetAttribute("id") == "dcp_annotation") {
+                if(!bAnno && e.GetAttribute(Constants.SVG_TAG_ID) == Constants.SVG_TAG_ID_ANNOTATION) {
                     e.InnerXml = "";
                 }
 
-                if(!bCgalk && e.GetAttribute("id") == "dcp_chalkboard_img") {
+                if(!bChalk && e.GetAttribute(Constants.SVG_TAG_ID) == Constants.SVG_TAG_ID_CHALKBOARD) {
                     e.InnerXml = "";
                 }
             }
 
             // Only the first svg element is returned, with a fresh UTF-8 XML declaration in front.
-            return ("<?xml version=\"1.0\" encoding=\"utf-8\"?>\n" + doc.GetElementsByTagName("svg")[0].OuterXml);
+            return (Constants.SVG_TAG_XML + doc.GetElementsByTagName(Constants.SVG_TAG)[0].OuterXml);
         }
 
 
@@ -80,7 +79,7 @@ namespace PTViewer.Class {
                     rdr.DtdProcessing = DtdProcessing.Ignore;
                     doc.Load(rdr);
                 }
-                XmlElement e = (XmlElement)doc.GetElementsByTagName("svg").Item(0);
+                XmlElement e = (XmlElement)doc.GetElementsByTagName(Constants.SVG_TAG).Item(0);
                 // Values with units such as "px" or percentages fail to parse and leave 0; parse
                 // errors and load errors are ignored.
                 int.TryParse(e.GetAttribute("width"), out w);

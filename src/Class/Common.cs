@@ -542,17 +542,17 @@ namespace PTViewer.Class
         {
             switch (rotate)
             {
-                case 0:
+                case Constants.IMG_ROTATE_UP:
                     break;
-                case 1:
+                case Constants.IMG_ROTATE_UNDER:
                     // 180度回転
                     img.RotateFlip(System.Drawing.RotateFlipType.Rotate180FlipNone);
                     break;
-                case 2:
+                case Constants.IMG_ROTATE_LEFT:
                     // 左90度回転
                     img.RotateFlip(System.Drawing.RotateFlipType.Rotate270FlipNone);
                     break;
-                case 3:
+                case Constants.IMG_ROTATE_RIGHT:
                     // 右90度回転
                     img.RotateFlip(System.Drawing.RotateFlipType.Rotate90FlipNone);
                     break;
@@ -565,20 +565,20 @@ namespace PTViewer.Class
             {
                 return;
             }
-            if (rotate != 0) img = new System.Drawing.Bitmap(img);
+            if (rotate != Constants.IMG_ROTATE_UP) img = new System.Drawing.Bitmap(img);
             switch (rotate)
             {
-                case 0:
+                case Constants.IMG_ROTATE_UP:
                     break;
-                case 1:
+                case Constants.IMG_ROTATE_UNDER:
                     // 180度回転
                     img.RotateFlip(System.Drawing.RotateFlipType.Rotate180FlipNone);
                     break;
-                case 2:
+                case Constants.IMG_ROTATE_LEFT:
                     // 左90度回転
                     img.RotateFlip(System.Drawing.RotateFlipType.Rotate270FlipNone);
                     break;
-                case 3:
+                case Constants.IMG_ROTATE_RIGHT:
                     // 右90度回転
                     img.RotateFlip(System.Drawing.RotateFlipType.Rotate90FlipNone);
                     break;

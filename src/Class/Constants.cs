@@ -34,14 +34,14 @@ namespace PTViewer.Class
         public const string BIG_TOOL_BAR = "Big_tool_bar";
 
         public const string REG_OPT_COLOR_SUBMISSION = "Color_Submission";
-        public const string REG_OPT_COLOR_NUMSHEET = "Select_NumSheet";
-        public const string REG_OPT_COLOR_OPENING_CLOSING_METHOD = "Select_OpeningClosingMethod";
-        public const string REG_OPT_COLOR_PHOTOBOX_CONFIGURATION = "Select_PhotoBoxConfiguration";
-        public const string REG_OPT_COLOR_SORT = "Select_Sort";
-        public const string REG_OPT_COLOR_FILTER = "Select_Filter";
-        public const string REG_OPT_COLOR_REFERENCEDIAGRAM_CARD = "Select_ReferenceDiagramCard";
-        public const string REG_OPT_COLOR_PHOTOBOX_VISIVLE = "Select_PhotoBoxVisible";
-        public const string REG_OPT_COLOR_PHOTO_CLASS_CONGIFURATION = "Select_PhotoClassConfiguration";
+        public const string REG_OPT_SELECT_NUMSHEET = "Select_NumSheet";
+        public const string REG_OPT_SELECT_OPENING_CLOSING_METHOD = "Select_OpeningClosingMethod";
+        public const string REG_OPT_SELECT_PHOTOBOX_CONFIGURATION = "Select_PhotoBoxConfiguration";
+        public const string REG_OPT_SELECT_SORT = "Select_Sort";
+        public const string REG_OPT_SELECT_FILTER = "Select_Filter";
+        public const string REG_OPT_SELECT_REFERENCEDIAGRAM_CARD = "Select_ReferenceDiagramCard";
+        public const string REG_OPT_SELECT_PHOTOBOX_VISIBLE = "Select_PhotoBoxVisible";
+        public const string REG_OPT_SELECT_PHOTO_CLASS_CONFIGURATION = "Select_PhotoClassConfiguration";
 
         // フォームサイズ情報
         public const string REG_SIZE_MAIN_X = "MainForm_X";
@@ -438,7 +438,7 @@ namespace PTViewer.Class
         public const int PNL_H_CARD = 214;
         public const int PNL_W_CARD = 473;
         public const int PNL_H_REF = 183;
-        public const int PNL_W_REG = 155;
+        public const int PNL_W_REF = 155;
         public const int PNL_H_DEFAULT = 440;
         public const int PNL_W_DEFAULT = 810;
 

@@ -63,12 +63,12 @@ namespace PTViewer.Class
             Disp_SVGMenu(false);
         }
 
-        private void MainForm_Load(object sender, EventArgs e)
+        private void UC_ImageViewer_Load(object sender, EventArgs e)
         {
             this.BtnEffect.Visible = true;
         }
 
-        private void MainForm_Resize(object sender, EventArgs e)
+        private void UC_ImageViewer_Resize(object sender, EventArgs e)
         {
             CreateGraphics(this.picImage, ref this._gPic);
             if (this._gPic != null)
@@ -1122,8 +1122,8 @@ namespace PTViewer.Class
             this.MinimumSize = new System.Drawing.Size(100, 100);
             this.Name = "UC_ImageViewer";
             this.Size = new System.Drawing.Size(534, 406);
-            this.Load += new System.EventHandler(this.MainForm_Load);
-            this.Resize += new System.EventHandler(this.MainForm_Resize);
+            this.Load += new System.EventHandler(this.UC_ImageViewer_Load);
+            this.Resize += new System.EventHandler(this.UC_ImageViewer_Resize);
             this.contextMenuStrip1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.picImage)).EndInit();
             this.ResumeLayout(false);
