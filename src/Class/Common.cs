@@ -538,7 +538,7 @@ namespace PTViewer.Class
         /// changes the image in place, and unknown codes leave it as it is. Unlike the Bitmap
         /// overload, this one does not check for null.
         /// </summary>
-        public static void ImageRotete(ref System.Drawing.Image img, int rotate)
+        public static void ImageRotate(ref System.Drawing.Image img, int rotate)
         {
             switch (rotate)
             {
@@ -559,7 +559,7 @@ namespace PTViewer.Class
             }
         }
 
-        public static void ImageRotete(ref System.Drawing.Bitmap img, int rotate)
+        public static void ImageRotate(ref System.Drawing.Bitmap img, int rotate)
         {
             if (img == null)
             {

@@ -373,7 +373,7 @@ namespace PTViewer.Class
         {
             Rotate = rotate;
 
-            Common.ImageRotete(ref _image, this.Rotate);
+            Common.ImageRotate(ref _image, this.Rotate);
             //画像を画面にフィットさせて表示
             ClsAffineImage.ZoomFit(_matAffine, picImage, _image, 0);
 

@@ -42,9 +42,9 @@ namespace PTViewer.Custom
                 this.SelectRow = this.SelectedCells[0].RowIndex;
                 this.OnClickGrid();
             }
-            else if (this.SelectedCells.Count <= 0 && this.SelectRow != (-1))
+            else if (this.SelectedCells.Count <= 0 && this.SelectRow != -1)
             {
-                this.SelectRow = (-1);
+                this.SelectRow = -1;
                 this.OnClickGrid();
             }
         }

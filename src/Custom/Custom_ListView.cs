@@ -46,11 +46,11 @@ namespace PTViewer.Custom {
         /// </summary>
         protected virtual void OnClickList() {
             EventArgs e = new EventArgs();
-            EventHandler handlerClickBoxUP = ClickPhotoListEvent;
+            EventHandler handler = ClickPhotoListEvent;
 
             // コントロール側でイベントを用意する場合は以下のコードを記述する
-            if (handlerClickBoxUP != null) {
-                handlerClickBoxUP(this, e); // イベント発生！
+            if (handler != null) {
+                handler(this, e); // イベント発生！
             }
         }
 

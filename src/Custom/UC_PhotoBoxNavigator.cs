@@ -21,11 +21,10 @@ namespace PTViewer.Custom {
         // 無引数であれば引数に入れるときと全く同じになる
         protected virtual void OnClickPanel(EventHandler handl) {
             EventArgs e = new EventArgs();
-            EventHandler handlerClickBoxUP = handl;
 
             // コントロール側でイベントを用意する場合は以下のコードを記述する
-            if (handlerClickBoxUP != null) {
-                handlerClickBoxUP(this, e); // イベント発生！
+            if (handl != null) {
+                handl(this, e); // イベント発生！
             }
         }
 

@@ -138,7 +138,7 @@ namespace PTViewer.Custom
         /// 画像を回転
         /// </summary>
         /// <param name="info"></param>
-        public void ImageRotete(PictureInfomationDao info, EizenPhotoInfomationDao infoEizen)
+        public void ImageRotate(PictureInfomationDao info, EizenPhotoInfomationDao infoEizen)
         {
             // Both arguments are ignored. The rotation comes from the data stored by the last
             // Form_Load, so callers must update that object's ImageRotateValue before calling.
@@ -311,11 +311,11 @@ namespace PTViewer.Custom
             Class.Constants.BasicConstGrid cst = new Class.Constants.BasicConstGrid();
 
             // シリアル番号
-            cst.Set("◎", "シリアル番号", PicInfo.PhotoFileInformation.SerialNumber);
+            cst.Set(Constants.EXIST_MD, "シリアル番号", PicInfo.PhotoFileInformation.SerialNumber);
             listGridSrc.Add(cst);
 
             // 写真ファイル名
-            cst.Set("◎", "写真ファイル名", PicInfo.PhotoFileInformation.PhotoFileName);
+            cst.Set(Constants.EXIST_MD, "写真ファイル名", PicInfo.PhotoFileInformation.PhotoFileName);
             listGridSrc.Add(cst);
 
             // 写真ファイル日本語名
@@ -323,36 +323,36 @@ namespace PTViewer.Custom
             {
                 // The JH category omits the Japanese file name, the representative photo and the
                 // submission-frequency photo rows.
-                cst.Set("△", "写真ファイル日本語名", PicInfo.PhotoFileInformation.PhotoFileJapaneseName);
+                cst.Set(Constants.EXIST_OPT, "写真ファイル日本語名", PicInfo.PhotoFileInformation.PhotoFileJapaneseName);
                 listGridSrc.Add(cst);
             }
 
             // メディア番号
-            cst.Set("◎", "メディア番号", PicInfo.PhotoFileInformation.MediaNumber);
+            cst.Set(Constants.EXIST_MD, "メディア番号", PicInfo.PhotoFileInformation.MediaNumber);
             listGridSrc.Add(cst);
 
             // 大分類
-            cst.Set("◎", "写真-大分類", PicInfo.ShootingTypeClassification.PhotoLargeClassification);
+            cst.Set(Constants.EXIST_MD, "写真-大分類", PicInfo.ShootingTypeClassification.PhotoLargeClassification);
             listGridSrc.Add(cst);
 
             // 写真区分
-            cst.Set("○", "写真区分", PicInfo.ShootingTypeClassification.PhotoClassification);
+            cst.Set(Constants.EXIST_COK, "写真区分", PicInfo.ShootingTypeClassification.PhotoClassification);
             listGridSrc.Add(cst);
 
             // 工種
-            cst.Set("○", "工種", PicInfo.ShootingTypeClassification.WorkTypeElement);
+            cst.Set(Constants.EXIST_COK, "工種", PicInfo.ShootingTypeClassification.WorkTypeElement);
             listGridSrc.Add(cst);
 
             // 種別
-            cst.Set("○", "種別", PicInfo.ShootingTypeClassification.TypeElement);
+            cst.Set(Constants.EXIST_COK, "種別", PicInfo.ShootingTypeClassification.TypeElement);
             listGridSrc.Add(cst);
 
             // 細別
-            cst.Set("○", "細別", PicInfo.ShootingTypeClassification.SubdivisionElement);
+            cst.Set(Constants.EXIST_COK, "細別", PicInfo.ShootingTypeClassification.SubdivisionElement);
             listGridSrc.Add(cst);
 
             // 写真タイトル
-            cst.Set("◎", "写真タイトル", PicInfo.ShootingTypeClassification.PhotoTitle);
+            cst.Set(Constants.EXIST_MD, "写真タイトル", PicInfo.ShootingTypeClassification.PhotoTitle);
             listGridSrc.Add(cst);
 
             // 工種区分予備
@@ -363,23 +363,23 @@ namespace PTViewer.Custom
             Array.Resize(ref AryReserveElement, 3);
 
             // 工種区分予備(1)
-            cst.Set("△", "工種区分予備(1)", AryReserveElement[0]);
+            cst.Set(Constants.EXIST_OPT, "工種区分予備(1)", AryReserveElement[0]);
             listGridSrc.Add(cst);
 
             // 工種区分予備(2)
-            cst.Set("△", "工種区分予備(2)", AryReserveElement[1]);
+            cst.Set(Constants.EXIST_OPT, "工種区分予備(2)", AryReserveElement[1]);
             listGridSrc.Add(cst);
 
             // 工種区分予備(3)
-            cst.Set("△", "工種区分予備(3)", AryReserveElement[2]);
+            cst.Set(Constants.EXIST_OPT, "工種区分予備(3)", AryReserveElement[2]);
             listGridSrc.Add(cst);
 
             // 撮影箇所
-            cst.Set("○", "撮影箇所", PicInfo.ShootingInformation.ShootingLocation);
+            cst.Set(Constants.EXIST_COK, "撮影箇所", PicInfo.ShootingInformation.ShootingLocation);
             listGridSrc.Add(cst);
 
             // 撮影年月日
-            cst.Set("◎", "撮影年月日", PicInfo.ShootingInformation.ShootingDate);
+            cst.Set(Constants.EXIST_MD, "撮影年月日", PicInfo.ShootingInformation.ShootingDate);
             listGridSrc.Add(cst);
 
             // 代表写真
@@ -389,11 +389,11 @@ namespace PTViewer.Custom
                 // except JH uses ◎.
                 if (Category == Constants.APPLICABLE_CATEGORY.MC)
                 {
-                    cst.Set("○", "代表写真", PicInfo.RepresentativePhoto);
+                    cst.Set(Constants.EXIST_COK, "代表写真", PicInfo.RepresentativePhoto);
                 }
                 else
                 {
-                    cst.Set("◎", "代表写真", PicInfo.RepresentativePhoto);
+                    cst.Set(Constants.EXIST_MD, "代表写真", PicInfo.RepresentativePhoto);
                 }
                 listGridSrc.Add(cst);
             }
@@ -401,19 +401,19 @@ namespace PTViewer.Custom
             // 提出頻度写真
             if (Category != Class.Constants.APPLICABLE_CATEGORY.JH)
             {
-                cst.Set("◎", "提出頻度写真", PicInfo.SubmissionFrequencyPhoto);
+                cst.Set(Constants.EXIST_MD, "提出頻度写真", PicInfo.SubmissionFrequencyPhoto);
                 listGridSrc.Add(cst);
             }
 
             // 施工管理値
-            cst.Set("○", "施工管理値", PicInfo.ConstructionControlValue);
+            cst.Set(Constants.EXIST_COK, "施工管理値", PicInfo.ConstructionControlValue);
             listGridSrc.Add(cst);
 
             // 請負者説明文
-            cst.Set("△", "請負者説明文", PicInfo.ContractorDescription);
+            cst.Set(Constants.EXIST_OPT, "請負者説明文", PicInfo.ContractorDescription);
             listGridSrc.Add(cst);
 
-            cst.Set("", "コメント", PicInfo.Comment);
+            cst.Set(Constants.EXIST_NONE, "コメント", PicInfo.Comment);
             listGridSrc.Add(cst);
 
             // 写真情報候補リスト作成
@@ -519,7 +519,7 @@ namespace PTViewer.Custom
 
             string path = "";
 
-            int mode = 0;
+            int rotate = Constants.IMG_ROTATE_UP;
 
             if (Normal)
             {
@@ -527,9 +527,9 @@ namespace PTViewer.Custom
                 if (LBImage.SelectedIndex == 0)
                 {
                     path = PicDir + PicInfo.PhotoFileInformation.PhotoFileName;
-                    // Reference drawings always open with rotation mode 0. Only the photo uses the
-                    // stored rotation.
-                    mode = PicInfo.ImageRotateValue;
+                    // Reference drawings always open unrotated. Only the photo uses the stored
+                    // rotation.
+                    rotate = PicInfo.ImageRotateValue;
                 }
                 else
                 {
@@ -543,7 +543,7 @@ namespace PTViewer.Custom
                 if (LBImage.SelectedIndex == 0)
                 {
                     path = PicInfoEizen.DirPath + @"\" + PicInfoEizen.PhotoFileName;
-                    mode = PicInfoEizen.ImageRotateValue;
+                    rotate = PicInfoEizen.ImageRotateValue;
                 }
                 else
                 {
@@ -551,7 +551,7 @@ namespace PTViewer.Custom
                 }
             }
 
-            UC_ImgViewNormal.OpenImageFile(path ,mode);
+            UC_ImgViewNormal.OpenImageFile(path ,rotate);
 
             // 画像プロパティを表示
             DisplayPictureProperty(path);
@@ -600,7 +600,7 @@ namespace PTViewer.Custom
                 LblFileSizeValue.Text = string.Format("{0:#,0} バイト", fileInfo.Length);
 
                 //更新日時
-                LblUpdateDateValue.Text = fileInfo.LastWriteTime.ToString("yyyy/MM/dd HH:mm:ss");
+                LblUpdateDateValue.Text = fileInfo.LastWriteTime.ToString(Constants.DATE_FORMAT);
 
                 //フォーマット
                 string imageSize;
@@ -609,18 +609,18 @@ namespace PTViewer.Custom
                 LblImageSizeValue.Text = imageSize;
 
                 //ExifShootingDate
-                string noExfFormat;
+                string exifVersion;
                 string exfShootingDate;
-                FileUtil.GetExifShootingDate(selectPhotoPath, out noExfFormat, out exfShootingDate);
-                // An empty noExfFormat shows the format alone. Otherwise it is appended, as in
+                FileUtil.GetExifShootingDate(selectPhotoPath, out exifVersion, out exfShootingDate);
+                // An empty exifVersion shows the format alone. Otherwise it is appended, as in
                 // "JPEG(Exif2.2)".
-                if (string.IsNullOrEmpty(noExfFormat))
+                if (string.IsNullOrEmpty(exifVersion))
                 {
                     LblFormatValue.Text = string.Format("{0}", imageFormat);
                 }
                 else
                 {
-                    LblFormatValue.Text = string.Format("{0}(Exif{1})", imageFormat, noExfFormat);
+                    LblFormatValue.Text = string.Format(Constants.LBL_FORMAT_AND_EXIF_VER, imageFormat, exifVersion);
                 }
                 LblExifShootingDateValue.Text = exfShootingDate;
             }

@@ -38,7 +38,7 @@ namespace PTViewer.Custom
         private AdditionalInfomationDao RefDgmInfo;
         public EizenPhotoInfomationDao EizenInfo;
         private int Rotate;
-        public PANEL_DISPLAY_MODE DisplatMode;
+        public PANEL_DISPLAY_MODE DisplayMode;
         private bool DispModeCard;
         private bool ReferenceListVisible;
         private PANEL_TYPE DispModeRefDgm;
@@ -99,23 +99,23 @@ namespace PTViewer.Custom
         /// <summary>
         /// コントラクタ
         /// </summary>
-        /// <param name="displatMode">写真台帳表示モード→Constants.PANEL_DISPLAY_MODE</param>
+        /// <param name="displayMode">写真台帳表示モード→Constants.PANEL_DISPLAY_MODE</param>
         /// <param name="referenceListVisible">資料一覧の表示・非表示フラグ→trueで表示</param>
         /// <param name="pnlType">パネルのタイプ→Constants.PANEL_TYPE</param>
         /// <param name="brabetec">NEXCO指定の表示フラグ→trueで表示</param>
-        public UC_PnlPhotoView(PANEL_DISPLAY_MODE displatMode, bool referenceListVisible, PANEL_TYPE pnlType, bool brabetec)
+        public UC_PnlPhotoView(PANEL_DISPLAY_MODE displayMode, bool referenceListVisible, PANEL_TYPE pnlType, bool brabetec)
         {
             InitializeComponent();
 
-            Constract_UC_PnlPhotoView(displatMode, referenceListVisible, pnlType, brabetec);
+            Constract_UC_PnlPhotoView(displayMode, referenceListVisible, pnlType, brabetec);
         }//public UC_PnlPhotoView()
 
-        public void Constract_UC_PnlPhotoView(PANEL_DISPLAY_MODE displatMode, bool referenceListVisible, PANEL_TYPE pnlType, bool brabetec)
+        public void Constract_UC_PnlPhotoView(PANEL_DISPLAY_MODE displayMode, bool referenceListVisible, PANEL_TYPE pnlType, bool brabetec)
         {
-            this.DisplatMode = displatMode;
+            this.DisplayMode = displayMode;
             // Card mode is kept as a separate flag because it decides both the layout columns and
             // whether the details grid or the label is shown.
-            this.DispModeCard = (displatMode == PANEL_DISPLAY_MODE.card);
+            this.DispModeCard = (displayMode == PANEL_DISPLAY_MODE.card);
             this.ReferenceListVisible = referenceListVisible;
             this.DispModeRefDgm = pnlType;
             this.BrabetecFlg = brabetec;
@@ -282,7 +282,7 @@ namespace PTViewer.Custom
                 {
                     var original = Image.FromStream(img, false, false);
                     original.RotateFlip(Util.FileUtil.GetOrientation(jpg));
-                    PTViewer.Class.Common.ImageRotete(ref original, rotate);
+                    PTViewer.Class.Common.ImageRotate(ref original, rotate);
                     // Scale by the smaller ratio so the whole image fits inside w by h without
                     // distortion; for example a 4000x3000 photo in a 181x189 area gives ratios
                     // 0.045 and 0.063, so it becomes 181x135.
@@ -333,7 +333,7 @@ namespace PTViewer.Custom
                 Image original = Class.ClsMovie.CreateVideoBitmap(this.ImagePath, 0.0);
                 if (original != null)
                 {
-                    PTViewer.Class.Common.ImageRotete(ref original, rotate);
+                    PTViewer.Class.Common.ImageRotate(ref original, rotate);
                     float wfix = (float)w / original.Width;
                     float hfix = (float)h / original.Height;
                     float ratio = Math.Min(wfix, hfix);
@@ -483,8 +483,8 @@ namespace PTViewer.Custom
                         // as an empty string.
                         foreach (string s in DispCardPropPath)
                         {
-                            o = Class.XmlClass.GetProperty(PicInfo, Class.Constants.DISP_ITEM_PROP[1][int.Parse(s)]);
-                            DgvPhotoInfo.Rows.Add(new object[] { Class.Constants.DISP_ITEM_PROP[0][int.Parse(s)], Class.XmlClass.ConvertObjToStr(o) ?? "" });
+                            o = Class.XmlClass.GetProperty(PicInfo, Class.Constants.DISP_ITEM_PROP[(int)DISP_ITEM_Prop.PropertyName][int.Parse(s)]);
+                            DgvPhotoInfo.Rows.Add(new object[] { Class.Constants.DISP_ITEM_PROP[(int)DISP_ITEM_Prop.Title][int.Parse(s)], Class.XmlClass.ConvertObjToStr(o) ?? "" });
                             i++;
                         }
                     }
@@ -713,7 +713,7 @@ namespace PTViewer.Custom
                             // Every reference drawing is fitted onto a 70x70 white tile. The list
                             // item's image index counts only files that exist, so the index stays
                             // aligned with the ImageList even when some files are skipped.
-                            imgs.ImageSize = new Size(70, 70);
+                            imgs.ImageSize = new Size(REF_W, REF_H);
                             LvReferenceDiagram.LargeImageList?.Dispose();
                             LvReferenceDiagram.LargeImageList = imgs;
 
@@ -727,7 +727,7 @@ namespace PTViewer.Custom
                                     // thumbnail is not: Mono's ImageList keeps that image and draws
                                     // it later.
                                     Image original = Image.FromFile(jpg.Replace('\\', Path.DirectorySeparatorChar));
-                                    Image thumb = CreateThumbnail(original, 70, 70, Color.White);
+                                    Image thumb = CreateThumbnail(original, REF_W, REF_H, Color.White);
                                     imgs.Images.Add(thumb);
                                     LvReferenceDiagram.Items.Add(info.ReferenceFigureFileName, i);
                                     original.Dispose();
@@ -749,7 +749,7 @@ namespace PTViewer.Custom
                             ImageList imgs = new ImageList();
                             string jpg = "";
 
-                            imgs.ImageSize = new Size(70, 70);
+                            imgs.ImageSize = new Size(REF_W, REF_H);
                             LvReferenceDiagram.LargeImageList?.Dispose();
                             LvReferenceDiagram.LargeImageList = imgs;
 
@@ -758,7 +758,7 @@ namespace PTViewer.Custom
                             if (File.Exists(jpg))
                             {
                                 Image original = Image.FromFile(jpg.Replace('\\', Path.DirectorySeparatorChar));
-                                Image thumb = CreateThumbnail(original, 70, 70, Color.White);
+                                Image thumb = CreateThumbnail(original, REF_W, REF_H, Color.White);
                                 imgs.Images.Add(thumb);
                                 LvReferenceDiagram.Items.Add(EizenInfo.RefDgmFileName, 0);
                                 original.Dispose();
@@ -778,7 +778,7 @@ namespace PTViewer.Custom
             }
             else
             {
-                Tlp.RowStyles[1].Height = 0; ;
+                Tlp.RowStyles[1].Height = 0;
             }
 
             #region メディアボタン
@@ -799,7 +799,7 @@ namespace PTViewer.Custom
 					// The standard and card modes use the higher quality path, which reads the
 					// whole image and draws the scaled result. Other modes use the stream-based
 					// GetThumbnailImage path.
-					switch(this.DisplatMode)
+					switch(this.DisplayMode)
                     {
                         case PANEL_DISPLAY_MODE.four:
                         case PANEL_DISPLAY_MODE.large:
@@ -824,7 +824,7 @@ namespace PTViewer.Custom
                 //動画表示
                 else if (Class.Constants.MovieExtensions.Contains(extension))
                 {
-                    switch (this.DisplatMode)
+                    switch (this.DisplayMode)
                     {
                         case PANEL_DISPLAY_MODE.four:
                         case PANEL_DISPLAY_MODE.large:
@@ -885,12 +885,12 @@ namespace PTViewer.Custom
                     task = HeavyAsyncOperation_Movie_High(path);
                     break;
             }
-            int count = await task;
+            await task;
         }
 
         private async Task AsyncMethod_SVG(string path, Image img)
         {
-            int count = await HeavyAsyncOperation_SVG(path, img);
+            await HeavyAsyncOperation_SVG(path, img);
         }
 
         /// <summary> HeavyAsyncOperation(asynchronously) </summary>
@@ -915,7 +915,7 @@ namespace PTViewer.Custom
                         //元画像からコピーを作成
                         Bitmap bmp = new Bitmap(PicPhoto.Image);
                         Graphics g = Graphics.FromImage(bmp);
-                        g.DrawImage(img, PNL_MARGIN_L, 22, PicPhoto.Width - PNL_MARGIN_R, PicPhoto.Height - PNL_HEADER_H);
+                        g.DrawImage(img, PNL_MARGIN_L, PNL_HEADER_H, PicPhoto.Width - PNL_MARGIN_R, PicPhoto.Height - PNL_HEADER_H);
                         //メモリ解放
                         g.Dispose();
                         //元画像にステータスを上書き
@@ -939,7 +939,7 @@ namespace PTViewer.Custom
                 //0.5秒の時間のかかる処理
                 Image original = Image.FromFile(path.Replace('\\', Path.DirectorySeparatorChar));
                 original.RotateFlip(Util.FileUtil.GetOrientation(path));
-                PTViewer.Class.Common.ImageRotete(ref original, Rotate);
+                PTViewer.Class.Common.ImageRotate(ref original, Rotate);
                 Image img = CreateThumbnail(original, this.PicPhoto.Width - PNL_MARGIN_L - PNL_MARGIN_R, this.PicPhoto.Height - PNL_HEADER_H, this.PnlMain.BackColor);
 
                 this.Invoke(new Action(() =>
@@ -1008,7 +1008,7 @@ namespace PTViewer.Custom
                 Image originalMov = Class.ClsMovie.CreateVideoBitmap(path, 0.0);
                 // When no frame can be read, nothing is drawn and the card keeps only its icons.
                 if (originalMov == null) { return; }
-                PTViewer.Class.Common.ImageRotete(ref originalMov, Rotate);
+                PTViewer.Class.Common.ImageRotate(ref originalMov, Rotate);
                 Image img = CreateThumbnail(originalMov, this.PicPhoto.Width - PNL_MARGIN_L - PNL_MARGIN_R, this.PicPhoto.Height - PNL_HEADER_H, this.PnlMain.BackColor);
 
                 this.Invoke(new Action(() =>
@@ -1042,7 +1042,7 @@ namespace PTViewer.Custom
             await Task.Run(() =>
             {
                 //0.5秒の時間のかかる処理
-                PTViewer.Class.Common.ImageRotete(ref original, Rotate);
+                PTViewer.Class.Common.ImageRotate(ref original, Rotate);
                 Image img = CreateThumbnail(original, this.PicPhoto.Width - PNL_MARGIN_L - PNL_MARGIN_R, this.PicPhoto.Height - PNL_HEADER_H, this.PnlMain.BackColor);
 
                 this.Invoke(new Action(() =>

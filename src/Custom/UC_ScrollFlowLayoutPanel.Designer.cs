@@ -40,8 +40,8 @@ namespace PTViewer.Custom
             this.VScroll_C_FlowLayoutPnl.Name = "VScroll_C_FlowLayoutPnl";
             this.VScroll_C_FlowLayoutPnl.Size = new System.Drawing.Size(18, 151);
             this.VScroll_C_FlowLayoutPnl.TabIndex = 8;
-            this.VScroll_C_FlowLayoutPnl.Scroll += new System.Windows.Forms.ScrollEventHandler(this.vScrollBar1_Scroll);
-            this.VScroll_C_FlowLayoutPnl.ValueChanged += new System.EventHandler(this.vScrollBar1_ValueChanged);
+            this.VScroll_C_FlowLayoutPnl.Scroll += new System.Windows.Forms.ScrollEventHandler(this.VScroll_C_FlowLayoutPnl_Scroll);
+            this.VScroll_C_FlowLayoutPnl.ValueChanged += new System.EventHandler(this.VScroll_C_FlowLayoutPnl_ValueChanged);
             this.VScroll_C_FlowLayoutPnl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.VScroll_C_FlowLayoutPnl_KeyDown);
             // 
             // C_FlowLayoutPnl

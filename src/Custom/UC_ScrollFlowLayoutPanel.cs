@@ -26,7 +26,7 @@ namespace PTViewer.Custom
         public string PicDir = "";
         public string DraDir = "";
 
-        public PANEL_DISPLAY_MODE DisplatMode;
+        public PANEL_DISPLAY_MODE DisplayMode;
         private int UcSizeHeight;
         private int UcSizeWidth;
         public List<UC_PnlPhotoView> TheUCs { get; private set; } = new List<UC_PnlPhotoView>();
@@ -76,7 +76,7 @@ namespace PTViewer.Custom
 
         private void UC_ScrollFlowLayoutPanel_Load(object sender, EventArgs e)
         {
-            this.C_FlowLayoutPnl.MouseWheel += MCustom_FlowLayoutPanel1_MouseWheel;
+            this.C_FlowLayoutPnl.MouseWheel += C_FlowLayoutPnl_MouseWheel;
             Init();
         }
 
@@ -84,11 +84,11 @@ namespace PTViewer.Custom
         /// Each wheel notch moves one row. The upper bound Maximum - 9 is the largest value a user
         /// can reach, since LargeChange keeps its default of 10.
         /// </summary>
-        private void MCustom_FlowLayoutPanel1_MouseWheel(object sender, MouseEventArgs e)
+        private void C_FlowLayoutPnl_MouseWheel(object sender, MouseEventArgs e)
         {
             if (e.Delta < 0)
             {
-                if (VScroll_C_FlowLayoutPnl.Value < (VScroll_C_FlowLayoutPnl.Maximum - 9))
+                if (VScroll_C_FlowLayoutPnl.Value < (VScroll_C_FlowLayoutPnl.Maximum - ScrollAdjustment))
                 {
                     VScroll_C_FlowLayoutPnl.Value += 1;
                 }
@@ -106,7 +106,7 @@ namespace PTViewer.Custom
         /// Redraws on every value change except during a thumb drag, so arrow and page moves
         /// repaint straight away.
         /// </summary>
-        private void vScrollBar1_ValueChanged(object sender, EventArgs e)
+        private void VScroll_C_FlowLayoutPnl_ValueChanged(object sender, EventArgs e)
         {
             if (ScrollFlg == false)
             {
@@ -429,13 +429,13 @@ namespace PTViewer.Custom
             else
             {
                 // Clamps to Maximum - 9, the highest value reachable by the user.
-                if ((this.VScroll_C_FlowLayoutPnl.Value + view) < (this.VScroll_C_FlowLayoutPnl.Maximum - 9))
+                if ((this.VScroll_C_FlowLayoutPnl.Value + view) < (this.VScroll_C_FlowLayoutPnl.Maximum - ScrollAdjustment))
                 {
                     this.VScroll_C_FlowLayoutPnl.Value += view;
                 }
                 else
                 {
-                    this.VScroll_C_FlowLayoutPnl.Value = (this.VScroll_C_FlowLayoutPnl.Maximum - 9);
+                    this.VScroll_C_FlowLayoutPnl.Value = (this.VScroll_C_FlowLayoutPnl.Maximum - ScrollAdjustment);
                 }
             }
         }
@@ -454,11 +454,11 @@ namespace PTViewer.Custom
         /// </summary>
         public void PanelLast()
         {
-            this.VScroll_C_FlowLayoutPnl.Value = (VScroll_C_FlowLayoutPnl.Maximum - 9);
-            var view = TheUCs.Max(record => record.index);
+            this.VScroll_C_FlowLayoutPnl.Value = (VScroll_C_FlowLayoutPnl.Maximum - ScrollAdjustment);
+            var lastIndex = TheUCs.Max(record => record.index);
 
             this.SelectPic.Clear();
-            this.SelectPic.Add(view);
+            this.SelectPic.Add(lastIndex);
             Panel_Click_Color();
         }
 
@@ -476,8 +476,8 @@ namespace PTViewer.Custom
             this.Panel_Click_Proc(next);
             // Take(PageSize - LineSize) leaves out the extra bottom row, which may be cut off, so
             // an item there still counts as off screen.
-            bool tmp = TheUCs.Take(PageSize - LineSize).Any(num => num.index == next && num.Visible == true);
-            if (tmp == false)
+            bool onScreen = TheUCs.Take(PageSize - LineSize).Any(num => num.index == next && num.Visible == true);
+            if (onScreen == false)
             {
                 this.PageDown(line);
             }
@@ -488,8 +488,8 @@ namespace PTViewer.Custom
             // Stops at index 0.
             int next = ((this.SelectPic.Last() - 1) < 0 ? 0 : this.SelectPic.Last() - 1);
             this.Panel_Click_Proc(next);
-            bool tmp = TheUCs.Take(PageSize - LineSize).Any(num => num.index == next && num.Visible == true);
-            if (tmp == false)
+            bool onScreen = TheUCs.Take(PageSize - LineSize).Any(num => num.index == next && num.Visible == true);
+            if (onScreen == false)
             {
                 this.PageUp(line);
             }
@@ -506,8 +506,8 @@ namespace PTViewer.Custom
                 return;
             }
             Panel_Click_Proc(next);
-            bool tmp = TheUCs.Take(PageSize - LineSize).Any(num => num.index == next && num.Visible == true);
-            if (tmp == false)
+            bool onScreen = TheUCs.Take(PageSize - LineSize).Any(num => num.index == next && num.Visible == true);
+            if (onScreen == false)
             {
                 this.PageDown(true);
             }
@@ -524,8 +524,8 @@ namespace PTViewer.Custom
                 return;
             }
             Panel_Click_Proc(next);
-            bool tmp = TheUCs.Take(PageSize - LineSize).Any(num => num.index == next && num.Visible == true);
-            if (tmp == false)
+            bool onScreen = TheUCs.Take(PageSize - LineSize).Any(num => num.index == next && num.Visible == true);
+            if (onScreen == false)
             {
                 this.PageUp(true);
             }
@@ -553,8 +553,7 @@ namespace PTViewer.Custom
                 this.SelectPic.Add(data.ToList()[0]);
             }
 
-            int valuex = (this.SelectPic.Last() / LineSize);
-            this.VScroll_C_FlowLayoutPnl.Value = valuex;
+            this.VScroll_C_FlowLayoutPnl.Value = (this.SelectPic.Last() / LineSize);
             Panel_Click_Color();
         }
 
@@ -585,8 +584,8 @@ namespace PTViewer.Custom
                 FlpInit();
                 // Removing before adding keeps exactly one wheel handler, even though Load also
                 // subscribes.
-                this.C_FlowLayoutPnl.MouseWheel -= MCustom_FlowLayoutPanel1_MouseWheel;
-                this.C_FlowLayoutPnl.MouseWheel += MCustom_FlowLayoutPanel1_MouseWheel;
+                this.C_FlowLayoutPnl.MouseWheel -= C_FlowLayoutPnl_MouseWheel;
+                this.C_FlowLayoutPnl.MouseWheel += C_FlowLayoutPnl_MouseWheel;
             }
             else
             {
@@ -596,7 +595,7 @@ namespace PTViewer.Custom
                     ((UC_PnlPhotoView)this.C_FlowLayoutPnl.Controls[i]).Visible = false;
                 }
                 this.C_FlowLayoutPnl.Visible = true;
-                this.C_FlowLayoutPnl.MouseWheel -= MCustom_FlowLayoutPanel1_MouseWheel;
+                this.C_FlowLayoutPnl.MouseWheel -= C_FlowLayoutPnl_MouseWheel;
             }
         }
         
@@ -610,19 +609,18 @@ namespace PTViewer.Custom
         {
             try
             {
-                int num = TheUCs.Count();
                 this.C_FlowLayoutPnl.Visible = false;
 
                 TheUCs.Clear();
                 TheUCs = new List<UC_PnlPhotoView>();
-                UC_PnlPhotoView ctrl = new UC_PnlPhotoView(DisplatMode, ReferenceListVisible, ModeNormal, BrabetecFlg);
+                UC_PnlPhotoView ctrl = new UC_PnlPhotoView(DisplayMode, ReferenceListVisible, ModeNormal, BrabetecFlg);
 
 
                 for (int i = 0; i < PageSize; i++)
                 {
                     if (C_FlowLayoutPnl.Controls.Count < PageSize)
                     {
-                        ctrl = new UC_PnlPhotoView(DisplatMode, ReferenceListVisible, ModeNormal, BrabetecFlg);
+                        ctrl = new UC_PnlPhotoView(DisplayMode, ReferenceListVisible, ModeNormal, BrabetecFlg);
                         ctrl.Height = UcSizeHeight;
                         ctrl.Width = UcSizeWidth;
                         ctrl.OnUC_PnlPhotoViewClick += new EventHandler(Panel_Click);
@@ -639,7 +637,7 @@ namespace PTViewer.Custom
                 }
                 for (int j = 0; j < C_FlowLayoutPnl.Controls.Count; j++)
                 {
-                    ((UC_PnlPhotoView)C_FlowLayoutPnl.Controls[j]).Constract_UC_PnlPhotoView(DisplatMode, ReferenceListVisible, ModeNormal, BrabetecFlg);
+                    ((UC_PnlPhotoView)C_FlowLayoutPnl.Controls[j]).Constract_UC_PnlPhotoView(DisplayMode, ReferenceListVisible, ModeNormal, BrabetecFlg);
                     ((UC_PnlPhotoView)C_FlowLayoutPnl.Controls[j]).Height = UcSizeHeight;
                     ((UC_PnlPhotoView)C_FlowLayoutPnl.Controls[j]).Width = UcSizeWidth;
                     ((UC_PnlPhotoView)C_FlowLayoutPnl.Controls[j]).DispItemPropPath = this.DispItemPropPath;
@@ -737,42 +735,42 @@ namespace PTViewer.Custom
 
         private void ChangeDisplayMode()
         {
-            switch (DisplatMode)
+            switch (DisplayMode)
             {
                 case PANEL_DISPLAY_MODE.four:
                     // Four mode fits two tiles across and two down in the panel, but never goes
                     // below the middle size of 155x153.
                     UcSizeHeight = ((this.C_FlowLayoutPnl.Size.Height) - (this.C_FlowLayoutPnl.Margin.Top + this.C_FlowLayoutPnl.Margin.Bottom) * 2) / 2 - 10;
                     UcSizeWidth = ((this.C_FlowLayoutPnl.Size.Width) - (this.C_FlowLayoutPnl.Margin.Left + this.C_FlowLayoutPnl.Margin.Right) * 2) / 2 - 3;
-                    UcSizeHeight = UcSizeHeight < 153 ? 153 : UcSizeHeight;
-                    UcSizeWidth = UcSizeWidth < 155 ? 155 : UcSizeWidth;
+                    UcSizeHeight = UcSizeHeight < PNL_H_MIDDLE ? PNL_H_MIDDLE : UcSizeHeight;
+                    UcSizeWidth = UcSizeWidth < PNL_W_MIDDLE ? PNL_W_MIDDLE : UcSizeWidth;
                     break;
                 case PANEL_DISPLAY_MODE.large:
-                    UcSizeHeight = 199;
-                    UcSizeWidth = 213;
+                    UcSizeHeight = PNL_H_LARGE;
+                    UcSizeWidth = PNL_W_LARGE;
                     break;
                 case PANEL_DISPLAY_MODE.middle:
-                    UcSizeHeight = 153;
-                    UcSizeWidth = 155;
+                    UcSizeHeight = PNL_H_MIDDLE;
+                    UcSizeWidth = PNL_W_MIDDLE;
                     break;
                 case PANEL_DISPLAY_MODE.small:
-                    UcSizeHeight = 108;
-                    UcSizeWidth = 99;
+                    UcSizeHeight = PNL_H_SMALL;
+                    UcSizeWidth = PNL_W_SMALL;
                     break;
                 case PANEL_DISPLAY_MODE.card:
-                    UcSizeHeight = 214;
-                    UcSizeWidth = 473;
+                    UcSizeHeight = PNL_H_CARD;
+                    UcSizeWidth = PNL_W_CARD;
                     break;
                 case PANEL_DISPLAY_MODE.RefDgm:
-                    UcSizeHeight = 183;
-                    UcSizeWidth = 155;
+                    UcSizeHeight = PNL_H_REF;
+                    UcSizeWidth = PNL_W_REF;
                     break;
                 // The list mode leaves the tile size as it was.
                 case PANEL_DISPLAY_MODE.list:
                     break;
                 default:
-                    UcSizeHeight = 440;
-                    UcSizeWidth = 810;
+                    UcSizeHeight = PNL_H_DEFAULT;
+                    UcSizeWidth = PNL_W_DEFAULT;
                     break;
             }
         }
@@ -805,10 +803,10 @@ namespace PTViewer.Custom
                     // The scroll value is the index of the top row. The +9 offsets LargeChange so
                     // the last row can be reached. For example, 10 items at 3 per row give Maximum
                     // 12 and a reachable top row of 3.
-                    VScroll_C_FlowLayoutPnl.Maximum = (StrPics.Count / LineSize) + 9;
+                    VScroll_C_FlowLayoutPnl.Maximum = (StrPics.Count / LineSize) + ScrollAdjustment;
                     // If the items fill the rows exactly, there is no partial last row, so one is
                     // removed. For example, 9 items give Maximum 11 and a top row of 2.
-                    if (StrPics.Count <= (this.LineSize * (this.VScroll_C_FlowLayoutPnl.Maximum - 9)))
+                    if (StrPics.Count <= (this.LineSize * (this.VScroll_C_FlowLayoutPnl.Maximum - ScrollAdjustment)))
                     {
                         VScroll_C_FlowLayoutPnl.Maximum -= 1;
                     }
@@ -816,7 +814,7 @@ namespace PTViewer.Custom
                     // of the items.
                     if ((StrPics.Count) < (VScroll_C_FlowLayoutPnl.Value * this.LineSize))
                     {
-                        VScroll_C_FlowLayoutPnl.Value = (this.VScroll_C_FlowLayoutPnl.Maximum - 9);
+                        VScroll_C_FlowLayoutPnl.Value = (this.VScroll_C_FlowLayoutPnl.Maximum - ScrollAdjustment);
                     }
                     this.CreateDispCtrl();
                     this.FlpDisp();
@@ -836,13 +834,11 @@ namespace PTViewer.Custom
         {
             int pagecnt = VScroll_C_FlowLayoutPnl.Value;
             Up = VScroll_C_FlowLayoutPnl.Value != 0;
-            Down = VScroll_C_FlowLayoutPnl.Value < (VScroll_C_FlowLayoutPnl.Maximum - 9);
+            Down = VScroll_C_FlowLayoutPnl.Value < (VScroll_C_FlowLayoutPnl.Maximum - ScrollAdjustment);
 
             // The number of items on this page. It is smaller than PageSize on the last page and 0
             // past the end.
             int i = StrPics.Skip(pagecnt * LineSize).Take(PageSize).ToArray().Count();
-            int maxThreads;
-            ThreadPool.GetMaxThreads(out maxThreads, out var maxCompletionPortThreads);
             for (int j = 0; j < i; j++)
             {
                 switch (ModeNormal)
@@ -893,13 +889,13 @@ namespace PTViewer.Custom
             {
                 if (VScroll_C_FlowLayoutPnl.Value != 0)
                 {
-                    VScroll_C_FlowLayoutPnl.Value = VScroll_C_FlowLayoutPnl.Maximum - 9;
+                    VScroll_C_FlowLayoutPnl.Value = VScroll_C_FlowLayoutPnl.Maximum - ScrollAdjustment;
                 }
             }
             OnScrollNotification();
         }
 
-        private void vScrollBar1_Scroll(object sender, ScrollEventArgs e)
+        private void VScroll_C_FlowLayoutPnl_Scroll(object sender, ScrollEventArgs e)
         {
             if ((e.Type == ScrollEventType.ThumbPosition) || (e.Type == ScrollEventType.ThumbTrack))
             {
@@ -929,7 +925,6 @@ namespace PTViewer.Custom
             {
                 if (this.SelectPic.Count() > 0)
                 {
-                    int pagecnt = VScroll_C_FlowLayoutPnl.Value;
                     foreach (UC_PnlPhotoView pnl in this.TheUCs)
                     {
                         if (this.SelectPic.Contains(pnl.index))

@@ -295,13 +295,13 @@ namespace PTViewer.Forms
 			{
 				// For index data the info panel is reloaded after rotating, so the rotated image
 				// is shown. Folder browsing only rotates.
-				UC_PIP_View.ImageRotete(SelectPictureInfoData(), null);
+				UC_PIP_View.ImageRotate(SelectPictureInfoData(), null);
 				UC_PIP_View.Form_Load(PicDir, DraDir, SelectPictureInfoData(), null, Category, true);
         }
 			else
 			{
                 var wk_Dao = SelectEizenPhotoInfomation();
-				UC_PIP_View.ImageRotete(null, wk_Dao);
+				UC_PIP_View.ImageRotate(null, wk_Dao);
 			}
 		}
 
@@ -423,7 +423,7 @@ namespace PTViewer.Forms
             }
             uc_panel.Pnl_Color = Pnl_Color; //背景色
             uc_panel.ReferenceListVisible = ReferenceListVisible; //説明図表示
-            uc_panel.DisplatMode = SelectDispMode; //表示モード(サムネイルorリスト)
+            uc_panel.DisplayMode = SelectDispMode; //表示モード(サムネイルorリスト)
             uc_panel.BrabetecFlg = (Category == APPLICABLE_CATEGORY.JH); //適用要領 NEXCOはtrue
         }
 
@@ -667,7 +667,7 @@ namespace PTViewer.Forms
 
             tmpConList.StrPics.Clear();
             tmpConList.StrPics = GetPhotoListFromSelNode(PhotoBoxConfigutation).Cast<object>().ToList();
-            tmpConList.DisplatMode = SelectDispMode;
+            tmpConList.DisplayMode = SelectDispMode;
             tmpConList.Init();
 
             Panel_Select();
@@ -1039,7 +1039,7 @@ namespace PTViewer.Forms
 
                 SelectDispMode = dspMode;
                 var ucPhotoList = (UC_ScrollFlowLayoutPanel)TabPhotoList.TabPages[ClassSelectedIndex].Controls[0];
-                ucPhotoList.DisplatMode = SelectDispMode;
+                ucPhotoList.DisplayMode = SelectDispMode;
                 ucPhotoList.Init();
             }
             else
@@ -1056,7 +1056,7 @@ namespace PTViewer.Forms
 
                 SelectDispMode = dspMode;
                 var ucPhotoList = (UC_ScrollFlowLayoutPanel)PnlMainTopRight_Eizen.Controls[0];
-                ucPhotoList.DisplatMode = SelectDispMode;
+                ucPhotoList.DisplayMode = SelectDispMode;
                 ucPhotoList.Init();
             }
         }

@@ -112,7 +112,7 @@ namespace PTViewer.Forms
             }
             this.UC_SFLP_RefDgm.PicDir = this.PicDir;
             this.UC_SFLP_RefDgm.DraDir = this.DraDir;
-            this.UC_SFLP_RefDgm.DisplatMode = PANEL_DISPLAY_MODE.RefDgm;
+            this.UC_SFLP_RefDgm.DisplayMode = PANEL_DISPLAY_MODE.RefDgm;
 
             // Single-record mode lets FormMain pick the next photo from its own list. Array mode
             // steps through the array it was given and has no jump-by-ten.
