@@ -113,15 +113,15 @@ namespace PTViewer.Data
         /// </summary>
         private static Constants.HierarchyInfoData InitHierarchyInfoData()
         {
-            Constants.HierarchyInfoData big;
-            big.hierarchyName = null;
-            big.path = new String[0];
-            big.lowHierarchy = null;
-            big.total = 0;
-            big.directlyBelow = 0;
-            big.representativeTotal = 0;
-            big.representativeDirectlyBelow = 0;
-            return big;
+            Constants.HierarchyInfoData initData;
+            initData.hierarchyName = null;
+            initData.path = new String[0];
+            initData.lowHierarchy = null;
+            initData.total = 0;
+            initData.directlyBelow = 0;
+            initData.representativeTotal = 0;
+            initData.representativeDirectlyBelow = 0;
+            return initData;
         }
 
         /// <summary>
@@ -135,8 +135,8 @@ namespace PTViewer.Data
         {
             try
             {
-                bool chkbl = false;
-                bool falfalbl = false;
+                bool placed = false;
+                bool mismatch = false;
                 int num = convvalue;
 
                 if (reserve != null)
@@ -148,16 +148,16 @@ namespace PTViewer.Data
                         //layer同じだったら
                         if (reserve.Count() == hData.lowHierarchy[lNum].path.Count())
                         {
-                            falfalbl = false;
+                            mismatch = false;
                             for (num = 0; num < hData.lowHierarchy[lNum].path.Count(); num++)
                             {
                                 if (reserve[num] != hData.lowHierarchy[lNum].path[num])
                                 {
-                                    falfalbl = true;
+                                    mismatch = true;
                                     break;
                                 }
                             }
-                            if (falfalbl)
+                            if (mismatch)
                             {
                                 continue;
                             }
@@ -165,27 +165,27 @@ namespace PTViewer.Data
                             // HierarchyInfoData is a value type, so the list element is copied
                             // out, changed, and written back. Changing the copy alone would leave
                             // the stored count as it was.
-                            Constants.HierarchyInfoData convsuru = hData.lowHierarchy[lNum];
-                            convsuru.total += photoCount;
-                            convsuru.directlyBelow += photoCount;
-                            hData.lowHierarchy[lNum] = convsuru;
-                            chkbl = true;
+                            Constants.HierarchyInfoData child = hData.lowHierarchy[lNum];
+                            child.total += photoCount;
+                            child.directlyBelow += photoCount;
+                            hData.lowHierarchy[lNum] = child;
+                            placed = true;
                             break;
                         } 
                         //layerが大きかったら
                         else if (reserve.Count() > hData.lowHierarchy[lNum].path.Count())
                         {
-                            falfalbl = false;
+                            mismatch = false;
                             for (num = 0; num < hData.lowHierarchy[lNum].path.Count(); num++)
                             {
                                 if (reserve[num] != hData.lowHierarchy[lNum].path[num])
                                 {
-                                    falfalbl = true;
+                                    mismatch = true;
                                     break;
                                 }
                             }
 
-                            if (falfalbl)
+                            if (mismatch)
                             {
                                 continue;
                             }
@@ -196,10 +196,10 @@ namespace PTViewer.Data
                             AnalysisHierarchyReserveParent_New(reserve, hData.lowHierarchy[lNum], photoCount,num);
                             // This record lies below this child, so only total grows here.
                             // directlyBelow grows only on the node whose path equals reserve.
-                            Constants.HierarchyInfoData convsuru = hData.lowHierarchy[lNum];
-                            convsuru.total += photoCount;
-                            hData.lowHierarchy[lNum] = convsuru;
-                            chkbl = true;
+                            Constants.HierarchyInfoData child = hData.lowHierarchy[lNum];
+                            child.total += photoCount;
+                            hData.lowHierarchy[lNum] = child;
+                            placed = true;
                             break;
                         }
                         //layerが小さかったら、次の階層と比べる
@@ -209,7 +209,7 @@ namespace PTViewer.Data
                         }
                     }
                     //既存階層に入れ込めなかった場合はreserveを階層に入れる
-                    if (!chkbl)
+                    if (!placed)
                     {
                         InsertReserve(hData, reserve, photoCount, num);
                     }
@@ -250,16 +250,16 @@ namespace PTViewer.Data
                                 // so directlyBelow is raised as well as total.
                                 if (AnalysisHierarchyReserveChild(reserve, index + 1, hData.lowHierarchy[lNum], photoCount))
                                 {
-                                    Constants.HierarchyInfoData convsuru = hData.lowHierarchy[lNum];
-                                    convsuru.total += photoCount;
-                                    convsuru.directlyBelow += photoCount;
-                                    hData.lowHierarchy[lNum] = convsuru;
+                                    Constants.HierarchyInfoData child = hData.lowHierarchy[lNum];
+                                    child.total += photoCount;
+                                    child.directlyBelow += photoCount;
+                                    hData.lowHierarchy[lNum] = child;
                                 }
                                 else
                                 {
-                                    Constants.HierarchyInfoData convsuru = hData.lowHierarchy[lNum];
-                                    convsuru.total += photoCount;
-                                    hData.lowHierarchy[lNum] = convsuru;
+                                    Constants.HierarchyInfoData child = hData.lowHierarchy[lNum];
+                                    child.total += photoCount;
+                                    hData.lowHierarchy[lNum] = child;
                                 }
                                 break;
                             }
@@ -268,7 +268,7 @@ namespace PTViewer.Data
                         if (reserveThere == false)
                         {
                             InsertReserve(hData, reserve, photoCount, index);
-                            break; ;
+                            break;
                         }
                     }
                 }
@@ -302,17 +302,17 @@ namespace PTViewer.Data
                             reserveThere = true;
                             if (AnalysisHierarchyReserveChild(reserve, index + 1, hData.lowHierarchy[lNum], photoCount))
                             {
-                                Constants.HierarchyInfoData convsuru = hData.lowHierarchy[lNum];
-                                convsuru.total += photoCount;
-                                convsuru.directlyBelow += photoCount;
-                                hData.lowHierarchy[lNum] = convsuru;
+                                Constants.HierarchyInfoData child = hData.lowHierarchy[lNum];
+                                child.total += photoCount;
+                                child.directlyBelow += photoCount;
+                                hData.lowHierarchy[lNum] = child;
                                 rReturn = false;
                             }
                             else
                             {
-                                Constants.HierarchyInfoData convsuru = hData.lowHierarchy[lNum];
-                                convsuru.total += photoCount;
-                                hData.lowHierarchy[lNum] = convsuru;
+                                Constants.HierarchyInfoData child = hData.lowHierarchy[lNum];
+                                child.total += photoCount;
+                                hData.lowHierarchy[lNum] = child;
                             }
                             break;
                         }
@@ -363,17 +363,17 @@ namespace PTViewer.Data
         {
             if (reserve != null)
             {
-                Constants.HierarchyInfoData bar = InitHierarchyInfoData();
-                bar.lowHierarchy = new List<Constants.HierarchyInfoData>();
+                Constants.HierarchyInfoData newData = InitHierarchyInfoData();
+                newData.lowHierarchy = new List<Constants.HierarchyInfoData>();
                 // The node is named after the last path segment but identified by its whole path
                 // array. Two folders with the same name under different parents therefore stay
                 // separate.
-                bar.hierarchyName = reserve[reserve.Count() - 1];
-                bar.total += photoCount;
-                bar.directlyBelow += photoCount;
+                newData.hierarchyName = reserve[reserve.Count() - 1];
+                newData.total += photoCount;
+                newData.directlyBelow += photoCount;
                 // The node keeps a reference to the caller's split array, not a copy.
-                bar.path = reserve;
-                hData.lowHierarchy.Add(bar);
+                newData.path = reserve;
+                hData.lowHierarchy.Add(newData);
             }
         }
 
@@ -387,21 +387,21 @@ namespace PTViewer.Data
         /// <returns></returns>
         private static Constants.HierarchyInfoData InsertIntoChildHierarchyData(Constants.HierarchyInfoData hData, string hierarchyName, int photoCount)
         {
-            Constants.HierarchyInfoData bar = InitHierarchyInfoData();
-            bar.lowHierarchy = new List<Constants.HierarchyInfoData>();
-            bar.hierarchyName = hierarchyName;
-            bar.total += photoCount;
-            bar.lowHierarchy.Add(hData);
-            return bar;
+            Constants.HierarchyInfoData newData = InitHierarchyInfoData();
+            newData.lowHierarchy = new List<Constants.HierarchyInfoData>();
+            newData.hierarchyName = hierarchyName;
+            newData.total += photoCount;
+            newData.lowHierarchy.Add(hData);
+            return newData;
         }
 
         /// <summary>
         /// 検索テキストからPTファイルを検索
         /// </summary>
         /// <param name="pInfo"></param>
-        /// <param name="seachText"></param>
+        /// <param name="searchText"></param>
         /// <returns></returns>
-        private static bool ChkSearchText(EizenPhotoInfomationDao pInfo, string seachText)
+        private static bool ChkSearchText(EizenPhotoInfomationDao pInfo, string searchText)
         {
 
             if (pInfo == null)
@@ -410,22 +410,22 @@ namespace PTViewer.Data
                 return false;
             }
             //DirPathから検索
-            if (pInfo.DirPath != null && pInfo.DirPath.IndexOf(seachText) >= 0)
+            if (pInfo.DirPath != null && pInfo.DirPath.IndexOf(searchText) >= 0)
             {
                 return true;
             }
             //PhotoFileNameから検索
-            if (pInfo.PhotoFileName != null && pInfo.PhotoFileName.IndexOf(seachText) >= 0)
+            if (pInfo.PhotoFileName != null && pInfo.PhotoFileName.IndexOf(searchText) >= 0)
             {
                 return true;
             }
             //RefDgmFileNameから検索
-            if (pInfo.RefDgmFileName != null && pInfo.RefDgmFileName.IndexOf(seachText) >= 0)
+            if (pInfo.RefDgmFileName != null && pInfo.RefDgmFileName.IndexOf(searchText) >= 0)
             {
                 return true;
             }
             //PhotoInfoから検索
-            if (pInfo.PhotoInfo != null && pInfo.PhotoInfo.IndexOf(seachText) >= 0)
+            if (pInfo.PhotoInfo != null && pInfo.PhotoInfo.IndexOf(searchText) >= 0)
             {
                 return true;
             }
@@ -506,7 +506,7 @@ namespace PTViewer.Data
         /// <param name="eizenData"></param>
         /// <param name="searchText"></param>
         /// <returns></returns>
-        public int SeachResultCount(EizenDataDao eizenData, string searchText)
+        public int SearchResultCount(EizenDataDao eizenData, string searchText)
         {
             int rReturn = 0;
             try

@@ -333,8 +333,8 @@ namespace PTViewer.Data {
 			// The list is sorted first; then "(指定なし)" is put at 0 and "" at 1, so the list always
 			// starts with these two entries.
 			this.ShootingLocationList.Sort();
-			this.ShootingLocationList.Insert(0, "(指定なし)");
-			this.ShootingLocationList.Insert(1, "");
+			this.ShootingLocationList.Insert(0, CMB_LOCATION_ALL);
+			this.ShootingLocationList.Insert(1, CMB_LOCATION_EMPTY);
 		}
 
         /// <summary>
@@ -610,7 +610,7 @@ namespace PTViewer.Data {
 		/// <summary>
 		/// 写真一覧ウィンドウのラベルを更新する
 		/// </summary>
-		public static void UppdateTabPhotoListlbl(
+		public static void UpdateTabPhotoListlbl(
 			PhotodataDao photodata_xml,
 			TabControl tc,
 			string nodeWorkType,
@@ -685,7 +685,7 @@ namespace PTViewer.Data {
 		}
 
 		/// <summary>
-		/// Same filters as UppdateTabPhotoListlbl for a single tab, returned as a list in source
+		/// Same filters as UpdateTabPhotoListlbl for a single tab, returned as a list in source
 		/// order.
 		/// </summary>
 		public static List<PictureInfomationDao> CreateTabPhotoListData(
@@ -801,7 +801,7 @@ namespace PTViewer.Data {
 		/// <summary>
 		/// 検索してヒットした件数を返します
 		/// </summary>
-		public int SeachResultCount(PhotodataDao photodata_xml, string searchText, string searchLocation, bool representative)
+		public int SearchResultCount(PhotodataDao photodata_xml, string searchText, string searchLocation, bool representative)
 		{
 			var totalcount = 0;
 			var plus = 1;
@@ -849,7 +849,7 @@ namespace PTViewer.Data {
 			try
 			{
 				var chkreserveList = new bool();
-				var hasreserveName = new bool();
+				var mismatch = new bool();
 				var convert = convvalue;
 
 				if (reserve != null)
@@ -861,7 +861,7 @@ namespace PTViewer.Data {
 						// path of length 5 is a reserve chain of 2 items.
 						if (reserve.Count() == hData.lowHierarchy[j].path.Count() - RESERVE_INDEX)
 						{
-							hasreserveName = false;
+							mismatch = false;
 
 							// Compares this photo's reserve items with the child's path items one
 							// by one; a difference means this child is not on the photo's branch.
@@ -869,14 +869,14 @@ namespace PTViewer.Data {
 							{
 								if (reserve[convert - RESERVE_INDEX] != hData.lowHierarchy[j].path[convert])
 								{
-									hasreserveName = true;
+									mismatch = true;
 									break;
 								}
 							}
 
 							// Same length and all items equal: the photo lands on this existing
 							// leaf, so both the total and the directly-below counts grow.
-							if (!hasreserveName)
+							if (!mismatch)
 							{
 								var chk = hData.lowHierarchy[j];
 								chk.total += photoCount;
@@ -891,17 +891,17 @@ namespace PTViewer.Data {
 						}
 						else if (reserve.Count() > hData.lowHierarchy[j].path.Count() - RESERVE_INDEX)
 						{
-							hasreserveName = false;
+							mismatch = false;
 							for (convert = RESERVE_INDEX; convert < hData.lowHierarchy[j].path.Count(); convert++)
 							{
 								if (reserve[convert - RESERVE_INDEX] != hData.lowHierarchy[j].path[convert])
 								{
-									hasreserveName = true;
+									mismatch = true;
 									break;
 								}
 							}
 
-							if (hasreserveName)
+							if (mismatch)
 							{
 								continue;
 							}
@@ -1127,30 +1127,30 @@ namespace PTViewer.Data {
 		{
 			if (reserve != null)
 			{
-				var resertData = InitHierarchyInfoData();
-				resertData.lowHierarchy = new List<HierarchyInfoData>();
-				resertData.hierarchyName = reserve[reserve.Count() - 1];
-				resertData.total += photoCount;
-				resertData.directlyBelow += photoCount;
-				resertData.representativeTotal += representativeCount;
-				resertData.representativeDirectlyBelow += representativeCount;
+				var reserveData = InitHierarchyInfoData();
+				reserveData.lowHierarchy = new List<HierarchyInfoData>();
+				reserveData.hierarchyName = reserve[reserve.Count() - 1];
+				reserveData.total += photoCount;
+				reserveData.directlyBelow += photoCount;
+				reserveData.representativeTotal += representativeCount;
+				reserveData.representativeDirectlyBelow += representativeCount;
 
 				// Each pass sets the path of the node built so far, then wraps it in a parent
 				// named after the previous reserve item.
 				for (var count = reserve.Count() - 1; count > startIndex; count--)
 				{
-					resertData.path = hData.path;
-					Array.Resize<string>(ref resertData.path, count + 1 + RESERVE_INDEX);
-					Array.Copy(reserve, 0, resertData.path, RESERVE_INDEX, count + 1);
+					reserveData.path = hData.path;
+					Array.Resize<string>(ref reserveData.path, count + 1 + RESERVE_INDEX);
+					Array.Copy(reserve, 0, reserveData.path, RESERVE_INDEX, count + 1);
 
-					resertData = InsertIntoChildHierarchyData(resertData, reserve[count - 1], photoCount, representativeCount);
+					reserveData = InsertIntoChildHierarchyData(reserveData, reserve[count - 1], photoCount, representativeCount);
 				}
 
 				//ここから
-				resertData.path = hData.path;
-				Array.Resize<string>(ref resertData.path, RESERVE_INDEX + 1 + startIndex);
-				Array.Copy(reserve, startIndex, resertData.path, RESERVE_INDEX + startIndex, 1);
-				hData.lowHierarchy.Add(resertData);
+				reserveData.path = hData.path;
+				Array.Resize<string>(ref reserveData.path, RESERVE_INDEX + 1 + startIndex);
+				Array.Copy(reserve, startIndex, reserveData.path, RESERVE_INDEX + startIndex, 1);
+				hData.lowHierarchy.Add(reserveData);
 			}
 		}
 
@@ -1283,7 +1283,7 @@ namespace PTViewer.Data {
         /// <summary>
         /// 検索処理
         /// </summary>
-		private static bool ChkSearchText(PictureInfomationDao pInfo, string seachText)
+		private static bool ChkSearchText(PictureInfomationDao pInfo, string searchText)
 		{
 			var ret = false;
 			var properties = pInfo.GetType().GetProperties();
@@ -1294,7 +1294,7 @@ namespace PTViewer.Data {
 				{
 					if (property.PropertyType.Name == "String")
 					{
-						if ((property.GetValue(pInfo) ?? "").ToString().Contains(seachText))
+						if ((property.GetValue(pInfo) ?? "").ToString().Contains(searchText))
 						{
 							ret = true;
 						}
@@ -1304,7 +1304,7 @@ namespace PTViewer.Data {
 						var addClassification = (string[])property.GetValue(pInfo);
 						foreach (string item in addClassification)
 						{
-							if (item.Contains(seachText))
+							if (item.Contains(searchText))
 							{
 								ret = true;
 							}
@@ -1324,14 +1324,14 @@ namespace PTViewer.Data {
 						// read as AdditionalInfomationDao items.
 						if (!property.GetValue(pInfo).GetType().IsArray)
 						{
-							ret = ChkSearchTextIn(property.GetValue(pInfo), seachText);
+							ret = ChkSearchTextIn(property.GetValue(pInfo), searchText);
 						}
 						else
 						{
 							var objs = (AdditionalInfomationDao[])property.GetValue(pInfo);
 							foreach (AdditionalInfomationDao obj in objs)
 							{
-								if (ChkSearchTextIn(obj, seachText))
+								if (ChkSearchTextIn(obj, searchText))
 								{
 									ret = true;
 								}
@@ -1355,7 +1355,7 @@ namespace PTViewer.Data {
         /// <summary>
         /// 検索処理
         /// </summary>
-		private static bool ChkSearchTextIn(object obj, string seachText)
+		private static bool ChkSearchTextIn(object obj, string searchText)
 		{
 			var ret = false;
 			var properties = obj.GetType().GetProperties();
@@ -1368,7 +1368,7 @@ namespace PTViewer.Data {
 					{
 						continue;
 					}
-					if ((property.GetValue(obj) ?? "").ToString().Contains(seachText))
+					if ((property.GetValue(obj) ?? "").ToString().Contains(searchText))
 					{
 						ret = true;
 						return ret;
@@ -1382,14 +1382,14 @@ namespace PTViewer.Data {
 					}
 					if (!property.GetValue(obj).GetType().IsArray)
 					{
-						ret = ChkSearchTextIn(property.GetValue(obj), seachText);
+						ret = ChkSearchTextIn(property.GetValue(obj), searchText);
 					}
 					else
 					{
 						var addClassification = (string[])property.GetValue(obj);
 						foreach (string item in addClassification)
 						{
-							if (item.Contains(seachText))
+							if (item.Contains(searchText))
 							{
 								ret = true;
 							}
@@ -1398,7 +1398,7 @@ namespace PTViewer.Data {
 				}
 				else
 				{
-					ret = ChkSearchTextIn(property.GetValue(obj), seachText);
+					ret = ChkSearchTextIn(property.GetValue(obj), searchText);
 				}
 				if (ret)
 				{
@@ -1411,7 +1411,7 @@ namespace PTViewer.Data {
 		/// <summary>
 		/// Returns the photos for the selected node and tab as a deferred query. The caller
 		/// enumerates it again each time it counts or loops, so every filter below runs on each
-		/// enumeration. When the configuration is not ALL, the Under flag is also set on the shared
+		/// enumeration. When the configuration is not DIRECTLY_BELOW, the Under flag is also set on the shared
 		/// photo objects while this runs.
 		/// </summary>
 		private static IEnumerable<PictureInfomationDao> Search_SelectHierarchy(
@@ -1458,7 +1458,7 @@ namespace PTViewer.Data {
 				{
 					// 現在のノードに登録されている写真を"配下に無い"(False)に
 					searched_Box = from i in photodata_xml.PictureInfomation where
-									IsTaget(i, nodeWorkType, nodeType, nodeSubdivision) &&
+									IsTarget(i, nodeWorkType, nodeType, nodeSubdivision) &&
 									(i.RepresentativePhoto == picRepresentative.ToString())
 								   select i;
 				}
@@ -1466,7 +1466,7 @@ namespace PTViewer.Data {
 				{
 					// 現在のノードに登録されている写真を"配下に無い"(False)に
 					searched_Box = from i in photodata_xml.PictureInfomation where
-									IsTaget(i, nodeWorkType, nodeType, nodeSubdivision)
+									IsTarget(i, nodeWorkType, nodeType, nodeSubdivision)
 								   select i;
 				}
 
@@ -1524,7 +1524,7 @@ namespace PTViewer.Data {
 							   select i;
 			}
 
-			// With ALL, a node shows only photos whose reserve items equal the node's exactly.
+			// With DIRECTLY_BELOW, a node shows only photos whose reserve items equal the node's exactly.
 			// With no reserve node selected, only photos with no reserve items are shown.
 			if (photoBoxConfiguration == OPTION_PHOTOBOX_CONFIGURATION.DIRECTLY_BELOW)
 			{
@@ -1590,9 +1590,9 @@ namespace PTViewer.Data {
 		/// empty nodeWorkType matches every photo. Example: work "W", type "T", empty subdivision
 		/// matches any photo of W/T, whatever its subdivision.
 		/// </summary>
-		private static bool IsTaget(PictureInfomationDao data, string nodeWorkType, string nodeType, string nodeSubdivision)
+		private static bool IsTarget(PictureInfomationDao data, string nodeWorkType, string nodeType, string nodeSubdivision)
 		{
-			bool isTaget;
+			bool isTarget;
 
 			if (!string.IsNullOrEmpty(nodeWorkType))
 			{
@@ -1600,28 +1600,28 @@ namespace PTViewer.Data {
 				{
 					if(!string.IsNullOrEmpty(nodeSubdivision))
 					{
-						isTaget =
+						isTarget =
 							data.ShootingTypeClassification.WorkType == nodeWorkType &&
 							data.ShootingTypeClassification.Type == nodeType &&
 							data.ShootingTypeClassification.Subdivision == nodeSubdivision;
 					}
 					else
 					{
-						isTaget =
+						isTarget =
 							data.ShootingTypeClassification.WorkType == nodeWorkType &&
 							data.ShootingTypeClassification.Type == nodeType;
 					}
 				}
 				else
 				{
-					isTaget = data.ShootingTypeClassification.WorkType == nodeWorkType;
+					isTarget = data.ShootingTypeClassification.WorkType == nodeWorkType;
 				}
 			}
 			else
 			{
-				isTaget = true;
+				isTarget = true;
 			}
-			return isTaget;
+			return isTarget;
 		}
 		#endregion
 	}

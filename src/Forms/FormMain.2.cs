@@ -175,7 +175,7 @@ namespace PTViewer.Forms
 						else
 						{
 							List<EizenPhotoInfomationDao> eizenList = new List<EizenPhotoInfomationDao>();
-							eizenList = EizenData.get();
+							eizenList = EizenData.Get();
 							Array.Resize<Constants.PicturePath>(ref picturePaths, eizenList.Count<EizenPhotoInfomationDao>());
 							for (int index = 0; index < eizenList.Count<EizenPhotoInfomationDao>(); index++)
 							{

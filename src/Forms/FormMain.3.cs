@@ -168,7 +168,7 @@ namespace PTViewer.Forms
                     }
                     else
                     {
-                        var allEizenPicInfo = EizenData.get();
+                        var allEizenPicInfo = EizenData.Get();
                         Array.Resize(ref picPath, allEizenPicInfo.Count());
                         int i = 0;
                         foreach (EizenPhotoInfomationDao eizenPicInfoData in allEizenPicInfo)
@@ -405,13 +405,13 @@ namespace PTViewer.Forms
             }
             // An empty first segment is passed on as null, not as an empty string. The second and
             // third segments are passed as they are, which may be null from the padding.
-            string FireClass = SelectedNodePath[0] == "" ? null : SelectedNodePath[0];
+            string FirstClass = SelectedNodePath[0] == "" ? null : SelectedNodePath[0];
             string SecondClass = SelectedNodePath[1];
             string ThirdClass = SelectedNodePath[2];
             // ReadListWidth stays true only while the tab list is rebuilt and is cleared straight
             // after.
             ReadListWidth = true;
-            PhotoBoxHierarchy.UppdateTabPhotoListlbl(Photodata_xml, TabPhotoList, FireClass, SecondClass, ThirdClass,
+            PhotoBoxHierarchy.UpdateTabPhotoListlbl(Photodata_xml, TabPhotoList, FirstClass, SecondClass, ThirdClass,
                 threeLater, mode, MediaFilter, MediaNumber, SearchString, searchLocation, PhotoBoxConfigutation,
                 ArrayClass);
             ReadListWidth = false;

@@ -438,7 +438,7 @@ namespace PTViewer.Forms
 
                 }
                 // 検索結果数がゼロ以上であれば表示する
-                if (this.PhotoBoxH.SeachResultCount(Photodata_xml, SearchString, Location, IsRepresentative) > 0)
+                if (this.PhotoBoxH.SearchResultCount(Photodata_xml, SearchString, Location, IsRepresentative) > 0)
                 {
                     this.DisplayTree();
                     BtnRelease.Enabled = true;
@@ -453,7 +453,7 @@ namespace PTViewer.Forms
             else
             {
                 // 検索結果数がゼロ以上であれば表示する
-                if (this.EizenPhotoBoxH.SeachResultCount(EizenData, SearchString) > 0)
+                if (this.EizenPhotoBoxH.SearchResultCount(EizenData, SearchString) > 0)
                 {
                     this.DisplayTreeEizen();
                     BtnRelease.Enabled = true;

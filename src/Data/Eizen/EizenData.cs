@@ -19,7 +19,7 @@ namespace PTViewer.Data.Eizen
         /// Returns a new list with the entries that have a null SerialNumber left out. Changes made
         /// to the returned list do not affect EizenPhotoInfomation.
         /// </summary>
-        public List<EizenPhotoInfomationDao> get()
+        public List<EizenPhotoInfomationDao> Get()
         {
             return EizenPhotoInfomation.Where(i => i.SerialNumber != null).ToList();
         }
