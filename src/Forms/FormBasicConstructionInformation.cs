@@ -184,13 +184,13 @@ namespace PTViewer.Forms
             Array.Resize(ref basic_path.path, 1);
 
             // 写真フォルダ名を格納
-            AddRowData(ref basic_path, "◎", "写真フォルダ名", basic.PictureName);
+            AddRowData(ref basic_path, EXIST_MD, "写真フォルダ名", basic.PictureName);
 
             // 参考図フォルダ名を格納
-            AddRowData(ref basic_path, "○", "参考図フォルダ名", basic.Reference_diagram);
+            AddRowData(ref basic_path, EXIST_COK, "参考図フォルダ名", basic.Reference_diagram);
 
             // 適用要領を格納
-            AddRowData(ref basic_path, "◎", "適用要領基準", basic.Applicable_guidelines);
+            AddRowData(ref basic_path, EXIST_MD, "適用要領基準", basic.Applicable_guidelines);
 
             // パスに親のパスを格納
             basic_path.path[0] = MainPathCnt.ToString();
@@ -214,74 +214,74 @@ namespace PTViewer.Forms
             basic_path.title = "●工事情報";
 
             // 発注年度を格納
-            AddRowData(ref basic_path, "◎", "発注年度", indexData.ConstructionSubject.OrderingYear);
+            AddRowData(ref basic_path, EXIST_MD, "発注年度", indexData.ConstructionSubject.OrderingYear);
 
             // 工事番号を格納
-            AddRowData(ref basic_path, "◎", "工事番号", indexData.ConstructionSubject.ConstructionNumber);
+            AddRowData(ref basic_path, EXIST_MD, "工事番号", indexData.ConstructionSubject.ConstructionNumber);
 
             // 工事名称を格納
-            AddRowData(ref basic_path, "◎", "工事名称", indexData.ConstructionSubject.ConstructionName);
+            AddRowData(ref basic_path, EXIST_MD, "工事名称", indexData.ConstructionSubject.ConstructionName);
 
             // 施工金額を格納
             if (Category == APPLICABLE_CATEGORY.MC)
-                AddRowData(ref basic_path, "◎", "施工金額", indexData.ConstructionSubject.ConstructionAmountMoney);
+                AddRowData(ref basic_path, EXIST_MD, "施工金額", indexData.ConstructionSubject.ConstructionAmountMoney);
 
             // 工事実績システム登録番号を格納
-            AddRowData(ref basic_path, "◎", "工事実績システム登録番号", indexData.ConstructionSubject.ConstructionRecordSystemRegistrationNumber);
+            AddRowData(ref basic_path, EXIST_MD, "工事実績システム登録番号", indexData.ConstructionSubject.ConstructionRecordSystemRegistrationNumber);
 
             // 工事分野を格納
-            AddRowData(ref basic_path, "◎", "工事分野", indexData.ConstructionSubject.ConstructionField);
+            AddRowData(ref basic_path, EXIST_MD, "工事分野", indexData.ConstructionSubject.ConstructionField);
 
             // 工事業種を格納
-            AddRowData(ref basic_path, "◎", "工事業種", indexData.ConstructionSubject.ConstructionIndustry);
+            AddRowData(ref basic_path, EXIST_MD, "工事業種", indexData.ConstructionSubject.ConstructionIndustry);
 
             // 工期開始日を格納
-            AddRowData(ref basic_path, "◎", "工期開始日", indexData.ConstructionSubject.StartDateOfConstructionPeriod);
+            AddRowData(ref basic_path, EXIST_MD, "工期開始日", indexData.ConstructionSubject.StartDateOfConstructionPeriod);
 
             // 工期終了日を格納
-            AddRowData(ref basic_path, "◎", "工期終了日", indexData.ConstructionSubject.EndDateOfConstructionPeriod);
+            AddRowData(ref basic_path, EXIST_MD, "工期終了日", indexData.ConstructionSubject.EndDateOfConstructionPeriod);
 
             // 工事内容を格納
-            AddRowData(ref basic_path, "◎", "工事内容", indexData.ConstructionSubject.ConstructionDetails);
+            AddRowData(ref basic_path, EXIST_MD, "工事内容", indexData.ConstructionSubject.ConstructionDetails);
 
             // 測地系を格納
-            AddRowData(ref basic_path, "◎", "測地系", indexData.LocationInformation.Geodesy);
+            AddRowData(ref basic_path, EXIST_MD, "測地系", indexData.LocationInformation.Geodesy);
 
             // 西側境界座標経度を格納
-            AddRowData(ref basic_path, "◎", "西側境界座標経度", indexData.LocationInformation.BoundaryCoordinateInformation.WestBoundaryCoordinatesLongitude);
+            AddRowData(ref basic_path, EXIST_MD, "西側境界座標経度", indexData.LocationInformation.BoundaryCoordinateInformation.WestBoundaryCoordinatesLongitude);
 
             // 東側境界座標経度を格納
-            AddRowData(ref basic_path, "◎", "東側境界座標経度", indexData.LocationInformation.BoundaryCoordinateInformation.EastBoundaryCoordinatesLongitude);
+            AddRowData(ref basic_path, EXIST_MD, "東側境界座標経度", indexData.LocationInformation.BoundaryCoordinateInformation.EastBoundaryCoordinatesLongitude);
 
             // 北側境界座標緯度を格納
-            AddRowData(ref basic_path, "◎", "北側境界座標緯度", indexData.LocationInformation.BoundaryCoordinateInformation.NorthernBoundaryCoordinatesLatitude);
+            AddRowData(ref basic_path, EXIST_MD, "北側境界座標緯度", indexData.LocationInformation.BoundaryCoordinateInformation.NorthernBoundaryCoordinatesLatitude);
 
             // 南側境界座標緯度を格納
-            AddRowData(ref basic_path, "◎", "南側境界座標緯度", indexData.LocationInformation.BoundaryCoordinateInformation.SouthernBoundaryCoordinateLatitude);
+            AddRowData(ref basic_path, EXIST_MD, "南側境界座標緯度", indexData.LocationInformation.BoundaryCoordinateInformation.SouthernBoundaryCoordinateLatitude);
 
             // 発注者-大分類を格納
-            AddRowData(ref basic_path, "◎", "発注者-大分類", indexData.OrdererInformation.Orderer_majorClassification);
+            AddRowData(ref basic_path, EXIST_MD, "発注者-大分類", indexData.OrdererInformation.Orderer_majorClassification);
 
             // 発注者-中分類を格納
-            AddRowData(ref basic_path, "◎", "発注者-中分類", indexData.OrdererInformation.Orderer_MiddleClassification);
+            AddRowData(ref basic_path, EXIST_MD, "発注者-中分類", indexData.OrdererInformation.Orderer_MiddleClassification);
 
             // 発注者-小分類を格納
             if (Category == APPLICABLE_CATEGORY.C)
-                AddRowData(ref basic_path, "○", "発注者-小分類", indexData.OrdererInformation.Orderer_SmallClassification);
+                AddRowData(ref basic_path, EXIST_COK, "発注者-小分類", indexData.OrdererInformation.Orderer_SmallClassification);
             else
-                AddRowData(ref basic_path, "◎", "発注者-小分類", indexData.OrdererInformation.Orderer_SmallClassification);
+                AddRowData(ref basic_path, EXIST_MD, "発注者-小分類", indexData.OrdererInformation.Orderer_SmallClassification);
 
             // 発注者コードを格納
-            AddRowData(ref basic_path, "◎", "発注者コード", indexData.OrdererInformation.OrdererCode);
+            AddRowData(ref basic_path, EXIST_MD, "発注者コード", indexData.OrdererInformation.OrdererCode);
 
             // 工事担当課を格納
-            AddRowData(ref basic_path, "◎", "工事担当課", indexData.OrdererInformation.ConstructionSection);
+            AddRowData(ref basic_path, EXIST_MD, "工事担当課", indexData.OrdererInformation.ConstructionSection);
 
             // 受注者名を格納
-            AddRowData(ref basic_path, "◎", "受注者名", indexData.ContractorInformation.ContractorName);
+            AddRowData(ref basic_path, EXIST_MD, "受注者名", indexData.ContractorInformation.ContractorName);
 
             // 受注者コードを格納
-            AddRowData(ref basic_path, "○", "受注者コード", indexData.ContractorInformation.ContractorCode);
+            AddRowData(ref basic_path, EXIST_COK, "受注者コード", indexData.ContractorInformation.ContractorCode);
 
             #region 予備１
             // Reserve and tag entries are optional. They are numbered from 1 in their labels, for
@@ -289,7 +289,7 @@ namespace PTViewer.Forms
             if (indexData.Reserve != null)
             {
                 for (i = 0; i < indexData.Reserve.Count(); i++)
-                    AddRowData(ref basic_path, "△", "予備(" + (i + 1) + ")", indexData.Reserve[i]);
+                    AddRowData(ref basic_path, EXIST_OPT, "予備(" + (i + 1) + ")", indexData.Reserve[i]);
             }
             #endregion
 
@@ -297,7 +297,7 @@ namespace PTViewer.Forms
             if (indexData.SoftwareMakerTAG != null)
             {
                 for (i = 0; i < indexData.SoftwareMakerTAG.Count(); i++)
-                    AddRowData(ref basic_path, "△", "ソフトウェアメーカ用TAG(" + (i + 1) + ")", indexData.SoftwareMakerTAG[i]);
+                    AddRowData(ref basic_path, EXIST_OPT, "ソフトウェアメーカ用TAG(" + (i + 1) + ")", indexData.SoftwareMakerTAG[i]);
             }
             #endregion
             #endregion
@@ -318,10 +318,10 @@ namespace PTViewer.Forms
                     // then the child index.
                     Array.Resize(ref TdFormat.path, 2);
                     // 工種を格納
-                    AddRowData(ref TdFormat, "◎", "工種", indexData.ConstructionSubject.ConstructionType_ConstructionMethodModel[i].TypeOfWork);
+                    AddRowData(ref TdFormat, EXIST_MD, "工種", indexData.ConstructionSubject.ConstructionType_ConstructionMethodModel[i].TypeOfWork);
 
                     // 工法型式を格納
-                    AddRowData(ref TdFormat, "◎", "工法型式", indexData.ConstructionSubject.ConstructionType_ConstructionMethodModel[i].ConstructionMethodModel);
+                    AddRowData(ref TdFormat, EXIST_MD, "工法型式", indexData.ConstructionSubject.ConstructionType_ConstructionMethodModel[i].ConstructionMethodModel);
                     // Filled after the rows are added. Any element left null would make
                     // string.Join produce an empty segment, and int.Parse would then fail on
                     // selection.
@@ -348,10 +348,10 @@ namespace PTViewer.Forms
                     TdFormat.Construcion = new List<BasicConstGrid>();
                     Array.Resize(ref TdFormat.path, 2);
                     // 住所コードを格納
-                    AddRowData(ref TdFormat, "◎", "住所コード", indexData.ConstructionSubject.AddressInformation[i].AddressCode);
+                    AddRowData(ref TdFormat, EXIST_MD, "住所コード", indexData.ConstructionSubject.AddressInformation[i].AddressCode);
 
                     // 住所を格納
-                    AddRowData(ref TdFormat, "◎", "住所", indexData.ConstructionSubject.AddressInformation[i].Address);
+                    AddRowData(ref TdFormat, EXIST_MD, "住所", indexData.ConstructionSubject.AddressInformation[i].Address);
                     TdFormat.path[0] = MainPathCnt.ToString();
                     TdFormat.path[1] = ChildPathCnt.ToString();
 
@@ -377,10 +377,10 @@ namespace PTViewer.Forms
                     TdFormat.Construcion = new List<BasicConstGrid>();
                     Array.Resize(ref TdFormat.path, 2);
                     // 対象水系路線名を格納
-                    AddRowData(ref TdFormat, "○", "対象水系路線名", indexData.LocationInformation.WaterSystem_RouteInformation[i].TargetWaterSystemRouteName);
+                    AddRowData(ref TdFormat, EXIST_COK, "対象水系路線名", indexData.LocationInformation.WaterSystem_RouteInformation[i].TargetWaterSystemRouteName);
 
                     // 現道-旧道区分を格納
-                    AddRowData(ref TdFormat, "○", "現道-旧道区分", indexData.LocationInformation.WaterSystem_RouteInformation[i].CurrentRoad_OldRoadDivision);
+                    AddRowData(ref TdFormat, EXIST_COK, "現道-旧道区分", indexData.LocationInformation.WaterSystem_RouteInformation[i].CurrentRoad_OldRoadDivision);
 
                     // 対象河川コードを格納
                     if (indexData.LocationInformation.WaterSystem_RouteInformation[i].TargetRiverCode != null)
@@ -392,7 +392,7 @@ namespace PTViewer.Forms
                         {
                             // ")".ToString() binds only to the closing parenthesis, so the label
                             // is simply "対象河川コード(n)".
-                            AddRowData(ref TdFormat, "○", "対象河川コード(" + (t + 1) + ")".ToString(), value);
+                            AddRowData(ref TdFormat, EXIST_COK, "対象河川コード(" + (t + 1) + ")".ToString(), value);
                             t++;
                         }
                     }
@@ -403,7 +403,7 @@ namespace PTViewer.Forms
                         t = 0;
                         foreach (string value in indexData.LocationInformation.WaterSystem_RouteInformation[i].LeftRightBankUpDownLineCode)
                         {
-                            AddRowData(ref TdFormat, "○", "左右岸上下線コード(" + (t + 1) + ")".ToString(), value);
+                            AddRowData(ref TdFormat, EXIST_COK, "左右岸上下線コード(" + (t + 1) + ")".ToString(), value);
                             t++;
                         }
                     }
@@ -422,16 +422,16 @@ namespace PTViewer.Forms
                             TdFormat2 = new TreeDataFormat();
                             TdFormat2.Construcion = new List<BasicConstGrid>();
                             // 起点側測点-nを格納
-                            AddRowData(ref TdFormat2, "○", "起点側測点-n", indexData.LocationInformation.WaterSystem_RouteInformation[i].StationInformation[k].StartingPointSideStation_n);
+                            AddRowData(ref TdFormat2, EXIST_COK, "起点側測点-n", indexData.LocationInformation.WaterSystem_RouteInformation[i].StationInformation[k].StartingPointSideStation_n);
 
                             // 起点側測点-mを格納
-                            AddRowData(ref TdFormat2, "○", "起点側測点-m", indexData.LocationInformation.WaterSystem_RouteInformation[i].StationInformation[k].StartingPointSideStation_m);
+                            AddRowData(ref TdFormat2, EXIST_COK, "起点側測点-m", indexData.LocationInformation.WaterSystem_RouteInformation[i].StationInformation[k].StartingPointSideStation_m);
 
                             // 終点側測点-nを格納
-                            AddRowData(ref TdFormat2, "○", "終点側測点-n", indexData.LocationInformation.WaterSystem_RouteInformation[i].StationInformation[k].EndPointSideStation_n);
+                            AddRowData(ref TdFormat2, EXIST_COK, "終点側測点-n", indexData.LocationInformation.WaterSystem_RouteInformation[i].StationInformation[k].EndPointSideStation_n);
 
                             // 終点側測点-mを格納
-                            AddRowData(ref TdFormat2, "○", "終点側測点-m", indexData.LocationInformation.WaterSystem_RouteInformation[i].StationInformation[k].EndPointSideStation_m);
+                            AddRowData(ref TdFormat2, EXIST_COK, "終点側測点-m", indexData.LocationInformation.WaterSystem_RouteInformation[i].StationInformation[k].EndPointSideStation_m);
 
                             TdFormat2.title = "測点情報" + (k + 1);
                             // Three-level path: section, route, and this child's position in the
@@ -459,16 +459,16 @@ namespace PTViewer.Forms
                             TdFormat2 = new TreeDataFormat();
                             TdFormat2.Construcion = new List<BasicConstGrid>();
                             // 起点側距離標-nを格納
-                            AddRowData(ref TdFormat2, "○", "起点側距離標-n", indexData.LocationInformation.WaterSystem_RouteInformation[i].DistanceMarkerInformation[k].StartingPointSideDistanceMarker_n);
+                            AddRowData(ref TdFormat2, EXIST_COK, "起点側距離標-n", indexData.LocationInformation.WaterSystem_RouteInformation[i].DistanceMarkerInformation[k].StartingPointSideDistanceMarker_n);
 
                             // 起点側距離標-mを格納
-                            AddRowData(ref TdFormat2, "○", "起点側距離標-m", indexData.LocationInformation.WaterSystem_RouteInformation[i].DistanceMarkerInformation[k].StartingPointSideDistanceMarker_m);
+                            AddRowData(ref TdFormat2, EXIST_COK, "起点側距離標-m", indexData.LocationInformation.WaterSystem_RouteInformation[i].DistanceMarkerInformation[k].StartingPointSideDistanceMarker_m);
 
                             // 終点側距離標-nを格納
-                            AddRowData(ref TdFormat2, "○", "終点側距離標-n", indexData.LocationInformation.WaterSystem_RouteInformation[i].DistanceMarkerInformation[k].EndPointSideDistanceMarker_n);
+                            AddRowData(ref TdFormat2, EXIST_COK, "終点側距離標-n", indexData.LocationInformation.WaterSystem_RouteInformation[i].DistanceMarkerInformation[k].EndPointSideDistanceMarker_n);
 
                             // 終点側距離標-m
-                            AddRowData(ref TdFormat2, "○", "終点側距離標-m", indexData.LocationInformation.WaterSystem_RouteInformation[i].DistanceMarkerInformation[k].EndPointSideDistanceMarker_m);
+                            AddRowData(ref TdFormat2, EXIST_COK, "終点側距離標-m", indexData.LocationInformation.WaterSystem_RouteInformation[i].DistanceMarkerInformation[k].EndPointSideDistanceMarker_m);
 
                             TdFormat2.title = "距離標情報" + (k + 1);
                             Array.Resize(ref TdFormat2.path, 3);
@@ -513,35 +513,35 @@ namespace PTViewer.Forms
                         TdFormat.Construcion = new List<BasicConstGrid>();
                         Array.Resize(ref TdFormat.path, 2);
                         // 施設コードを格納
-                        AddRowData(ref TdFormat, "○", "施設コード", indexData.FacilityInformation[i].FacilityCode);
+                        AddRowData(ref TdFormat, EXIST_COK, "施設コード", indexData.FacilityInformation[i].FacilityCode);
 
                         // 施設名称を格納
-                        AddRowData(ref TdFormat, "○", "施設名称", indexData.FacilityInformation[i].FacilityName);
+                        AddRowData(ref TdFormat, EXIST_COK, "施設名称", indexData.FacilityInformation[i].FacilityName);
 
                         // 測地系を格納
-                        AddRowData(ref TdFormat, "○", "測地系", indexData.FacilityInformation[i].Geodesy);
+                        AddRowData(ref TdFormat, EXIST_COK, "測地系", indexData.FacilityInformation[i].Geodesy);
 
                         // Latitude and longitude rows appear only when that block is present in
                         // the index.
                         if (indexData.FacilityInformation[i].LongitudeLatitude != null)
                         {
                             // 施設情報緯度を格納
-                            AddRowData(ref TdFormat, "○", "施設情報緯度", indexData.FacilityInformation[i].LongitudeLatitude.FacilityInformationLatitude);
+                            AddRowData(ref TdFormat, EXIST_COK, "施設情報緯度", indexData.FacilityInformation[i].LongitudeLatitude.FacilityInformationLatitude);
 
                             // 施設情報経度を格納
-                            AddRowData(ref TdFormat, "○", "施設情報経度", indexData.FacilityInformation[i].LongitudeLatitude.FacilityInformationLongitude);
+                            AddRowData(ref TdFormat, EXIST_COK, "施設情報経度", indexData.FacilityInformation[i].LongitudeLatitude.FacilityInformationLongitude);
                         }
 
                         if (indexData.FacilityInformation[i].PlaneOrthogonalCoordinates != null)
                         {
                             // 施設情報平面直角座標系番号を格納
-                            AddRowData(ref TdFormat, "○", "施設情報平面直角座標系番号", indexData.FacilityInformation[i].PlaneOrthogonalCoordinates.FacilityInfoPlaneOrthogonalCoordinateSystemNumber);
+                            AddRowData(ref TdFormat, EXIST_COK, "施設情報平面直角座標系番号", indexData.FacilityInformation[i].PlaneOrthogonalCoordinates.FacilityInfoPlaneOrthogonalCoordinateSystemNumber);
 
                             // 施設情報平面直角座標X座標を格納
-                            AddRowData(ref TdFormat, "○", "施設情報平面直角座標X座標", indexData.FacilityInformation[i].PlaneOrthogonalCoordinates.FacilityInfoPlaneCartesianCoordinatesX);
+                            AddRowData(ref TdFormat, EXIST_COK, "施設情報平面直角座標X座標", indexData.FacilityInformation[i].PlaneOrthogonalCoordinates.FacilityInfoPlaneCartesianCoordinatesX);
 
                             // 施設情報平面直角座標Y座標を格納
-                            AddRowData(ref TdFormat, "○", "施設情報平面直角座標Y座標", indexData.FacilityInformation[i].PlaneOrthogonalCoordinates.FacilityInfoPlaneCartesianCoordinatesY);
+                            AddRowData(ref TdFormat, EXIST_COK, "施設情報平面直角座標Y座標", indexData.FacilityInformation[i].PlaneOrthogonalCoordinates.FacilityInfoPlaneCartesianCoordinatesY);
 
                         }
                         TdFormat.title = "施設情報" + (i + 1);
@@ -561,7 +561,7 @@ namespace PTViewer.Forms
                     TdFormat.Construcion = new List<BasicConstGrid>();
 
                     // 施設名称を格納
-                    AddRowData(ref TdFormat, "○", "施設名称", indexData.FacilityInformation[i].FacilityName);
+                    AddRowData(ref TdFormat, EXIST_COK, "施設名称", indexData.FacilityInformation[i].FacilityName);
 
                     TdFormat.title = "施設情報" + (i + 1);
                     TdFormat.path[0] = MainPathCnt.ToString();
@@ -605,13 +605,13 @@ namespace PTViewer.Forms
             Array.Resize(ref basic_path.path, 1);
 
             // 写真フォルダ名を格納
-            AddRowData(ref basic_path, "◎", "写真フォルダ名", basic.PictureName);
+            AddRowData(ref basic_path, EXIST_MD, "写真フォルダ名", basic.PictureName);
 
             // 参考図フォルダ名を格納
-            AddRowData(ref basic_path, "○", "参考図フォルダ名", basic.Reference_diagram);
+            AddRowData(ref basic_path, EXIST_COK, "参考図フォルダ名", basic.Reference_diagram);
 
             // 適用要領を格納
-            AddRowData(ref basic_path, "◎", "適用要領", indexData.N_BasicInformation.Application_Procedure);
+            AddRowData(ref basic_path, EXIST_MD, "適用要領", indexData.N_BasicInformation.Application_Procedure);
 
             // パスに親のパスを格納
             basic_path.path[0] = MainPathCnt.ToString();
@@ -630,19 +630,19 @@ namespace PTViewer.Forms
             basic_path.title = "●ソフトウェア情報";
 
             // ソフトウェア名を格納
-            AddRowData(ref basic_path, "○", "ソフトウェア名", indexData.SoftwareMakerTAG.SoftwareName);
+            AddRowData(ref basic_path, EXIST_COK, "ソフトウェア名", indexData.SoftwareMakerTAG.SoftwareName);
 
             // バージョン情報を格納
-            AddRowData(ref basic_path, "○", "バージョン情報", indexData.SoftwareMakerTAG.VersionInfo);
+            AddRowData(ref basic_path, EXIST_COK, "バージョン情報", indexData.SoftwareMakerTAG.VersionInfo);
 
             // メーカ名を格納
-            AddRowData(ref basic_path, "○", "メーカ名", indexData.SoftwareMakerTAG.MakerName);
+            AddRowData(ref basic_path, EXIST_COK, "メーカ名", indexData.SoftwareMakerTAG.MakerName);
 
             // メーカ連絡先を格納
-            AddRowData(ref basic_path, "○", "メーカ連絡先", indexData.SoftwareMakerTAG.ManufacturerContact);
+            AddRowData(ref basic_path, EXIST_COK, "メーカ連絡先", indexData.SoftwareMakerTAG.ManufacturerContact);
 
             // ソフトメーカ用TAGを格納
-            AddRowData(ref basic_path, "○", "ソフトメーカ用TAG", indexData.SoftwareMakerTAG.SoftMakerTag);
+            AddRowData(ref basic_path, EXIST_COK, "ソフトメーカ用TAG", indexData.SoftwareMakerTAG.SoftMakerTag);
 
             // パスに親のパスを格納
             basic_path.path[0] = MainPathCnt.ToString();
@@ -661,22 +661,22 @@ namespace PTViewer.Forms
             basic_path.title = "●工事情報";
 
             // 発注年度を格納
-            AddRowData(ref basic_path, "◎", "発注年度", indexData.N_ConstructionSubject.OrderingYear);
+            AddRowData(ref basic_path, EXIST_MD, "発注年度", indexData.N_ConstructionSubject.OrderingYear);
 
             // 工事番号を格納
-            AddRowData(ref basic_path, "◎", "工事番号", indexData.N_ConstructionSubject.ConstructionNumber);
+            AddRowData(ref basic_path, EXIST_MD, "工事番号", indexData.N_ConstructionSubject.ConstructionNumber);
 
             // 路線水系名等を格納
-            AddRowData(ref basic_path, "○", "路線水系名等", indexData.N_ConstructionSubject.RouteWaterSupplySystemNameEtc);
+            AddRowData(ref basic_path, EXIST_COK, "路線水系名等", indexData.N_ConstructionSubject.RouteWaterSupplySystemNameEtc);
 
             // 工事名称を格納
-            AddRowData(ref basic_path, "◎", "工事名称", indexData.N_ConstructionSubject.ConstructionName);
+            AddRowData(ref basic_path, EXIST_MD, "工事名称", indexData.N_ConstructionSubject.ConstructionName);
 
             // 工事分野を格納
-            AddRowData(ref basic_path, "◎", "工事分野", indexData.N_ConstructionSubject.ConstructionField);
+            AddRowData(ref basic_path, EXIST_MD, "工事分野", indexData.N_ConstructionSubject.ConstructionField);
 
             // 工事業種を格納
-            AddRowData(ref basic_path, "◎", "工事業種", indexData.N_ConstructionSubject.ConstructionIndustry);
+            AddRowData(ref basic_path, EXIST_MD, "工事業種", indexData.N_ConstructionSubject.ConstructionIndustry);
 
             // 工種
             if (indexData.N_ConstructionSubject.TypeOfWork != null)
@@ -685,7 +685,7 @@ namespace PTViewer.Forms
                 // than shown as child nodes.
                 for (i = 0; i < indexData.N_ConstructionSubject.TypeOfWork.Count(); i++)
                 {
-                    AddRowData(ref basic_path, "◎", string.Format("工種({0})", i + 1), indexData.N_ConstructionSubject.TypeOfWork[i]);
+                    AddRowData(ref basic_path, EXIST_MD, string.Format("工種({0})", i + 1), indexData.N_ConstructionSubject.TypeOfWork[i]);
                 }
             }
 
@@ -694,7 +694,7 @@ namespace PTViewer.Forms
             {
                 for (i = 0; i < indexData.N_ConstructionSubject.ConstructionMethodModel.Count(); i++)
                 {
-                    AddRowData(ref basic_path, "◎", string.Format("工法型式({0})", i + 1), indexData.N_ConstructionSubject.ConstructionMethodModel[i]);
+                    AddRowData(ref basic_path, EXIST_MD, string.Format("工法型式({0})", i + 1), indexData.N_ConstructionSubject.ConstructionMethodModel[i]);
                 }
             }
 
@@ -703,7 +703,7 @@ namespace PTViewer.Forms
             {
                 for (i = 0; i < indexData.N_ConstructionSubject.AddressCode.Count(); i++)
                 {
-                    AddRowData(ref basic_path, "◎", string.Format("住所コード({0})", i + 1), indexData.N_ConstructionSubject.AddressCode[i]);
+                    AddRowData(ref basic_path, EXIST_MD, string.Format("住所コード({0})", i + 1), indexData.N_ConstructionSubject.AddressCode[i]);
                 }
             }
 
@@ -712,79 +712,79 @@ namespace PTViewer.Forms
             {
                 for (i = 0; i < indexData.N_ConstructionSubject.Address.Count(); i++)
                 {
-                    AddRowData(ref basic_path, "◎", string.Format("住所({0})", i + 1), indexData.N_ConstructionSubject.Address[i]);
+                    AddRowData(ref basic_path, EXIST_MD, string.Format("住所({0})", i + 1), indexData.N_ConstructionSubject.Address[i]);
                 }
             }
 
             // 工期開始日を格納
-            AddRowData(ref basic_path, "◎", "工期開始日", indexData.N_ConstructionSubject.StartDateOfConstructionPeriod);
+            AddRowData(ref basic_path, EXIST_MD, "工期開始日", indexData.N_ConstructionSubject.StartDateOfConstructionPeriod);
 
             // 工期終了日を格納
-            AddRowData(ref basic_path, "◎", "工期終了日", indexData.N_ConstructionSubject.EndDateOfConstructionPeriod);
+            AddRowData(ref basic_path, EXIST_MD, "工期終了日", indexData.N_ConstructionSubject.EndDateOfConstructionPeriod);
 
             // 工事内容を格納
-            AddRowData(ref basic_path, "◎", "工事内容", indexData.N_ConstructionSubject.ConstructionDetails);
+            AddRowData(ref basic_path, EXIST_MD, "工事内容", indexData.N_ConstructionSubject.ConstructionDetails);
 
             // 位置情報
             if (indexData.N_LocationInformation != null)
             {
                 // 起点側測点-nを格納
-                AddRowData(ref basic_path, "○", "起点側測点-n", indexData.N_LocationInformation.StartingPointSideStation_n);
+                AddRowData(ref basic_path, EXIST_COK, "起点側測点-n", indexData.N_LocationInformation.StartingPointSideStation_n);
 
                 // 起点側測点-mを格納
-                AddRowData(ref basic_path, "○", "起点側測点-m", indexData.N_LocationInformation.StartingPointSideStation_m);
+                AddRowData(ref basic_path, EXIST_COK, "起点側測点-m", indexData.N_LocationInformation.StartingPointSideStation_m);
 
                 // 終点側測点-nを格納
-                AddRowData(ref basic_path, "○", "終点側測点-n", indexData.N_LocationInformation.EndPointSideStation_n);
+                AddRowData(ref basic_path, EXIST_COK, "終点側測点-n", indexData.N_LocationInformation.EndPointSideStation_n);
 
                 // 終点側測点-mを格納
-                AddRowData(ref basic_path, "○", "終点側測点-m", indexData.N_LocationInformation.EndPointSideStation_m);
+                AddRowData(ref basic_path, EXIST_COK, "終点側測点-m", indexData.N_LocationInformation.EndPointSideStation_m);
 
                 // 起点側距離標-nを格納
-                AddRowData(ref basic_path, "○", "起点側距離標-n", indexData.N_LocationInformation.StartingPointSideDistanceMarker_n);
+                AddRowData(ref basic_path, EXIST_COK, "起点側距離標-n", indexData.N_LocationInformation.StartingPointSideDistanceMarker_n);
 
                 // 起点側距離標-mを格納
-                AddRowData(ref basic_path, "○", "起点側距離標-m", indexData.N_LocationInformation.StartingPointSideDistanceMarker_m);
+                AddRowData(ref basic_path, EXIST_COK, "起点側距離標-m", indexData.N_LocationInformation.StartingPointSideDistanceMarker_m);
 
                 // 終点側距離標-nを格納
-                AddRowData(ref basic_path, "○", "終点側距離標-n", indexData.N_LocationInformation.EndPointSideDistanceMarker_n);
+                AddRowData(ref basic_path, EXIST_COK, "終点側距離標-n", indexData.N_LocationInformation.EndPointSideDistanceMarker_n);
 
                 // 終点側距離標-m
-                AddRowData(ref basic_path, "○", "終点側距離標-m", indexData.N_LocationInformation.EndPointSideDistanceMarker_m);
+                AddRowData(ref basic_path, EXIST_COK, "終点側距離標-m", indexData.N_LocationInformation.EndPointSideDistanceMarker_m);
 
                 // 西側境界座標経度を格納
-                AddRowData(ref basic_path, "○", "西側境界座標経度", indexData.N_LocationInformation.WestBoundaryCoordinatesLongitude);
+                AddRowData(ref basic_path, EXIST_COK, "西側境界座標経度", indexData.N_LocationInformation.WestBoundaryCoordinatesLongitude);
 
                 // 東側境界座標経度を格納
-                AddRowData(ref basic_path, "○", "東側境界座標経度", indexData.N_LocationInformation.EastBoundaryCoordinatesLongitude);
+                AddRowData(ref basic_path, EXIST_COK, "東側境界座標経度", indexData.N_LocationInformation.EastBoundaryCoordinatesLongitude);
 
                 // 北側境界座標緯度を格納
-                AddRowData(ref basic_path, "○", "北側境界座標緯度", indexData.N_LocationInformation.NorthernBoundaryCoordinatesLatitude);
+                AddRowData(ref basic_path, EXIST_COK, "北側境界座標緯度", indexData.N_LocationInformation.NorthernBoundaryCoordinatesLatitude);
 
                 // 南側境界座標緯度を格納
-                AddRowData(ref basic_path, "○", "南側境界座標緯度", indexData.N_LocationInformation.SouthernBoundaryCoordinateLatitude);
+                AddRowData(ref basic_path, EXIST_COK, "南側境界座標緯度", indexData.N_LocationInformation.SouthernBoundaryCoordinateLatitude);
             }
 
             // 発注者-大分類を格納
-            AddRowData(ref basic_path, "◎", "発注者-大分類", indexData.OrdererInformation.Orderer_majorClassification);
+            AddRowData(ref basic_path, EXIST_MD, "発注者-大分類", indexData.OrdererInformation.Orderer_majorClassification);
 
             // 発注者-中分類を格納
-            AddRowData(ref basic_path, "◎", "発注者-中分類", indexData.OrdererInformation.Orderer_MiddleClassification);
+            AddRowData(ref basic_path, EXIST_MD, "発注者-中分類", indexData.OrdererInformation.Orderer_MiddleClassification);
 
             // 発注者-小分類を格納
-            AddRowData(ref basic_path, "◎", "発注者-小分類", indexData.OrdererInformation.Orderer_SmallClassification);
+            AddRowData(ref basic_path, EXIST_MD, "発注者-小分類", indexData.OrdererInformation.Orderer_SmallClassification);
 
             // 発注者コードを格納
-            AddRowData(ref basic_path, "◎", "発注者コード", indexData.OrdererInformation.OrdererCode);
+            AddRowData(ref basic_path, EXIST_MD, "発注者コード", indexData.OrdererInformation.OrdererCode);
 
             // 工事担当課を格納
-            AddRowData(ref basic_path, "◎", "工事担当課", indexData.OrdererInformation.ConstructionSection);
+            AddRowData(ref basic_path, EXIST_MD, "工事担当課", indexData.OrdererInformation.ConstructionSection);
 
             // 受注者名を格納
-            AddRowData(ref basic_path, "◎", "受注者名", indexData.ContractorInformation.ContractorName);
+            AddRowData(ref basic_path, EXIST_MD, "受注者名", indexData.ContractorInformation.ContractorName);
 
             // 受注者コードを格納
-            AddRowData(ref basic_path, "◎", "受注者コード", indexData.ContractorInformation.ContractorCode);
+            AddRowData(ref basic_path, EXIST_MD, "受注者コード", indexData.ContractorInformation.ContractorCode);
 
             // Replaced inside the if block. This instance is never added to the tree.
             TreeDataFormat TdFormat = new TreeDataFormat();
@@ -796,7 +796,7 @@ namespace PTViewer.Forms
                 Array.Resize(ref TdFormat.path, 2);
 
                 // 施設名称を格納
-                AddRowData(ref TdFormat, "○", "施設名称", indexData.N_FacilityInformation.FacilityName);
+                AddRowData(ref TdFormat, EXIST_COK, "施設名称", indexData.N_FacilityInformation.FacilityName);
 
                 TdFormat.title = "施設情報";
                 TdFormat.path[0] = MainPathCnt.ToString();

@@ -121,7 +121,7 @@ namespace PTViewer.Forms
 
                 // The folder is saved even when the copy failed or was cancelled inside the called
                 // method, because those errors are caught there.
-                ClsRegistry.WriteRegistry("OPTION", "Picture_Copy_Folder_Path", targetDir);
+                ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.PICTURE_COPY_FOLDER_PATH, targetDir);
             }
         }
 
@@ -330,7 +330,7 @@ namespace PTViewer.Forms
                         PTViewer.Class.Common.MessageBoxShow("CSVファイル出力が完了しました。", System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxButtons.OK);
                         // The folder is remembered only after a successful save, so a failed write
                         // does not change the next starting folder.
-                        ClsRegistry.WriteRegistry("OPTION", "Authenticity_Folder_Path", Path.GetDirectoryName(path));
+                        ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.AUTHENTICITY_FOLDER_PATH, Path.GetDirectoryName(path));
                     }
                 }
             }
@@ -350,9 +350,9 @@ namespace PTViewer.Forms
 
                 switch (currentIndex)
                 {
-                    case 0: treeView = TreePhotoNormal; break;
-                    case 1: treeView = TreePhotoLocation; break;
-                    case 2: treeView = TreePhotoRepresentative; break;
+                    case Constants.TAB_HIERARCHY_NORMAL: treeView = TreePhotoNormal; break;
+                    case Constants.TAB_HIERARCHY_LOCATION: treeView = TreePhotoLocation; break;
+                    case Constants.TAB_HIERARCHY_REP: treeView = TreePhotoRepresentative; break;
                 }
 
                 TreeUtil.UpdateAlreadyReadTreeView(treeView, this.PhotoBoxH.HInfoData, this.Photodata_xml);
@@ -370,7 +370,7 @@ namespace PTViewer.Forms
         public void Init(Boolean reload = false)
         {
             // Form のタイトル名を無題に設定。
-            this.Text = "無題 - CALSMASTER フォトXMLビューア";
+            this.Text = "無題 - " + Constants.APP_NAME;
 
             // Clearing FilePath also matters to ReflectOption, which reopens the file only when
             // FilePath is not empty.
@@ -379,7 +379,7 @@ namespace PTViewer.Forms
             Constdata_xml = null; // base
             N_Constdata_xml = null; // base
             MediaNumber = null;
-            ConstructioName = "不明工事";
+            ConstructioName = Constants.DEFAULT_CONSTRUCTION_NAME;
             EizenData = null;
             Category = PTViewer.Class.Constants.APPLICABLE_CATEGORY.None;
             // The class list starts from the default division list each time a file is closed or
@@ -397,14 +397,14 @@ namespace PTViewer.Forms
             }
 
             // Resetting DataSource leaves just the "no filter" entry, and it becomes selected.
-            CmbLocationFilter.DataSource = new string[] { "(指定なし)" };
+            CmbLocationFilter.DataSource = new string[] { Constants.CMB_LOCATION_ALL };
             CmbLocationFilter.SelectedIndex = 0;
 
             CmbSearch.Text = "";
             SearchString = "";
             BtnSearch.Enabled = false;
             BtnRelease.Enabled = false;
-            StatusBarLblTotal.Text = string.Format("全件　{0}件", (object)0);
+            StatusBarLblTotal.Text = string.Format(Constants.STATUS_LBL_TOTAL_FORMAT, 0);
 
             this.UpdateStatusbarValue("0", "0"); //倍率ラベルに初期値設置
 
@@ -620,7 +620,7 @@ namespace PTViewer.Forms
             {
 
                 // 申請色情報を取得
-                var cSubmissionColorString = (string)ClsRegistry.ReadRegistry("OPTION", "Color_Submission");
+                var cSubmissionColorString = (string)ClsRegistry.ReadRegistry(Constants.REG_OPT, Constants.REG_OPT_COLOR_SUBMISSION);
                 if (!string.IsNullOrEmpty(cSubmissionColorString))
                 {
                     // The colour is stored as an HTML colour string. An unparsable value throws,
@@ -634,7 +634,7 @@ namespace PTViewer.Forms
                 }
 
                 //シート枚数表示
-                int numSheetnum = ClsRegistry.ReadRegistry_Int("OPTION", "Select_NumSheet", 3, true);
+                int numSheetnum = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_SELECT_NUMSHEET, 3, true);
                 switch (numSheetnum)
                 {
                     case 0: PhotoBoxLabelFormat = PTViewer.Class.Constants.TREE_NODE_FORMAT_MODE.NONE; break;
@@ -644,35 +644,35 @@ namespace PTViewer.Forms
                 }
 
                 //開閉方式
-                int closingMethod = ClsRegistry.ReadRegistry_Int("OPTION", "Select_OpeningClosingMethod", 0, true);
+                int closingMethod = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_SELECT_OPENING_CLOSING_METHOD, 0, true);
                 // Only the value 1 selects 工種まで, and any other value selects すべて開く. The same
                 // rule applies to the photo box setting below.
                 TreeDeploymentType = (closingMethod == 1) ? PTViewer.Class.Constants.OPTION_TREE_DEPLOYMENT_TYPE.WORK : PTViewer.Class.Constants.OPTION_TREE_DEPLOYMENT_TYPE.ALL;
 
                 //写真箱構成
-                int pbNumber = ClsRegistry.ReadRegistry_Int("OPTION", "Select_PhotoBoxConfiguration", 0, true);
+                int pbNumber = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_SELECT_PHOTOBOX_CONFIGURATION, 0, true);
                 PhotoBoxConfigutation = (pbNumber == 1) ? PTViewer.Class.Constants.OPTION_PHOTOBOX_CONFIGURATION.UNDER_ALL : PTViewer.Class.Constants.OPTION_PHOTOBOX_CONFIGURATION.DIRECTLY_BELOW;
 
                 //並び順
-                int eSort = ClsRegistry.ReadRegistry_Int("OPTION", "Select_Sort", 0, true);
+                int eSort = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_SELECT_SORT, 0, true);
                 Sort_Eizen = (eSort == 1) ? false : true;
 
                 //絞込み表示
-                int eFilter = ClsRegistry.ReadRegistry_Int("OPTION", "Select_Filter", 1, true);
+                int eFilter = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_SELECT_FILTER, 1, true);
                 // Filtered display defaults to 1, so the location and representative tabs are
                 // shown unless the setting is turned off.
                 FilterDisplay = (eFilter == 0) ? false : true;
 
                 //参考図・拡大図カルテ表示
-                int iCMenuReferenceDiagram = ClsRegistry.ReadRegistry_Int("OPTION", "Select_ReferenceDiagramCard", 0, true);
+                int iCMenuReferenceDiagram = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_SELECT_REFERENCEDIAGRAM_CARD, 0, true);
                 ReferenceListVisible = (iCMenuReferenceDiagram == 0) ? false : true;
 
                 //写真箱番号０非表示
-                int pbzh = ClsRegistry.ReadRegistry_Int("OPTION", "Select_PhotoBoxVisible", 0, true);
-                ZeroHide = (pbzh == 0) ? false : true;
+                int photoBoxZeroHide = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_SELECT_PHOTOBOX_VISIBLE, 0, true);
+                ZeroHide = (photoBoxZeroHide == 0) ? false : true;
 
                 //写真台帳群構成
-                int pcNumber = ClsRegistry.ReadRegistry_Int("OPTION", "Select_PhotoClassConfiguration", 0, true);
+                int pcNumber = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_SELECT_PHOTO_CLASS_CONFIGURATION, 0, true);
                 PhotoClassConfiguration = (pcNumber != 0);
 
                 // Applying the options may reopen the current file so the new tree settings take
@@ -697,8 +697,8 @@ namespace PTViewer.Forms
                 TabPhotoBoxHierarchy.TabPages.Remove(TabPageHierarchyRepresentative);
                 if (FilterDisplay)
                 {
-                    TabPhotoBoxHierarchy.TabPages.Insert(1, TabPageHierarchyLocation);
-                    TabPhotoBoxHierarchy.TabPages.Insert(2, TabPageHierarchyRepresentative);
+                    TabPhotoBoxHierarchy.TabPages.Insert(Constants.TAB_HIERARCHY_LOCATION, TabPageHierarchyLocation);
+                    TabPhotoBoxHierarchy.TabPages.Insert(Constants.TAB_HIERARCHY_REP, TabPageHierarchyRepresentative);
                 }
                 if (!string.IsNullOrEmpty(FilePath))
                 {
@@ -762,13 +762,13 @@ namespace PTViewer.Forms
             // the restore size.
             if (maxFlg != 1 && minFlg != 1)
             {
-                ClsRegistry.WriteRegistry("OPTION", "MainForm_Height", height);
-                ClsRegistry.WriteRegistry("OPTION", "MainForm_Width", width);
+                ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_SIZE_MAIN_H, height);
+                ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_SIZE_MAIN_W, width);
             }
-            ClsRegistry.WriteRegistry("OPTION", "MainForm_Maximize", maxFlg);
-            ClsRegistry.WriteRegistry("OPTION", "MainForm_SplitterDistance", splitterDistance);
-            ClsRegistry.WriteRegistry("OPTION", "MainForm_PhotoInfoView_Height", splitterDistance_h);
-            ClsRegistry.WriteRegistry("OPTION", "MainForm_PhotoInfoView_SplitterDistance", splitterDistance_PIP);
+            ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_SIZE_MAIN_MAXIMIZE, maxFlg);
+            ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_SIZE_MAIN_D, splitterDistance);
+            ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_SIZE_MAIN_VIEW_H, splitterDistance_h);
+            ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_SIZE_MAIN_VIEW_D, splitterDistance_PIP);
             // The position is saved only if the window fits fully on one screen.
             Save_ForLocation();
         }
@@ -778,14 +778,14 @@ namespace PTViewer.Forms
         /// </summary>
         private void Read_FormSize()
         {
-            int maxFlg = ClsRegistry.ReadRegistry_Int("OPTION", "MainForm_Maximize", 0, true);
+            int maxFlg = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_SIZE_MAIN_MAXIMIZE, 0, true);
             // The defaults used on first start are 760 by 1440 for the window and 336, 287 and 469
             // for the splitters.
-            int height = ClsRegistry.ReadRegistry_Int("OPTION", "MainForm_Height", 760, true);
-            int width = ClsRegistry.ReadRegistry_Int("OPTION", "MainForm_Width", 1440, true);
-            int splitterDistance = ClsRegistry.ReadRegistry_Int("OPTION", "MainForm_SplitterDistance", 336, true);
-            int splitterDistance_h = ClsRegistry.ReadRegistry_Int("OPTION", "MainForm_PhotoInfoView_Height", 287, true);
-            int splitterDistance_PIP = ClsRegistry.ReadRegistry_Int("OPTION", "MainForm_PhotoInfoView_SplitterDistance", 469, true);
+            int height = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_SIZE_MAIN_H, Constants.MAIN_DEFAULT_SIZE_H, true);
+            int width = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_SIZE_MAIN_W, Constants.MAIN_DEFAULT_SIZE_W, true);
+            int splitterDistance = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_SIZE_MAIN_D, Constants.MAIN_DEFAULT_SIZE_D, true);
+            int splitterDistance_h = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_SIZE_MAIN_VIEW_H, Constants.MAIN_VIEW_DEFAULT_SIZE_H, true);
+            int splitterDistance_PIP = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_SIZE_MAIN_VIEW_D, Constants.MAIN_VIEW_DEFAULT_SIZE_D, true);
 
             if (maxFlg == 1)
             {
@@ -834,8 +834,8 @@ namespace PTViewer.Forms
         {
             // If no position is stored, the current location is used, so the form stays where it
             // opened.
-            int location_x = ClsRegistry.ReadRegistry_Int("OPTION", "MainForm_X", Location.X, false);
-            int location_y = ClsRegistry.ReadRegistry_Int("OPTION", "MainForm_Y", Location.Y, false);
+            int location_x = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_SIZE_MAIN_X, Location.X, false);
+            int location_y = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_SIZE_MAIN_Y, Location.Y, false);
 
             // フォームの位置とサイズを設定
             Rectangle formRect = new Rectangle(location_x, location_y, Width, Height);
@@ -869,8 +869,8 @@ namespace PTViewer.Forms
             {
                 if (screen.WorkingArea.Contains(formRect))
                 {
-                    ClsRegistry.WriteRegistry("OPTION", "MainForm_X", newX);
-                    ClsRegistry.WriteRegistry("OPTION", "MainForm_Y", newY);
+                    ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_SIZE_MAIN_X, newX);
+                    ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_SIZE_MAIN_Y, newY);
                     return; // うまったら処理終了
                 }
             }
@@ -887,8 +887,8 @@ namespace PTViewer.Forms
         private void Read_Col_Width()
         {
             //カラム幅初期値を取得
-            Grid_Width = (string[])ClsRegistry.ReadRegistry("OPTION", "List_Width");
-            List_Width = (string[])ClsRegistry.ReadRegistry("OPTION", "File_Width");
+            Grid_Width = (string[])ClsRegistry.ReadRegistry(Constants.REG_OPT, Constants.LIST_WIDTH);
+            List_Width = (string[])ClsRegistry.ReadRegistry(Constants.REG_OPT, Constants.FILE_WIDTH);
         }
 
         /// <summary>
@@ -897,8 +897,8 @@ namespace PTViewer.Forms
         private void Save_Col_Width()
         {
             //カラム幅を保管
-            ClsRegistry.WriteRegistry("OPTION", "List_Width", Grid_Width);
-            ClsRegistry.WriteRegistry("OPTION", "File_Width", List_Width);
+            ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.LIST_WIDTH, Grid_Width);
+            ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.FILE_WIDTH, List_Width);
         }
 
         /// <summary>

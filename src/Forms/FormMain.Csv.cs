@@ -269,25 +269,25 @@ namespace PTViewer.Forms
                 switch (mode)
                 {
                     case PATH_TYPE.PHOTO_XML_FILE:
-                        initialPath = (string)PTViewer.Class.ClsRegistry.ReadRegistry("OPTION", "Photo_Xml_File_Path");
+                        initialPath = (string)PTViewer.Class.ClsRegistry.ReadRegistry(Constants.REG_OPT, Constants.PHOTO_XML_FILE_PATH);
                         break;
                     case PATH_TYPE.PHOTOINFO_FILE:
-                        initialPath = (string)PTViewer.Class.ClsRegistry.ReadRegistry("OPTION", "PhotoInfo_File_Path");
+                        initialPath = (string)PTViewer.Class.ClsRegistry.ReadRegistry(Constants.REG_OPT, Constants.PHOTOINFO_FILE_PATH);
                         break;
                     case PATH_TYPE.PICTURE_COPY_FOLDER:
-                        initialPath = (string)PTViewer.Class.ClsRegistry.ReadRegistry("OPTION", "Picture_Copy_Folder_Path");
+                        initialPath = (string)PTViewer.Class.ClsRegistry.ReadRegistry(Constants.REG_OPT, Constants.PICTURE_COPY_FOLDER_PATH);
                         break;
                     case PATH_TYPE.EIZEN_FOLDER:
-                        initialPath = (string)PTViewer.Class.ClsRegistry.ReadRegistry("OPTION", "Eizen_Folder_path");
+                        initialPath = (string)PTViewer.Class.ClsRegistry.ReadRegistry(Constants.REG_OPT, Constants.EIZEN_FOLDER_PATH);
                         break;
                     case PATH_TYPE.COMMENT:
-                        initialPath = (string)PTViewer.Class.ClsRegistry.ReadRegistry("OPTION", "Comment_Folder_Path");
+                        initialPath = (string)PTViewer.Class.ClsRegistry.ReadRegistry(Constants.REG_OPT, Constants.COMMENT_FOLDER_PATH);
                         break;
                     case PATH_TYPE.STATE:
-                        initialPath = (string)PTViewer.Class.ClsRegistry.ReadRegistry("OPTION", "State_Folder_Path");
+                        initialPath = (string)PTViewer.Class.ClsRegistry.ReadRegistry(Constants.REG_OPT, Constants.STATE_FOLDER_PATH);
                         break;
                     case PATH_TYPE.AUTHENTICITY:
-                        initialPath = (string)PTViewer.Class.ClsRegistry.ReadRegistry("OPTION", "Authenticity_Folder_Path");
+                        initialPath = (string)PTViewer.Class.ClsRegistry.ReadRegistry(Constants.REG_OPT, Constants.AUTHENTICITY_FOLDER_PATH);
                         break;
                     default:
                         initialPath = @"C:\";
@@ -334,11 +334,11 @@ namespace PTViewer.Forms
                     // The default file name is the construction name plus a fixed suffix.
                     // Check_Input looks for files by the same pattern, so the two must stay in
                     // step.
-                    initialFileName = this.ConstructioName + "(コメント).csv";
+                    initialFileName = this.ConstructioName + COMMENT_CSV;
                     initialPath = GetInitialDirectory(PATH_TYPE.COMMENT);
                     break;
                 case MODE_OUTPUT_CSV.BROWSING:
-                    initialFileName = this.ConstructioName + "(閲覧状況).csv";
+                    initialFileName = this.ConstructioName + STATE_CSV;
                     initialPath = GetInitialDirectory(PATH_TYPE.STATE);
                     break;
                 default:
@@ -397,10 +397,10 @@ namespace PTViewer.Forms
                 switch (mode)
                 {
                     case MODE_OUTPUT_CSV.COMMENT:
-                        PTViewer.Class.ClsRegistry.WriteRegistry("OPTION", "Comment_Folder_Path", Path.GetDirectoryName(path));
+                        PTViewer.Class.ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.COMMENT_FOLDER_PATH, Path.GetDirectoryName(path));
                         break;
                     case MODE_OUTPUT_CSV.BROWSING:
-                        PTViewer.Class.ClsRegistry.WriteRegistry("OPTION", "State_Folder_Path", Path.GetDirectoryName(path));
+                        PTViewer.Class.ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.STATE_FOLDER_PATH, Path.GetDirectoryName(path));
                         break;
                 }
             }
@@ -437,13 +437,13 @@ namespace PTViewer.Forms
             string conFileName = "";
 
             // CSVのファイル名を作成し、確認メッセージを表示
-            comFilePath = (string)PTViewer.Class.ClsRegistry.ReadRegistry("OPTION", "Comment_Folder_Path");
-            comFileName = constantName + "(コメント).csv";
+            comFilePath = (string)PTViewer.Class.ClsRegistry.ReadRegistry(Constants.REG_OPT, Constants.COMMENT_FOLDER_PATH);
+            comFileName = constantName + COMMENT_CSV;
             comFilePath += @"\" + comFileName;
             // The registry values are used as they are, with no existence check or fallback like
             // the one in GetInitialDirectory. File.Exists decides whether anything is offered.
-            conFilePath = (string)PTViewer.Class.ClsRegistry.ReadRegistry("OPTION", "State_Folder_Path");
-            conFileName = constantName + "(閲覧状況).csv";
+            conFilePath = (string)PTViewer.Class.ClsRegistry.ReadRegistry(Constants.REG_OPT, Constants.STATE_FOLDER_PATH);
+            conFileName = constantName + STATE_CSV;
             conFilePath += @"\" + conFileName;
 
             if (File.Exists(comFilePath))
@@ -482,11 +482,11 @@ namespace PTViewer.Forms
             switch (mode)
             {
                 case MODE_OUTPUT_CSV.COMMENT:
-                    initialFileName = this.ConstructioName + "(コメント).csv";
+                    initialFileName = this.ConstructioName + COMMENT_CSV;
                     initialPath = GetInitialDirectory(PATH_TYPE.COMMENT);
                     break;
                 case MODE_OUTPUT_CSV.BROWSING:
-                    initialFileName = this.ConstructioName + "(閲覧状況).csv";
+                    initialFileName = this.ConstructioName + STATE_CSV;
                     initialPath = GetInitialDirectory(PATH_TYPE.STATE);
                     break;
                 default:
@@ -576,10 +576,10 @@ namespace PTViewer.Forms
                                 Common.MessageBoxShow("エラーが発生しました。階層ツリーノード読み込みに失敗しました。\n\n" + ex.StackTrace, MessageBoxIcon.Error, MessageBoxButtons.OK);
                             }
                         }
-                        PTViewer.Class.ClsRegistry.WriteRegistry("OPTION", "Comment_Folder_Path", Path.GetDirectoryName(path));
+                        PTViewer.Class.ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.COMMENT_FOLDER_PATH, Path.GetDirectoryName(path));
                         break;
                     case MODE_OUTPUT_CSV.BROWSING:
-                        PTViewer.Class.ClsRegistry.WriteRegistry("OPTION", "State_Folder_Path", Path.GetDirectoryName(path));
+                        PTViewer.Class.ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.STATE_FOLDER_PATH, Path.GetDirectoryName(path));
                         break;
                 }
             }

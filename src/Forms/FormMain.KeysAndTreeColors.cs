@@ -12,12 +12,12 @@ namespace PTViewer.Forms
             {
                 // Each setting defaults to 1, so a missing value leaves its bar shown; only a
                 // stored 1 counts as visible, and any other number hides it.
-                int TBV = PTViewer.Class.ClsRegistry.ReadRegistry_Int("OPTION", "Tool_bar_visible", 1, true);
-                int STV = PTViewer.Class.ClsRegistry.ReadRegistry_Int("OPTION", "Status_bar_visible", 1, true);
-                int TBV2 = PTViewer.Class.ClsRegistry.ReadRegistry_Int("OPTION", "Big_tool_bar", 1, true);
-                MenuDispToolBarVisible.Checked = TBV == 1;
-                MenuDispStatusBarVisible.Checked = STV == 1;
-                MenuDispBigToolBarVisible.Checked = TBV2 == 1;
+                int toolBarVisible = PTViewer.Class.ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.TOOL_BAR_VISIBLE, 1, true);
+                int statusBarVisible = PTViewer.Class.ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.STATUS_BAR_VISIBLE, 1, true);
+                int bigToolBar = PTViewer.Class.ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.BIG_TOOL_BAR, 1, true);
+                MenuDispToolBarVisible.Checked = toolBarVisible == 1;
+                MenuDispStatusBarVisible.Checked = statusBarVisible == 1;
+                MenuDispBigToolBarVisible.Checked = bigToolBar == 1;
             }
             catch
             {

@@ -27,12 +27,12 @@ namespace PTViewer.Forms
 				// レジストリから表示項目を取得
 				var dispItems = (string[])ClsRegistry.ReadRegistry
 							(
-								"OPTION",
-								"ListDisplayItem"
+								Constants.REG_OPT,
+								Constants.REG_OPT_DISP_LIST
 							);
 				
 				// コメントの項目を取得
-				var commentIndex = 17;
+				var commentIndex = Constants.DISP_ITEM_PROP_COMMENT;
 
 				// 取得できていれば
 				if (dispItems != null)
@@ -40,7 +40,7 @@ namespace PTViewer.Forms
 					// コメントの項目から項目格納配列インデックスを取得
 					commentIndex = Array.IndexOf<string>(
 											dispItems,
-											17.ToString()
+											Constants.DISP_ITEM_PROP_COMMENT.ToString()
 										);
 					
 					// インデックス取得できていなければ処理抜け(=コメントをリストに表示しない設定)
@@ -326,7 +326,7 @@ namespace PTViewer.Forms
 							if (formSlideshow.ShowDialog() == DialogResult.OK && !string.IsNullOrEmpty(formSlideshow.SerialNumber))
 							{
 								SearchRelease();
-								TabPhotoBoxHierarchy.SelectedIndex = 0;
+								TabPhotoBoxHierarchy.SelectedIndex = Constants.TAB_HIERARCHY_NORMAL;
 								TabPhotoList.SelectedIndex = 0;
 								SelectPhotoFromSerialNumber(formSlideshow.SerialNumber);
 							}
@@ -365,13 +365,13 @@ namespace PTViewer.Forms
 				TreeView treeView = this.TreePhotoNormal;
 				switch (this.TabPhotoBoxHierarchy.SelectedIndex)
 				{
-				case 0:
+				case Constants.TAB_HIERARCHY_NORMAL:
 					treeView = this.TreePhotoNormal;
 					break;
-				case 1:
+				case Constants.TAB_HIERARCHY_LOCATION:
 					treeView = this.TreePhotoLocation;
 					break;
-				case 2:
+				case Constants.TAB_HIERARCHY_REP:
 					treeView = this.TreePhotoRepresentative;
 					break;
 				default:
@@ -583,13 +583,13 @@ namespace PTViewer.Forms
 				TreeView treeView = this.TreePhotoNormal;
 				switch (this.TabPhotoBoxHierarchy.SelectedIndex)
 				{
-				case 0:
+				case Constants.TAB_HIERARCHY_NORMAL:
 					treeView = this.TreePhotoNormal;
 					break;
-				case 1:
+				case Constants.TAB_HIERARCHY_LOCATION:
 					treeView = this.TreePhotoLocation;
 					break;
-				case 2:
+				case Constants.TAB_HIERARCHY_REP:
 					treeView = this.TreePhotoRepresentative;
 					break;
 				default:

@@ -86,13 +86,13 @@ namespace PTViewer.Forms
                 {
                     // Tab indexes map to trees in this order: 0 is normal, 1 is shooting location,
                     // 2 is representative. Any other index falls back to the normal tree.
-                    case 0:
+                    case Constants.TAB_HIERARCHY_NORMAL:
                         tv = TreePhotoNormal;
                         break;
-                    case 1:
+                    case Constants.TAB_HIERARCHY_LOCATION:
                         tv = TreePhotoLocation;
                         break;
-                    case 2:
+                    case Constants.TAB_HIERARCHY_REP:
                         tv = TreePhotoRepresentative;
                         break;
                     default:
@@ -503,7 +503,7 @@ namespace PTViewer.Forms
             }
 
             //該当ページ数を表示
-            navi.LblPageNumber.Text = string.Format("{0}/{1}", seleIdx + 1, itemsCount);
+            navi.LblPageNumber.Text = string.Format(Constants.LBL_NAVIGATE, seleIdx + 1, itemsCount);
 
             //<<,<ボタンの制御
             if (seleIdx <= 0)
@@ -536,13 +536,13 @@ namespace PTViewer.Forms
             {
                 switch (TabPhotoBoxHierarchy.SelectedIndex)
                 {
-                    case 0:
+                    case Constants.TAB_HIERARCHY_NORMAL:
                         tv = TreePhotoNormal;
                         break;
-                    case 1:
+                    case Constants.TAB_HIERARCHY_LOCATION:
                         tv = TreePhotoLocation;
                         break;
-                    case 2:
+                    case Constants.TAB_HIERARCHY_REP:
                         tv = TreePhotoRepresentative;
                         break;
                     default:
@@ -600,13 +600,13 @@ namespace PTViewer.Forms
             {
                 switch (TabPhotoBoxHierarchy.SelectedIndex)
                 {
-                    case 0:
+                    case Constants.TAB_HIERARCHY_NORMAL:
                         tv = TreePhotoNormal;
                         break;
-                    case 1:
+                    case Constants.TAB_HIERARCHY_LOCATION:
                         tv = TreePhotoLocation;
                         break;
-                    case 2:
+                    case Constants.TAB_HIERARCHY_REP:
                         tv = TreePhotoRepresentative;
                         break;
                     default:
@@ -637,8 +637,8 @@ namespace PTViewer.Forms
         private void UpdateStatusbarValue(string selectNodeTotal, string selectNodeDirectlyBelow)
         {
             //箱以下　直下
-            StatusBarLblMiddle.Text = string.Format("箱以降　{0}件", selectNodeTotal);
-            StatusBarLblSmall.Text = string.Format("箱内　{0}件", selectNodeDirectlyBelow);
+            StatusBarLblMiddle.Text = string.Format(Constants.STATUS_LBL_MIDDLE_FORMAT, selectNodeTotal);
+            StatusBarLblSmall.Text = string.Format(Constants.STATUS_LBL_SMALL_FORMAT, selectNodeDirectlyBelow);
         }
 
 
@@ -670,13 +670,13 @@ namespace PTViewer.Forms
 
             switch (TabPhotoBoxHierarchy.SelectedIndex)
             {
-                case 0:
+                case Constants.TAB_HIERARCHY_NORMAL:
                     tv = TreePhotoNormal;
                     break;
-                case 1:
+                case Constants.TAB_HIERARCHY_LOCATION:
                     tv = TreePhotoLocation;
                     break;
-                case 2:
+                case Constants.TAB_HIERARCHY_REP:
                     tv = TreePhotoRepresentative;
                     break;
             }
@@ -952,7 +952,7 @@ namespace PTViewer.Forms
                 }
 
                 //フォームのタイトルを変更
-                this.Text = ConstructioName + " - " + "CALSMASTER フォトXMLビューア";
+                this.Text = ConstructioName + " - " + Constants.APP_NAME;
 
                 switch (SelectDispMode)
                 {
@@ -982,7 +982,7 @@ namespace PTViewer.Forms
                 ReadNotFirst = true;
 
                 //初期値表示(Treeが出来てから操作する)
-                TabPhotoBoxHierarchy.SelectedIndex = 0; //通常タブ
+                TabPhotoBoxHierarchy.SelectedIndex = Constants.TAB_HIERARCHY_NORMAL; //通常タブ
                 TreePhotoNormal.SelectedNode = TreePhotoNormal.Nodes[0];
 
                 // The flag is cleared again so that setting the roots of the other two trees does
@@ -992,7 +992,7 @@ namespace PTViewer.Forms
                 TreePhotoLocation.SelectedNode = TreePhotoLocation.Nodes[0];
 
                 //ステータスバー（全件）
-                StatusBarLblTotal.Text = string.Format("全件　{0}件", PhotoBoxH.HInfoData.total.ToString());
+                StatusBarLblTotal.Text = string.Format(Constants.STATUS_LBL_TOTAL_FORMAT, PhotoBoxH.HInfoData.total.ToString());
 
                 //撮影箇所フィルタ更新
                 CmbLocationFilter.DataSource = PhotoBoxH.ShootingLocationList;
@@ -1004,7 +1004,7 @@ namespace PTViewer.Forms
                 ReadNotFirst = true;
 
                 //レジストリ保存
-                ClsRegistry.WriteRegistry("OPTION", "Photo_Xml_File_Path", Path.GetDirectoryName(filenName));
+                ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.PHOTO_XML_FILE_PATH, Path.GetDirectoryName(filenName));
 
                 // The input check runs only on a fresh open, not on a reload.
                 if (!reload)
@@ -1116,7 +1116,7 @@ namespace PTViewer.Forms
                 DisplayTreeEizen(selectedPath);
 
                 //フォームのタイトルを変更
-                this.Text = ConstructioName + " - " + "CALSMASTER フォトXMLビューア";
+                this.Text = ConstructioName + " - " + Constants.APP_NAME;
 
                 //表示物を読み込んだ後にツリーの位置を変更
                 TreePhotoEizen.SelectedNode = TreePhotoEizen.Nodes[0];
@@ -1132,14 +1132,14 @@ namespace PTViewer.Forms
 
                 //処理終了の最後の処理
                 //検索件数表示
-                StatusBarLblTotal.Text = string.Format("全件　{0}件", EizenPhotoBoxH.HInfoData.total.ToString());
+                StatusBarLblTotal.Text = string.Format(Constants.STATUS_LBL_TOTAL_FORMAT, EizenPhotoBoxH.HInfoData.total.ToString());
                 //活性化制御
                 Enable_AfterRead(true);
 
                 //ツリーの階層構成(終)
                 ReadNotFirst = true;
 
-                ClsRegistry.WriteRegistry("OPTION", "Eizen_Folder_path", selectedPath);
+                ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.EIZEN_FOLDER_PATH, selectedPath);
 
                 if (reload == false)
                 {

@@ -109,7 +109,7 @@ namespace PTViewer.Forms
 			}
 			else
 			{
-				ConstructioName = "不明工事";
+				ConstructioName = DEFAULT_CONSTRUCTION_NAME;
 
 				return false;
 			}
@@ -130,7 +130,7 @@ namespace PTViewer.Forms
 				return true;
 			}
 
-            ConstructioName = "不明工事";
+            ConstructioName = DEFAULT_CONSTRUCTION_NAME;
 
 			return false;
 		}
@@ -160,14 +160,14 @@ namespace PTViewer.Forms
                 fileDir = fileDir.OrderBy(f => f).ToList();
             }
 
-            var moji = "";
+            var baseName = "";
             //ファイル情報をデータクラスに挿入
             foreach (var tmp in fileDir)
             {
                 var tmpEizen = new EizenPhotoInfomationDao();
                 var tmpFile = new FileInfo(tmp);
 
-                 moji = Path.GetFileNameWithoutExtension(tmpFile.Name);
+                 baseName = Path.GetFileNameWithoutExtension(tmpFile.Name);
 
                 tmpEizen.SerialNumber = serialNumber.ToString();
                 tmpEizen.DirPath = tmpFile.DirectoryName;
@@ -176,11 +176,11 @@ namespace PTViewer.Forms
                 // Sidecar files share the photo's base name. "P001.jpg" looks for "P001.bmp" as
                 // the reference drawing and "P001.txt" as the photo text. A missing .bmp leaves
                 // RefDgmFileName unset.
-                if (File.Exists(tmpFile.DirectoryName + "\\" + moji + ".bmp"))
+                if (File.Exists(tmpFile.DirectoryName + "\\" + baseName + ".bmp"))
                 {
-                    tmpEizen.RefDgmFileName = moji + ".bmp";
+                    tmpEizen.RefDgmFileName = baseName + ".bmp";
                 }
-                tmpEizen.PhotoInfo = FileUtil.ReadTextFile(tmpFile.DirectoryName + "\\" + moji + ".txt");
+                tmpEizen.PhotoInfo = FileUtil.ReadTextFile(tmpFile.DirectoryName + "\\" + baseName + ".txt");
 
                 EizenData.EizenPhotoInfomation.Add(tmpEizen);
             
@@ -352,7 +352,7 @@ namespace PTViewer.Forms
             var ucResult = new UC_ScrollFlowLayoutPanel();
             // The stored thumbnail item is an index into DISP_ITEM_PROP[1], and 9 is used when
             // none is stored.
-            var i = ClsRegistry.ReadRegistry_Int("OPTION", "ThumbnailDisplayItem", 9, true);
+            var i = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_DISP_THUMB, Constants.DISP_ITEM_PROP_DEFAULT, true);
             var thumbnailDisplayItem = Constants.DISP_ITEM_PROP[1][i];
             var search_element = GetDispCardPropPath();
 
@@ -384,7 +384,7 @@ namespace PTViewer.Forms
             PnlMainTopRight_Eizen.Controls.Clear();
             PnlMainTopRight_Eizen.Visible = false;
 
-            var i = ClsRegistry.ReadRegistry_Int("OPTION", "ThumbnailDisplayItem_Eizen", 0, true);
+            var i = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_DISP_THUMB_EIZEN, Constants.DISP_ITEM_PROP_EIZEN_DEFAULT, true);
             var thumbnailDisplayItem = Constants.DISP_ITEM_PROP_EIZEN[1][i];
 
             var ucResult = new UC_ScrollFlowLayoutPanel();
@@ -434,7 +434,7 @@ namespace PTViewer.Forms
         /// </summary>
         private string[] GetDispCardPropPath()
         {
-            var search_element = (string[])ClsRegistry.ReadRegistry("OPTION", "CardDisplayItem");
+            var search_element = (string[])ClsRegistry.ReadRegistry(Constants.REG_OPT, Constants.REG_OPT_DISP_CARD);
             
             //レジストリが見つからなかった場合は全表示(デフォルト)
             if (search_element == null)
@@ -566,7 +566,7 @@ namespace PTViewer.Forms
                 case PANEL_DISPLAY_MODE.small:
                 case PANEL_DISPLAY_MODE.card:
                     var ucResult = new UC_ScrollFlowLayoutPanel();
-                    var i = ClsRegistry.ReadRegistry_Int("OPTION", "ThumbnailDisplayItem", 9, true);
+                    var i = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_DISP_THUMB, Constants.DISP_ITEM_PROP_DEFAULT, true);
                     var thumbnailDisplayItem = Constants.DISP_ITEM_PROP[1][i];
                     var search_element = GetDispCardPropPath();
 
@@ -719,7 +719,7 @@ namespace PTViewer.Forms
             lstKubun.Columns[0].Visible = false;
             lstKubun.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
 
-            var lstItem = (string[])ClsRegistry.ReadRegistry("OPTION", "ListDisplayItem");
+            var lstItem = (string[])ClsRegistry.ReadRegistry(Constants.REG_OPT, Constants.REG_OPT_DISP_LIST);
             var tmpDataText = "";
             var i = 0;
 
@@ -860,10 +860,10 @@ namespace PTViewer.Forms
                     else
                     {
                         item.SubItems.Add(
-                            string.Format("{0}(Exif{1})", extF, exifDate));
+                            string.Format(LBL_FORMAT_AND_EXIF_VER, extF, exifDate));
                     }
 
-                    item.SubItems.Add(finfo.LastWriteTime.ToString("yyyy/MM/dd HH:mm:ss"));
+                    item.SubItems.Add(finfo.LastWriteTime.ToString(DATE_FORMAT));
 
                     item.SubItems.Add(exifTime);
                 }
@@ -940,10 +940,10 @@ namespace PTViewer.Forms
                     else
                     {
                         item.SubItems.Add(
-                            string.Format("{0}(Exif{1})", extF, exifDate));
+                            string.Format(LBL_FORMAT_AND_EXIF_VER, extF, exifDate));
                     }
 
-                    item.SubItems.Add(finfo.LastWriteTime.ToString("yyyy/MM/dd HH:mm:ss"));
+                    item.SubItems.Add(finfo.LastWriteTime.ToString(DATE_FORMAT));
 
                     item.SubItems.Add(exifTime);
                 }
@@ -980,10 +980,10 @@ namespace PTViewer.Forms
             var modeTree = TREE_MODE.NORMAL;
             switch (selectIndex)
 			{
-				case 1: //検索
+				case TAB_HIERARCHY_LOCATION: //検索
 					search = SearchLocation;
 					break;
-				case 2: //代表
+				case TAB_HIERARCHY_REP: //代表
                     modeTree = TREE_MODE.REPRESENTATIVE;
 					break;
 				default: //0は通常

@@ -302,7 +302,7 @@ namespace PTViewer.Forms
             {
                 // All three trees raise this event, but only the tree on the current hierarchy tab
                 // refreshes the list. Selecting a node in a hidden tree does nothing.
-                if (TabPhotoBoxHierarchy.SelectedIndex == 0)
+                if (TabPhotoBoxHierarchy.SelectedIndex == TAB_HIERARCHY_NORMAL)
                 {
                     Tree_AfterSelect(TreePhotoNormal, TREE_MODE.NORMAL);
                 }
@@ -325,12 +325,12 @@ namespace PTViewer.Forms
         {
             try
             {
-                if (TabPhotoBoxHierarchy.SelectedIndex == 1)
+                if (TabPhotoBoxHierarchy.SelectedIndex == TAB_HIERARCHY_LOCATION)
                 {
                     string eventSearchLocation = null;
                     // "(指定なし)" means no location filter, so null is passed and the list is not
                     // narrowed by location.
-                    if (CmbLocationFilter.SelectedValue != null && CmbLocationFilter.SelectedValue.ToString() != "(指定なし)")
+                    if (CmbLocationFilter.SelectedValue != null && CmbLocationFilter.SelectedValue.ToString() != CMB_LOCATION_ALL)
                         eventSearchLocation = CmbLocationFilter.SelectedValue.ToString();
 
                     Tree_AfterSelect(TreePhotoLocation, TREE_MODE.NORMAL, eventSearchLocation);
@@ -354,7 +354,7 @@ namespace PTViewer.Forms
         {
             try
             {
-                if (TabPhotoBoxHierarchy.SelectedIndex == 2)
+                if (TabPhotoBoxHierarchy.SelectedIndex == TAB_HIERARCHY_REP)
                 {
                     Tree_AfterSelect(TreePhotoRepresentative, TREE_MODE.REPRESENTATIVE);
                 }
@@ -513,7 +513,7 @@ namespace PTViewer.Forms
                 string compareKey = string.Join("\t", compareList);
                 switch (selectedIndex)
                 {
-                    case 0:
+                    case TAB_HIERARCHY_NORMAL:
                         // When the tree already sits on the same node, no AfterSelect event fires,
                         // so the list is refreshed by calling Tree_AfterSelect directly.
                         if (TreePhotoNormal.SelectedNode != null && TreePhotoNormal.SelectedNode.Name == compareKey)
@@ -530,11 +530,11 @@ namespace PTViewer.Forms
                             }
                         }
                         break;
-                    case 1:
+                    case TAB_HIERARCHY_LOCATION:
                         if (TreePhotoLocation.SelectedNode != null && TreePhotoLocation.SelectedNode.Name == compareKey)
                         {
                             string eventSearchLocation = null;
-                            if (CmbLocationFilter.SelectedValue != null && CmbLocationFilter.SelectedValue.ToString() != "(指定なし)")
+                            if (CmbLocationFilter.SelectedValue != null && CmbLocationFilter.SelectedValue.ToString() != CMB_LOCATION_ALL)
                                 eventSearchLocation = CmbLocationFilter.SelectedValue.ToString();
 
                             Tree_AfterSelect(TreePhotoLocation, TREE_MODE.NORMAL, eventSearchLocation);
@@ -549,7 +549,7 @@ namespace PTViewer.Forms
                             }
                         }
                         break;
-                    case 2:
+                    case TAB_HIERARCHY_REP:
                         if (TreePhotoRepresentative.SelectedNode != null &&
                             TreePhotoRepresentative.SelectedNode.Name == compareKey)
                         {

@@ -42,7 +42,7 @@ namespace PTViewer.Forms
         // セレクトノードパス
         string[] SelectedNodePath;
         // 工事名
-        string ConstructioName = "不明工事";
+        string ConstructioName = Constants.DEFAULT_CONSTRUCTION_NAME;
         // タブインデックス
         int ClassSelectedIndex;
         // 通常ツリー表示濃淡表示
@@ -333,7 +333,7 @@ namespace PTViewer.Forms
                 // コンボコードのクリア
                 SearchLocation = null;
                 // コンボボックスに未選択でなければ、コンボボックスの値をコンボコードとする
-                if (CmbLocationFilter.SelectedValue != null && CmbLocationFilter.SelectedValue.ToString() != "(指定なし)")
+                if (CmbLocationFilter.SelectedValue != null && CmbLocationFilter.SelectedValue.ToString() != Constants.CMB_LOCATION_ALL)
                 {
                     SearchLocation = CmbLocationFilter.SelectedValue.ToString();
                 }
@@ -427,12 +427,12 @@ namespace PTViewer.Forms
                 // other index falls through to the tab 0 scope.
                 switch (nowtab)
                 {
-                    case 0:
+                    case Constants.TAB_HIERARCHY_NORMAL:
                         break;
-                    case 1:
+                    case Constants.TAB_HIERARCHY_LOCATION:
                         Location = SearchLocation;
                         break;
-                    case 2:
+                    case Constants.TAB_HIERARCHY_REP:
                         IsRepresentative = true;
                         break;
 
@@ -617,7 +617,7 @@ namespace PTViewer.Forms
         {
             // The setting is written to the registry on every check change, including changes made
             // while the saved state is being restored at start-up.
-            ClsRegistry.WriteRegistry("OPTION", "Tool_bar_visible", Convert.ToInt32(this.MenuDispToolBarVisible.Checked));
+            ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.TOOL_BAR_VISIBLE, Convert.ToInt32(this.MenuDispToolBarVisible.Checked));
             Disp_MenuDispBigToolBarVisible();
         }
         #endregion 
@@ -630,7 +630,7 @@ namespace PTViewer.Forms
         /// <param name="e">EventArgs</param>
         private void MenuDispStatusBarVisible_CheckStateChanged(object sender, EventArgs e)
         {
-            ClsRegistry.WriteRegistry("OPTION", "Status_bar_visible", Convert.ToInt32(this.MenuDispStatusBarVisible.Checked));
+            ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.STATUS_BAR_VISIBLE, Convert.ToInt32(this.MenuDispStatusBarVisible.Checked));
             if (this.MenuDispStatusBarVisible.Checked)
             {
                 this.StatusStrip.Visible = true;
@@ -654,7 +654,7 @@ namespace PTViewer.Forms
         /// <param name="e">EventArgs</param>
         private void MenuDispBigToolBarVisible_CheckStateChanged(object sender, EventArgs e)
         {
-            ClsRegistry.WriteRegistry("OPTION", "Big_tool_bar", Convert.ToInt32(this.MenuDispBigToolBarVisible.Checked));
+            ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.BIG_TOOL_BAR, Convert.ToInt32(this.MenuDispBigToolBarVisible.Checked));
             Disp_MenuDispBigToolBarVisible();
         }
 
@@ -670,18 +670,18 @@ namespace PTViewer.Forms
                     foreach (ToolStripItem item in ToolStrip.Items)
                     {
                         item.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
-                        item.Height = 55;
+                        item.Height = Constants.TOOL_BAR_ITEM_HEIGHT_BIG;
                     }
-                    this.TblPnl.RowStyles[0].Height = 57;
+                    this.TblPnl.RowStyles[0].Height = Constants.TOOL_BAR_HEIGHT_BIG;
                 }
                 else
                 {
                     foreach (ToolStripItem item in ToolStrip.Items)
                     {
                         item.DisplayStyle = ToolStripItemDisplayStyle.Image;
-                        item.Height = 40;
+                        item.Height = Constants.TOOL_BAR_ITEM_HEIGHT;
                     }
-                    this.TblPnl.RowStyles[0].Height = 42;
+                    this.TblPnl.RowStyles[0].Height = Constants.TOOL_BAR_HEIGHT;
                 }
             }
             else
@@ -764,7 +764,7 @@ namespace PTViewer.Forms
             try
             {
                 // PDFマニュアルのファイルパス
-                string pdfPath = AppDomain.CurrentDomain.BaseDirectory + "PTMANUAL.PDF";
+                string pdfPath = AppDomain.CurrentDomain.BaseDirectory + Constants.PTVIEWER_MANUAL;
                 // ファイル存在チェック
                 if (File.Exists(pdfPath))
                 {
@@ -954,7 +954,7 @@ namespace PTViewer.Forms
                                 // 9 is the default item when nothing has been saved. The saved
                                 // index selects a property path from DISP_ITEM_PROP[1] and must be
                                 // within the bounds of that array.
-                                int setDisp = ClsRegistry.ReadRegistry_Int("OPTION", "ThumbnailDisplayItem", 9, true);
+                                int setDisp = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_DISP_THUMB, Constants.DISP_ITEM_PROP_DEFAULT, true);
 
                                 string path = Constants.DISP_ITEM_PROP[1][setDisp];
                                 // The path is set on every tab so that switching tabs later shows
@@ -970,7 +970,7 @@ namespace PTViewer.Forms
                             }
                             else
                             {
-                                int setDisp = ClsRegistry.ReadRegistry_Int("OPTION", "ThumbnailDisplayItem_Eizen", 0, true);
+                                int setDisp = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_DISP_THUMB_EIZEN, Constants.DISP_ITEM_PROP_EIZEN_DEFAULT, true);
 
                                 string path = Constants.DISP_ITEM_PROP_EIZEN[1][setDisp];
 
@@ -1026,7 +1026,7 @@ namespace PTViewer.Forms
                 if (this.OpenType == Constants.OPEN_DATA_TYPE.FILE)
                 {
                     // 「サムネイル表示の時の選択設定」が17以外
-                    if (ClsRegistry.ReadRegistry_Int("OPTION", "ThumbnailDisplayItem", 9, true) != 17) return;
+                    if (ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_DISP_THUMB, Constants.DISP_ITEM_PROP_DEFAULT, true) != Constants.DISP_ITEM_PROP_COMMENT) return;
                     UC_ScrollFlowLayoutPanel PhotoPanel = ((UC_ScrollFlowLayoutPanel)this.TabPhotoList.TabPages[ClassSelectedIndex].Controls[0]);
                     PhotoPanel.UpdateDispLabel(serialNum);
                 }
@@ -1049,13 +1049,13 @@ namespace PTViewer.Forms
             {
                 if (this.OpenType == Constants.OPEN_DATA_TYPE.FILE)
                 {
-                    string[] str = (string[])ClsRegistry.ReadRegistry("OPTION", "CardDisplayItem");
+                    string[] str = (string[])ClsRegistry.ReadRegistry(Constants.REG_OPT, Constants.REG_OPT_DISP_CARD);
                     if (str != null)
                     {
                         // When no CardDisplayItem value has been saved yet, str is null and the
                         // comment refresh still runs; it is skipped only when a saved list exists
                         // and does not contain item 17.
-                        if (Array.IndexOf(str, 17.ToString()) < 0) return;
+                        if (Array.IndexOf(str, Constants.DISP_ITEM_PROP_COMMENT.ToString()) < 0) return;
                     }
 
                     UC_ScrollFlowLayoutPanel PhotoPanel = ((UC_ScrollFlowLayoutPanel)this.TabPhotoList.TabPages[ClassSelectedIndex].Controls[0]);

@@ -59,7 +59,7 @@ namespace PTViewer.Forms
         {
             try
             {
-                string strColor = (string)ClsRegistry.ReadRegistry("OPTION", "Color_Submission");
+                string strColor = (string)ClsRegistry.ReadRegistry(Constants.REG_OPT, Constants.REG_OPT_COLOR_SUBMISSION);
                 if (String.IsNullOrEmpty(strColor))
                 {
                     // Used when the value is missing or empty, the same light yellow as the catch
@@ -86,7 +86,7 @@ namespace PTViewer.Forms
         {
             try
             {
-                int iNumSheet = ClsRegistry.ReadRegistry_Int("OPTION", "Select_NumSheet", 3, true);
+                int iNumSheet = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_SELECT_NUMSHEET, 3, true);
                 // The stored value is used directly as the item index of CmbNumSheet (0 to 3). A
                 // value outside that range throws, and the catch then falls back to index 3, which
                 // shows both counts.
@@ -105,7 +105,7 @@ namespace PTViewer.Forms
         {
             try
             {
-                int iOpeningClosingMethod = ClsRegistry.ReadRegistry_Int("OPTION", "Select_OpeningClosingMethod", 0, true);
+                int iOpeningClosingMethod = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_SELECT_OPENING_CLOSING_METHOD, 0, true);
                 // The index maps to the two items of CmbOpeningClosingMethod (0 or 1). Any other
                 // stored value throws and falls back to 0.
                 CmbOpeningClosingMethod.SelectedIndex = iOpeningClosingMethod;
@@ -123,7 +123,7 @@ namespace PTViewer.Forms
         {
             try
             {
-                int iPhotoBoxConfiguration = ClsRegistry.ReadRegistry_Int("OPTION", "Select_PhotoBoxConfiguration", 0, true);
+                int iPhotoBoxConfiguration = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_SELECT_PHOTOBOX_CONFIGURATION, 0, true);
 
                 // Only 1 selects the whole subtree under the chosen box. Everything else shows
                 // just that box's photos.
@@ -149,7 +149,7 @@ namespace PTViewer.Forms
         {
             try
             {
-                int iSort = ClsRegistry.ReadRegistry_Int("OPTION", "Select_Sort", 0, true);
+                int iSort = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_SELECT_SORT, 0, true);
 
                 // Only 1 turns sorting off. Any other value keeps ascending file-name order.
                 if (iSort == 1)
@@ -175,7 +175,7 @@ namespace PTViewer.Forms
             try
             {
                 // Defaults to 1, so filtering is on until the user clears it.
-                int iFilter = ClsRegistry.ReadRegistry_Int("OPTION", "Select_Filter", 1, true);
+                int iFilter = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_SELECT_FILTER, 1, true);
                 ChkFilterDisplay.Checked = iFilter == 1 ? true : false;
             }
             catch
@@ -193,7 +193,7 @@ namespace PTViewer.Forms
             {
                 // Defaults to 0, so reference diagrams stay hidden on cards unless this was saved
                 // as 1.
-                int iReferenceDiagramCard = ClsRegistry.ReadRegistry_Int("OPTION", "Select_ReferenceDiagramCard", 0, true);
+                int iReferenceDiagramCard = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_SELECT_REFERENCEDIAGRAM_CARD, 0, true);
                 ChkReferenceDiagramDisplay.Checked = iReferenceDiagramCard == 1 ? true : false;
             }
             catch
@@ -211,7 +211,7 @@ namespace PTViewer.Forms
             {
                 // When checked, boxes with no photos in themselves or any child level are hidden.
                 // The default is 0, which keeps them visible.
-                int iPhotoBoxVisivle = ClsRegistry.ReadRegistry_Int("OPTION", "Select_PhotoBoxVisible", 0, true);
+                int iPhotoBoxVisivle = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_SELECT_PHOTOBOX_VISIBLE, 0, true);
                 ChkPhotoBoxVisivle.Checked = iPhotoBoxVisivle == 1 ? true : false;
             }
             catch
@@ -227,7 +227,7 @@ namespace PTViewer.Forms
         {
             try
             {
-                int iPhotoClassConfiguration = ClsRegistry.ReadRegistry_Int("OPTION", "Select_PhotoClassConfiguration", 0, true);
+                int iPhotoClassConfiguration = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_SELECT_PHOTO_CLASS_CONFIGURATION, 0, true);
 
                 // Only 1 selects the photo class written in the submission data. Otherwise the
                 // class defined by the standard is used.
@@ -270,17 +270,17 @@ namespace PTViewer.Forms
             // "#FFFF80", which ColorTranslator.FromHtml in SetThumbnailColor reads back as the
             // same colour.
             string strColor = string.Format("#{0:X2}{1:X2}{2:X2}", BtnThumbnailColorSubmission.BackColor.R, BtnThumbnailColorSubmission.BackColor.G, BtnThumbnailColorSubmission.BackColor.B);
-            ClsRegistry.WriteRegistry("OPTION", "Color_Submission", strColor);
-            ClsRegistry.WriteRegistry("OPTION", "Select_NumSheet", CmbNumSheet.SelectedIndex);
-            ClsRegistry.WriteRegistry("OPTION", "Select_OpeningClosingMethod", CmbOpeningClosingMethod.SelectedIndex);
+            ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_OPT_COLOR_SUBMISSION, strColor);
+            ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_OPT_SELECT_NUMSHEET, CmbNumSheet.SelectedIndex);
+            ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_OPT_SELECT_OPENING_CLOSING_METHOD, CmbOpeningClosingMethod.SelectedIndex);
             // Each checkbox and radio pair is stored as 0 or 1. The loaders treat only 1 as the
             // second option, so any other stored number restores the first option.
-            ClsRegistry.WriteRegistry("OPTION", "Select_PhotoBoxConfiguration", Convert.ToInt32(RdoSelectPhotoBoxUnder.Checked));
-            ClsRegistry.WriteRegistry("OPTION", "Select_Sort", Convert.ToInt32(RdoSortOff.Checked));
-            ClsRegistry.WriteRegistry("OPTION", "Select_Filter", Convert.ToInt32(ChkFilterDisplay.Checked));
-            ClsRegistry.WriteRegistry("OPTION", "Select_ReferenceDiagramCard", Convert.ToInt32(ChkReferenceDiagramDisplay.Checked));
-            ClsRegistry.WriteRegistry("OPTION", "Select_PhotoBoxVisible", Convert.ToInt32(ChkPhotoBoxVisivle.Checked));
-            ClsRegistry.WriteRegistry("OPTION", "Select_PhotoClassConfiguration", Convert.ToInt32(RdoPhotoClassSubmission.Checked));
+            ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_OPT_SELECT_PHOTOBOX_CONFIGURATION, Convert.ToInt32(RdoSelectPhotoBoxUnder.Checked));
+            ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_OPT_SELECT_SORT, Convert.ToInt32(RdoSortOff.Checked));
+            ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_OPT_SELECT_FILTER, Convert.ToInt32(ChkFilterDisplay.Checked));
+            ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_OPT_SELECT_REFERENCEDIAGRAM_CARD, Convert.ToInt32(ChkReferenceDiagramDisplay.Checked));
+            ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_OPT_SELECT_PHOTOBOX_VISIBLE, Convert.ToInt32(ChkPhotoBoxVisivle.Checked));
+            ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_OPT_SELECT_PHOTO_CLASS_CONFIGURATION, Convert.ToInt32(RdoPhotoClassSubmission.Checked));
         }
     }
 }

@@ -289,9 +289,9 @@ namespace PTViewer.Forms
                 }
             }
             if (Normal)
-                this.UC_PBoxNavigator.LblPageNumber.Text = string.Format("{0}/{1}", ArrayIndex + 1, ArrayPicInfo.Count());
+                this.UC_PBoxNavigator.LblPageNumber.Text = string.Format(LBL_NAVIGATE, ArrayIndex + 1, ArrayPicInfo.Count());
             else
-                this.UC_PBoxNavigator.LblPageNumber.Text = string.Format("{0}/{1}", ArrayIndex + 1, ArrayPicInfoEizen.Count());
+                this.UC_PBoxNavigator.LblPageNumber.Text = string.Format(LBL_NAVIGATE, ArrayIndex + 1, ArrayPicInfoEizen.Count());
         }
         #endregion
 
@@ -326,7 +326,7 @@ namespace PTViewer.Forms
         {
             if (this.PicInfo != null)
             {
-                this.Text = string.Format("写真情報　{0} ({1})", this.PicInfo.ShootingTypeClassification.PhotoTitle, this.UC_PBoxNavigator.LblPageNumber.Text);
+                this.Text = string.Format(FORM_TITLE_PHOTO_INFO, this.PicInfo.ShootingTypeClassification.PhotoTitle, this.UC_PBoxNavigator.LblPageNumber.Text);
                 
                 // Enabled設定
                 this.TabC_Main.Enabled = true;
@@ -372,7 +372,7 @@ namespace PTViewer.Forms
         {
             if (this.PicInfoEizen != null && this.PicInfoEizen.SerialNumber != null)
             {
-                this.Text = string.Format("写真情報　{0} ({1})", PTViewer.Class.Common.GetFileNameWithoutExtension(PicInfoEizen.PhotoFileName), this.UC_PBoxNavigator.LblPageNumber.Text);
+                this.Text = string.Format(FORM_TITLE_PHOTO_INFO, PTViewer.Class.Common.GetFileNameWithoutExtension(PicInfoEizen.PhotoFileName), this.UC_PBoxNavigator.LblPageNumber.Text);
 
                 // Enabled設定
                 this.TabC_Main.Enabled = true;
@@ -472,22 +472,22 @@ namespace PTViewer.Forms
                 {
                     // The same BasicConstGrid instance is Set and Added each time. Whether the
                     // rows stay distinct depends on BasicConstGrid being a value type.
-                    info.Set("◎", "参考図ファイル名", PicInfo.AdditionalInfomation[this.UC_SFLP_RefDgm.SelectPic.Last()].ReferenceFigureFileName);	//1.参考図ファイル名
+                    info.Set(EXIST_MD, "参考図ファイル名", PicInfo.AdditionalInfomation[this.UC_SFLP_RefDgm.SelectPic.Last()].ReferenceFigureFileName);	//1.参考図ファイル名
                     ConstDat.Add(info);
-                    info.Set("○", "参考図ファイル日本語名", PicInfo.AdditionalInfomation[this.UC_SFLP_RefDgm.SelectPic.Last()].ReferenceFigureFileJapaneseName);	//2.参考図ファイル日本語名
+                    info.Set(EXIST_COK, "参考図ファイル日本語名", PicInfo.AdditionalInfomation[this.UC_SFLP_RefDgm.SelectPic.Last()].ReferenceFigureFileJapaneseName);	//2.参考図ファイル日本語名
                     ConstDat.Add(info);
-                    info.Set("◎", "参考図タイトル", PicInfo.AdditionalInfomation[this.UC_SFLP_RefDgm.SelectPic.Last()].ReferenceFigureTitle);	//3.参考図タイトル
+                    info.Set(EXIST_MD, "参考図タイトル", PicInfo.AdditionalInfomation[this.UC_SFLP_RefDgm.SelectPic.Last()].ReferenceFigureTitle);	//3.参考図タイトル
                     ConstDat.Add(info);
-                    info.Set("△", "付加情報予備", PicInfo.AdditionalInfomation[this.UC_SFLP_RefDgm.SelectPic.Last()].AdditionalInformationReserve);	//4.付加情報予備
+                    info.Set(EXIST_OPT, "付加情報予備", PicInfo.AdditionalInfomation[this.UC_SFLP_RefDgm.SelectPic.Last()].AdditionalInformationReserve);	//4.付加情報予備
                     ConstDat.Add(info);
                 }
                 else
                 {
-                    info.Set("○", "参考図ファイル名", PicInfo.AdditionalInfomation[this.UC_SFLP_RefDgm.SelectPic.Last()].ReferenceFigureFileName);	//1.参考図ファイル名
+                    info.Set(EXIST_COK, "参考図ファイル名", PicInfo.AdditionalInfomation[this.UC_SFLP_RefDgm.SelectPic.Last()].ReferenceFigureFileName);	//1.参考図ファイル名
                     ConstDat.Add(info);
-                    info.Set("○", "参考図タイトル", PicInfo.AdditionalInfomation[this.UC_SFLP_RefDgm.SelectPic.Last()].ReferenceFigureTitle);	//3.参考図タイトル
+                    info.Set(EXIST_COK, "参考図タイトル", PicInfo.AdditionalInfomation[this.UC_SFLP_RefDgm.SelectPic.Last()].ReferenceFigureTitle);	//3.参考図タイトル
                     ConstDat.Add(info);
-                    info.Set("△", "付加情報予備", PicInfo.AdditionalInfomation[this.UC_SFLP_RefDgm.SelectPic.Last()].AdditionalInformationReserve);	//4.付加情報予備
+                    info.Set(EXIST_OPT, "付加情報予備", PicInfo.AdditionalInfomation[this.UC_SFLP_RefDgm.SelectPic.Last()].AdditionalInformationReserve);	//4.付加情報予備
                     ConstDat.Add(info);
                 }
                 CustomDgvML_RefDgm.DgvDisp(ConstDat);
@@ -830,13 +830,13 @@ namespace PTViewer.Forms
             {
                 //最大化あるいは最小化されていない、
                 //通常時のサイズを設定する
-                ClsRegistry.WriteRegistry("OPTION", "PhotoInfo_Height", height);
-                ClsRegistry.WriteRegistry("OPTION", "PhotoInfo_Width", width);
+                ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_SIZE_PINFO_H, height);
+                ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_SIZE_PINFO_W, width);
             }
-            ClsRegistry.WriteRegistry("OPTION", "PhotoInfo_Maximize", maxFlag);
+            ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_SIZE_PINFO_MAXIMIZE, maxFlag);
 
-            ClsRegistry.WriteRegistry("OPTION", "PhotoInfo_SplitterDistance", outlineSpliterWidth);
-            ClsRegistry.WriteRegistry("OPTION", "PhotoInfo_RefDgm_SplitterDistance", refDgmLRSpliterWidth);
+            ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_SIZE_PINFO_D, outlineSpliterWidth);
+            ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_SIZE_PINFO_REFDGM_D, refDgmLRSpliterWidth);
         }
 
         /// <summary>
@@ -844,14 +844,14 @@ namespace PTViewer.Forms
         /// </summary>
         private void Read_FormSize()
         {
-            int maxFlag = (int)ClsRegistry.ReadRegistry_Int("OPTION", "PhotoInfo_Maximize", 0, true);
+            int maxFlag = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_SIZE_PINFO_MAXIMIZE, 0, true);
             // The defaults are 615 by 814 for the window and 199 and 254 for the splitters when
             // nothing has been stored.
-            int height = (int)ClsRegistry.ReadRegistry_Int("OPTION", "PhotoInfo_Height", 615, true);
-            int width = (int)ClsRegistry.ReadRegistry_Int("OPTION", "PhotoInfo_Width", 814, true);
+            int height = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_SIZE_PINFO_H, Constants.PINFO_DEFAULT_SIZE_H, true);
+            int width = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_SIZE_PINFO_W, Constants.PINFO_DEFAULT_SIZE_W, true);
 
-            int outlineSpliterWidth = (int)ClsRegistry.ReadRegistry_Int("OPTION", "PhotoInfo_SplitterDistance", 199, true);
-            int refDgmLRSpliterWidth = (int)ClsRegistry.ReadRegistry_Int("OPTION", "PhotoInfo_RefDgm_SplitterDistance", 254, true);
+            int outlineSpliterWidth = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_SIZE_PINFO_D, Constants.PINFO_DEFAULT_SIZE_D, true);
+            int refDgmLRSpliterWidth = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_SIZE_PINFO_REFDGM_D, Constants.PINFO_DEFAULT_SIZE_REFDGM_D, true);
 
             if (maxFlag == 1)
             {

@@ -98,10 +98,10 @@ namespace PTViewer.Forms
                 this.LblFileSizeValue.Text = String.Format("{0:#,0} バイト", fileInfoPicture.Length);
 
                 // 作成日時を取得
-                this.LblCreateDateValue.Text = fileInfoPicture.CreationTime.ToString("yyyy/MM/dd HH:mm:ss");
+                this.LblCreateDateValue.Text = fileInfoPicture.CreationTime.ToString(Class.Constants.DATE_FORMAT);
 
                 // 更新日時を取得
-                this.LblUpdateDateValue.Text = fileInfoPicture.LastWriteTime.ToString("yyyy/MM/dd HH:mm:ss");
+                this.LblUpdateDateValue.Text = fileInfoPicture.LastWriteTime.ToString(Class.Constants.DATE_FORMAT);
 
                 // 画像サイズを取得
                 // フォーマットを取得

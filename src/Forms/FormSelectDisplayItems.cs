@@ -30,7 +30,7 @@ namespace PTViewer.Forms
             {
                 case Constants.EDIT_DISP_ITEM.CARD:
                     Text = "カード表示項目の選択";
-                    RegistryOptionName = "CardDisplayItem";
+                    RegistryOptionName = Constants.REG_OPT_DISP_CARD;
                     PnlPutputPhotoInfo.Visible = false;
                     // The photo info panel is hidden in card and list modes, and the form is
                     // shortened by 80 pixels so no blank area is left.
@@ -39,14 +39,14 @@ namespace PTViewer.Forms
                     break;
                 case Constants.EDIT_DISP_ITEM.LIST:
                     Text = "一覧表示項目の選択";
-                    RegistryOptionName = "ListDisplayItem";
+                    RegistryOptionName = Constants.REG_OPT_DISP_LIST;
                     PnlPutputPhotoInfo.Visible = false;
                     Height = Height - 80;
 
                     break;
                 case Constants.EDIT_DISP_ITEM.CSV:
                     Text = "写真情報のCSV出力";
-                    RegistryOptionName = "OutputItem";
+                    RegistryOptionName = Constants.REG_OPT_OUTPUT_LIST;
                     PnlPutputPhotoInfo.Visible = true;
                     // The count label shows how many photos will be written, one CSV row per item
                     // of strPics.
@@ -54,7 +54,7 @@ namespace PTViewer.Forms
                     BtnOk.Text = "出力(&O)";
                     this.ConstructionName = name;
                     String SaveFileName = ConstructionName + "(写真情報).csv";
-                    SaveDir = (string)ClsRegistry.ReadRegistry("OPTION", "PhotoInfo_File_Path");
+                    SaveDir = (string)ClsRegistry.ReadRegistry(Constants.REG_OPT, Constants.PHOTOINFO_FILE_PATH);
                     // If the remembered folder is missing or was never stored, it falls back to My
                     // Documents.
                     if (Directory.Exists(SaveDir) == false)
@@ -91,7 +91,7 @@ namespace PTViewer.Forms
 
             // The stored value is cast to String[]. A missing value gives null, and the full list
             // is then shown.
-            String[] regArray = (String[])ClsRegistry.ReadRegistry("OPTION", RegistryOptionName);
+            String[] regArray = (String[])ClsRegistry.ReadRegistry(Constants.REG_OPT, RegistryOptionName);
             try
             {
 
@@ -366,7 +366,7 @@ namespace PTViewer.Forms
                 regArray[i] = Array.IndexOf(Constants.DISP_ITEM_PROP[(int)Constants.DISP_ITEM_Prop.Title], LvOutputItem.Items[i].Text).ToString();
             }
             //Registry格納
-            ClsRegistry.WriteRegistry("OPTION", RegistryOptionName, regArray);
+            ClsRegistry.WriteRegistry(Constants.REG_OPT, RegistryOptionName, regArray);
 
 
             if (Mode == Constants.EDIT_DISP_ITEM.CSV)
@@ -450,7 +450,7 @@ namespace PTViewer.Forms
             {
                 String Title = "";
                 String TitleText = "";
-                object OntaiData;
+                object propertyValue;
                 foreach (String str in regArray)
                 {
                     Title = Constants.DISP_ITEM_PROP[(int)Constants.DISP_ITEM_Prop.Title][int.Parse(str)];
@@ -462,7 +462,7 @@ namespace PTViewer.Forms
                 }
                 TitleText += "\r\n";
 
-                OntaiData = null;
+                propertyValue = null;
 
                 foreach (PictureInfomationDao pData in strPics)
                 {
@@ -473,17 +473,17 @@ namespace PTViewer.Forms
                         {
                             Title += ",";
                         }
-                        OntaiData = XmlClass.GetProperty(pData, Constants.DISP_ITEM_PROP[(int)Constants.DISP_ITEM_Prop.PropertyName][int.Parse(str)]);
+                        propertyValue = XmlClass.GetProperty(pData, Constants.DISP_ITEM_PROP[(int)Constants.DISP_ITEM_Prop.PropertyName][int.Parse(str)]);
                         //備考はダブルクオーテーションで囲む必要がある
                         if (int.Parse(str) != Constants.DISP_ITEM_PROP_COMMENT)
                         {
-                            Title += XmlClass.ConvertObjToStr(OntaiData);
+                            Title += XmlClass.ConvertObjToStr(propertyValue);
                         }
                         else
                         {                            
                             // A null conversion becomes an empty field, so the column count stays
                             // the same.
-                            Title += Common.EncloseDoubleQuotesIfNeed(XmlClass.ConvertObjToStr(OntaiData) ?? "");
+                            Title += Common.EncloseDoubleQuotesIfNeed(XmlClass.ConvertObjToStr(propertyValue) ?? "");
                         }
                     }
                     TitleText += Title + "\r\n";
@@ -497,7 +497,7 @@ namespace PTViewer.Forms
                     {
                         // The folder is remembered only after a successful write, so a failed
                         // output does not change the default for the next time.
-                        ClsRegistry.WriteRegistry("OPTION", "PhotoInfo_File_Path", SaveDir);
+                        ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.PHOTOINFO_FILE_PATH, SaveDir);
                     }
                     else
                     {

@@ -103,11 +103,11 @@ namespace PTViewer.Forms
             {
                 // SelectedIndex is written as is; with nothing selected this stores -1, which the
                 // loaders treat as "use the default".
-                ClsRegistry.WriteRegistry("OPTION", "ThumbnailDisplayItem_Eizen", this.LBThumbnailDisplayItems.SelectedIndex);
+                ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_OPT_DISP_THUMB_EIZEN, this.LBThumbnailDisplayItems.SelectedIndex);
             }
             else
             {
-                ClsRegistry.WriteRegistry("OPTION", "ThumbnailDisplayItem", this.LBThumbnailDisplayItems.SelectedIndex);
+                ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_OPT_DISP_THUMB, this.LBThumbnailDisplayItems.SelectedIndex);
             }
             this.DialogResult = DialogResult.OK;
             this.Close();
@@ -119,8 +119,8 @@ namespace PTViewer.Forms
         {
             // Missing or negative values fall back to item 9, so the item table must hold at least
             // ten entries.
-            int selectedItemIndex = ClsRegistry.ReadRegistry("OPTION", "ThumbnailDisplayItem") != null
-                ? (int)ClsRegistry.ReadRegistry("OPTION", "ThumbnailDisplayItem") : -1;
+            int selectedItemIndex = ClsRegistry.ReadRegistry(Constants.REG_OPT, Constants.REG_OPT_DISP_THUMB) != null
+                ? (int)ClsRegistry.ReadRegistry(Constants.REG_OPT, Constants.REG_OPT_DISP_THUMB) : -1;
             if (selectedItemIndex < 0)
             {
                 selectedItemIndex = 9;
@@ -133,8 +133,8 @@ namespace PTViewer.Forms
         /// </summary>
         private void SelectRegistryData_Eizen()
         {
-            int selectedItemIndex = ClsRegistry.ReadRegistry("OPTION", "ThumbnailDisplayItem_Eizen") != null
-                ? (int)ClsRegistry.ReadRegistry("OPTION", "ThumbnailDisplayItem_Eizen") : -1;
+            int selectedItemIndex = ClsRegistry.ReadRegistry(Constants.REG_OPT, Constants.REG_OPT_DISP_THUMB_EIZEN) != null
+                ? (int)ClsRegistry.ReadRegistry(Constants.REG_OPT, Constants.REG_OPT_DISP_THUMB_EIZEN) : -1;
             if (selectedItemIndex < 0)
             {
                 // EIZEN data falls back to the first item rather than item 9.

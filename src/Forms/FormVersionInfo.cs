@@ -17,8 +17,8 @@ namespace PTViewer.Forms
         private void FormVersionInfo_Load(object sender, EventArgs e)
         {
             // The name and version are fixed text, not read from the assembly.
-            LblAppName.Text = "CALSMASTER フォトXMLビューア(14. 0. 0. 5)";
-            LblCopyRight.Text = @"(C) 2021 CALBERIA JAPAN Inc.";
+            LblAppName.Text = Constants.APP_NAME + Constants.APP_VERSION;
+            LblCopyRight.Text = Constants.COPY_RIGHT;
         }
 
         private void BtnOk_Click(object sender, EventArgs e)
@@ -48,11 +48,11 @@ namespace PTViewer.Forms
             {
                 // BaseDirectory ends with a separator, so the file is looked up in the application
                 // folder.
-                string pdfPath = System.AppDomain.CurrentDomain.BaseDirectory + @"License.txt";
-                if (System.IO.File.Exists(pdfPath))
+                string licensePath = System.AppDomain.CurrentDomain.BaseDirectory + Constants.PTVIEWER_LICENSE;
+                if (System.IO.File.Exists(licensePath))
                 {
                     //ファイルがある場合、関連付けされているアプリを起動する
-                    Process.Start(pdfPath);
+                    Process.Start(licensePath);
                 }
                 else
                 {
