@@ -30,7 +30,7 @@ namespace PTViewer.Forms
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormBasicConstructionInformation));
             this.TreeViewConstdata = new System.Windows.Forms.TreeView();
-            this.button1 = new System.Windows.Forms.Button();
+            this.BtnOk = new System.Windows.Forms.Button();
             this.Custom_ML_ElementData = new PTViewer.Custom.Custom_MandatoryLevel_Grid();
             ((System.ComponentModel.ISupportInitialize)(this.Custom_ML_ElementData)).BeginInit();
             this.SuspendLayout();
@@ -47,17 +47,17 @@ namespace PTViewer.Forms
             this.TreeViewConstdata.TabIndex = 0;
             this.TreeViewConstdata.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.TreeViewConstdata_AfterSelect);
             // 
-            // button1
+            // BtnOk
             // 
-            this.button1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.button1.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.button1.Location = new System.Drawing.Point(519, 275);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 1;
-            this.button1.Text = "OK";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.BtnOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.BtnOk.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.BtnOk.Location = new System.Drawing.Point(519, 275);
+            this.BtnOk.Name = "BtnOk";
+            this.BtnOk.Size = new System.Drawing.Size(75, 23);
+            this.BtnOk.TabIndex = 1;
+            this.BtnOk.Text = "OK";
+            this.BtnOk.UseVisualStyleBackColor = true;
+            this.BtnOk.Click += new System.EventHandler(this.BtnOk_Click);
             // 
             // Custom_ML_ElementData
             // 
@@ -85,10 +85,10 @@ namespace PTViewer.Forms
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = this.button1;
+            this.CancelButton = this.BtnOk;
             this.ClientSize = new System.Drawing.Size(604, 311);
             this.Controls.Add(this.Custom_ML_ElementData);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.BtnOk);
             this.Controls.Add(this.TreeViewConstdata);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
@@ -107,7 +107,7 @@ namespace PTViewer.Forms
         #endregion
 
         private System.Windows.Forms.TreeView TreeViewConstdata;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button BtnOk;
         private PTViewer.Custom.Custom_MandatoryLevel_Grid Custom_ML_ElementData;
     }
 }

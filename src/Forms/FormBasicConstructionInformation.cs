@@ -24,7 +24,7 @@ namespace PTViewer.Forms
             /// The rows shown in the grid when this node is selected. Only non-null values are
             /// added, so a node can have fewer rows than the fields it covers.
             /// </summary>
-            public List<BasicConstGrid> Construcion;            // データ部
+            public List<BasicConstGrid> Construction;            // データ部
             /// <summary>
             /// Index path to this node. Element 0 is its position in AnalysisData, and each later
             /// element is its position in the parent's Others list. For example, {"1","3","0"}
@@ -110,7 +110,7 @@ namespace PTViewer.Forms
                 AnalysisBasicInfo_Brabetec(BasicData_Xml, IndexData_Brabetec_Xml);
             }
             // その後ツリービューの作成
-            CreateTreeVIew();
+            CreateTreeView();
 
             // 最初のノードを選択する。
             TreeViewConstdata.SelectedNode = TreeViewConstdata.Nodes[0];
@@ -119,7 +119,7 @@ namespace PTViewer.Forms
         /// <summary>
         /// The designer also makes this the cancel button, so Esc closes the dialog the same way.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void BtnOk_Click(object sender, EventArgs e)
         {
             this.Close();
         }
@@ -136,7 +136,7 @@ namespace PTViewer.Forms
             // 選択したところの一時パスを作る。
             string path_t = TreeViewConstdata.SelectedNode.Name;
 
-            // A node's Name is the tab-joined index path set in CreateTreeVIew and AddTreeNode.
+            // A node's Name is the tab-joined index path set in CreateTreeView and AddTreeNode.
             // Splitting on the same character recovers the indices, for example "1\t3" gives
             // {"1","3"}.
             string[] path = null;
@@ -177,7 +177,7 @@ namespace PTViewer.Forms
             TreeDataFormat basic_path;
             basic_path = new TreeDataFormat();
             basic_path.title = "●基礎情報";
-            basic_path.Construcion = new List<BasicConstGrid>();
+            basic_path.Construction = new List<BasicConstGrid>();
             basic_path.Others = new List<TreeDataFormat>();
             // Array.Resize on a null array allocates a new array of the requested length, here one
             // slot for the top-level index.
@@ -197,7 +197,7 @@ namespace PTViewer.Forms
 
             // A section with no non-null rows is left out of the tree, so it gets no node and no
             // place in AnalysisData.
-            if (basic_path.Construcion != null && basic_path.Construcion.Count > 0)
+            if (basic_path.Construction != null && basic_path.Construction.Count > 0)
                 AnalysisData.Add(basic_path);
             #endregion
 
@@ -205,7 +205,7 @@ namespace PTViewer.Forms
             // A new struct value is created so the construction section does not share its lists
             // or path with the basic section already added.
             basic_path = new TreeDataFormat();
-            basic_path.Construcion = new List<BasicConstGrid>();
+            basic_path.Construction = new List<BasicConstGrid>();
             basic_path.Others = new List<TreeDataFormat>();
             Array.Resize(ref basic_path.path, 1);
             // The construction section takes the next top-level index. path[0] for the
@@ -313,7 +313,7 @@ namespace PTViewer.Forms
                     TreeDataFormat TdFormat = new TreeDataFormat();
 
                     TdFormat.title = "工種-工法型式" + (i + 1);
-                    TdFormat.Construcion = new List<BasicConstGrid>();
+                    TdFormat.Construction = new List<BasicConstGrid>();
                     // Children of the construction node have two-level paths: the section index,
                     // then the child index.
                     Array.Resize(ref TdFormat.path, 2);
@@ -345,7 +345,7 @@ namespace PTViewer.Forms
                 {
                     TreeDataFormat TdFormat = new TreeDataFormat();
                     TdFormat.title = "住所情報" + (i + 1);
-                    TdFormat.Construcion = new List<BasicConstGrid>();
+                    TdFormat.Construction = new List<BasicConstGrid>();
                     Array.Resize(ref TdFormat.path, 2);
                     // 住所コードを格納
                     AddRowData(ref TdFormat, EXIST_MD, "住所コード", indexData.ConstructionSubject.AddressInformation[i].AddressCode);
@@ -374,7 +374,7 @@ namespace PTViewer.Forms
                 {
                     TreeDataFormat TdFormat = new TreeDataFormat();
                     TdFormat.title = "水系-路線情報" + (i + 1);
-                    TdFormat.Construcion = new List<BasicConstGrid>();
+                    TdFormat.Construction = new List<BasicConstGrid>();
                     Array.Resize(ref TdFormat.path, 2);
                     // 対象水系路線名を格納
                     AddRowData(ref TdFormat, EXIST_COK, "対象水系路線名", indexData.LocationInformation.WaterSystem_RouteInformation[i].TargetWaterSystemRouteName);
@@ -420,7 +420,7 @@ namespace PTViewer.Forms
                         for (k = 0; k < indexData.LocationInformation.WaterSystem_RouteInformation[i].StationInformation.Count(); k++)
                         {
                             TdFormat2 = new TreeDataFormat();
-                            TdFormat2.Construcion = new List<BasicConstGrid>();
+                            TdFormat2.Construction = new List<BasicConstGrid>();
                             // 起点側測点-nを格納
                             AddRowData(ref TdFormat2, EXIST_COK, "起点側測点-n", indexData.LocationInformation.WaterSystem_RouteInformation[i].StationInformation[k].StartingPointSideStation_n);
 
@@ -457,7 +457,7 @@ namespace PTViewer.Forms
                         for (k = 0; k < indexData.LocationInformation.WaterSystem_RouteInformation[i].DistanceMarkerInformation.Count(); k++)
                         {
                             TdFormat2 = new TreeDataFormat();
-                            TdFormat2.Construcion = new List<BasicConstGrid>();
+                            TdFormat2.Construction = new List<BasicConstGrid>();
                             // 起点側距離標-nを格納
                             AddRowData(ref TdFormat2, EXIST_COK, "起点側距離標-n", indexData.LocationInformation.WaterSystem_RouteInformation[i].DistanceMarkerInformation[k].StartingPointSideDistanceMarker_n);
 
@@ -510,7 +510,7 @@ namespace PTViewer.Forms
                     {
                         TreeDataFormat TdFormat = new TreeDataFormat();
                         TdFormat.title = "施設情報" + (i + 1);
-                        TdFormat.Construcion = new List<BasicConstGrid>();
+                        TdFormat.Construction = new List<BasicConstGrid>();
                         Array.Resize(ref TdFormat.path, 2);
                         // 施設コードを格納
                         AddRowData(ref TdFormat, EXIST_COK, "施設コード", indexData.FacilityInformation[i].FacilityCode);
@@ -558,7 +558,7 @@ namespace PTViewer.Forms
                     i = 0;
                     TreeDataFormat TdFormat = new TreeDataFormat();
                     Array.Resize(ref TdFormat.path, 2);
-                    TdFormat.Construcion = new List<BasicConstGrid>();
+                    TdFormat.Construction = new List<BasicConstGrid>();
 
                     // 施設名称を格納
                     AddRowData(ref TdFormat, EXIST_COK, "施設名称", indexData.FacilityInformation[i].FacilityName);
@@ -579,7 +579,7 @@ namespace PTViewer.Forms
             basic_path.path[0] = MainPathCnt.ToString();
             // The construction node, together with all of its children, is added only if it has at
             // least one non-null row of its own.
-            if (basic_path.Construcion != null && basic_path.Construcion.Count > 0)
+            if (basic_path.Construction != null && basic_path.Construction.Count > 0)
                 AnalysisData.Add(basic_path);
         }
 
@@ -600,7 +600,7 @@ namespace PTViewer.Forms
             TreeDataFormat basic_path;
             basic_path = new TreeDataFormat();
             basic_path.title = "●基礎情報";
-            basic_path.Construcion = new List<BasicConstGrid>();
+            basic_path.Construction = new List<BasicConstGrid>();
             basic_path.Others = new List<TreeDataFormat>();
             Array.Resize(ref basic_path.path, 1);
 
@@ -615,13 +615,13 @@ namespace PTViewer.Forms
 
             // パスに親のパスを格納
             basic_path.path[0] = MainPathCnt.ToString();
-            if (basic_path.Construcion != null && basic_path.Construcion.Count > 0)
+            if (basic_path.Construction != null && basic_path.Construction.Count > 0)
                 AnalysisData.Add(basic_path);
             #endregion
 
             #region ソフトウェア情報
             basic_path = new TreeDataFormat();
-            basic_path.Construcion = new List<BasicConstGrid>();
+            basic_path.Construction = new List<BasicConstGrid>();
             basic_path.Others = new List<TreeDataFormat>();
             Array.Resize(ref basic_path.path, 1);
             // The expressway layout has three top-level sections: basic, software and
@@ -646,14 +646,14 @@ namespace PTViewer.Forms
 
             // パスに親のパスを格納
             basic_path.path[0] = MainPathCnt.ToString();
-            if (basic_path.Construcion != null && basic_path.Construcion.Count > 0)
+            if (basic_path.Construction != null && basic_path.Construction.Count > 0)
                 AnalysisData.Add(basic_path);
 
             #endregion
 
             #region 工事情報
             basic_path = new TreeDataFormat();
-            basic_path.Construcion = new List<BasicConstGrid>();
+            basic_path.Construction = new List<BasicConstGrid>();
             basic_path.Others = new List<TreeDataFormat>();
             Array.Resize(ref basic_path.path, 1);
             // The next list position, so a skipped software section leaves no gap.
@@ -788,11 +788,11 @@ namespace PTViewer.Forms
 
             // Replaced inside the if block. This instance is never added to the tree.
             TreeDataFormat TdFormat = new TreeDataFormat();
-            TdFormat.Construcion = new List<BasicConstGrid>();
+            TdFormat.Construction = new List<BasicConstGrid>();
             if (indexData.N_FacilityInformation != null)
             {
                 TdFormat = new TreeDataFormat();
-                TdFormat.Construcion = new List<BasicConstGrid>();
+                TdFormat.Construction = new List<BasicConstGrid>();
                 Array.Resize(ref TdFormat.path, 2);
 
                 // 施設名称を格納
@@ -809,7 +809,7 @@ namespace PTViewer.Forms
 
             // パスに親のパスを格納
             basic_path.path[0] = MainPathCnt.ToString();
-            if (basic_path.Construcion != null && basic_path.Construcion.Count > 0)
+            if (basic_path.Construction != null && basic_path.Construction.Count > 0)
                 AnalysisData.Add(basic_path);
             #endregion
         }
@@ -817,7 +817,7 @@ namespace PTViewer.Forms
         /// <summary>
         /// ツリービューの作成
         /// </summary>
-        void CreateTreeVIew()
+        void CreateTreeView()
         {
 
             // Top-level nodes are added in AnalysisData order, so a node's path[0] matches its
@@ -865,12 +865,12 @@ namespace PTViewer.Forms
 
             TreeNode org_tn = tnNext;
 
-            TreeNode tn12 = new TreeNode();
+            TreeNode tnChild = new TreeNode();
             if (hd.Others != null)
             {
                 foreach (var ii in hd.Others)
                 {
-                    AddTreeNode(ref tn12, org_tn, ii);
+                    AddTreeNode(ref tnChild, org_tn, ii);
                 }
             }
         }
@@ -892,7 +892,7 @@ namespace PTViewer.Forms
             }
             // Shows only the selected node's own rows. Rows belonging to its children are not
             // included.
-            Custom_ML_ElementData.DgvDisp(tdFormat.Construcion);
+            Custom_ML_ElementData.DgvDisp(tdFormat.Construction);
         }
 
         /// <summary>
@@ -910,7 +910,7 @@ namespace PTViewer.Forms
                 BasicConstGrid bcg = new BasicConstGrid();
                 bcg.Set(existence, title, value);
 
-                main.Construcion.Add(bcg);
+                main.Construction.Add(bcg);
             }
         }
 

@@ -28,8 +28,8 @@ namespace PTViewer.Forms {
             this.BtnReset = new System.Windows.Forms.Button();
             this.PnlAfter = new System.Windows.Forms.Panel();
             this.PBAfter = new System.Windows.Forms.PictureBox();
-            this.PnlBefor = new System.Windows.Forms.Panel();
-            this.PBBefor = new System.Windows.Forms.PictureBox();
+            this.PnlBefore = new System.Windows.Forms.Panel();
+            this.PBBefore = new System.Windows.Forms.PictureBox();
             this.LblBrightnessAdjustment = new System.Windows.Forms.Label();
             this.LblContourCorrection = new System.Windows.Forms.Label();
             this.LblVividness = new System.Windows.Forms.Label();
@@ -64,8 +64,8 @@ namespace PTViewer.Forms {
             this.BtnCancel = new System.Windows.Forms.Button();
             this.PnlAfter.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PBAfter)).BeginInit();
-            this.PnlBefor.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.PBBefor)).BeginInit();
+            this.PnlBefore.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.PBBefore)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.TBarBrightnessAdjustment)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.TBarContourCorrection)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.TBarVividness)).BeginInit();
@@ -108,25 +108,25 @@ namespace PTViewer.Forms {
             this.PBAfter.TabIndex = 1;
             this.PBAfter.TabStop = false;
             // 
-            // PnlBefor
+            // PnlBefore
             // 
-            this.PnlBefor.Controls.Add(this.PBBefor);
-            this.PnlBefor.Location = new System.Drawing.Point(14, 188);
-            this.PnlBefor.Name = "PnlBefor";
-            this.PnlBefor.Size = new System.Drawing.Size(246, 195);
-            this.PnlBefor.TabIndex = 66;
+            this.PnlBefore.Controls.Add(this.PBBefore);
+            this.PnlBefore.Location = new System.Drawing.Point(14, 188);
+            this.PnlBefore.Name = "PnlBefore";
+            this.PnlBefore.Size = new System.Drawing.Size(246, 195);
+            this.PnlBefore.TabIndex = 66;
             // 
-            // PBBefor
+            // PBBefore
             // 
-            this.PBBefor.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.PBBefore.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.PBBefor.Location = new System.Drawing.Point(3, 3);
-            this.PBBefor.Name = "PBBefor";
-            this.PBBefor.Size = new System.Drawing.Size(240, 189);
-            this.PBBefor.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.PBBefor.TabIndex = 0;
-            this.PBBefor.TabStop = false;
+            this.PBBefore.Location = new System.Drawing.Point(3, 3);
+            this.PBBefore.Name = "PBBefore";
+            this.PBBefore.Size = new System.Drawing.Size(240, 189);
+            this.PBBefore.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.PBBefore.TabIndex = 0;
+            this.PBBefore.TabStop = false;
             // 
             // LblBrightnessAdjustment
             // 
@@ -470,7 +470,7 @@ namespace PTViewer.Forms {
             this.Controls.Add(this.LblAllow);
             this.Controls.Add(this.BtnReset);
             this.Controls.Add(this.PnlAfter);
-            this.Controls.Add(this.PnlBefor);
+            this.Controls.Add(this.PnlBefore);
             this.Controls.Add(this.LblBrightnessAdjustment);
             this.Controls.Add(this.LblContourCorrection);
             this.Controls.Add(this.LblVividness);
@@ -508,11 +508,11 @@ namespace PTViewer.Forms {
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "エフェクト調整";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.FormEffectAdjustment_Load);
             this.PnlAfter.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.PBAfter)).EndInit();
-            this.PnlBefor.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.PBBefor)).EndInit();
+            this.PnlBefore.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.PBBefore)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.TBarBrightnessAdjustment)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.TBarContourCorrection)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.TBarVividness)).EndInit();
@@ -530,8 +530,8 @@ namespace PTViewer.Forms {
         private System.Windows.Forms.Button BtnReset;
         private System.Windows.Forms.Panel PnlAfter;
         private System.Windows.Forms.PictureBox PBAfter;
-        private System.Windows.Forms.Panel PnlBefor;
-        private System.Windows.Forms.PictureBox PBBefor;
+        private System.Windows.Forms.Panel PnlBefore;
+        private System.Windows.Forms.PictureBox PBBefore;
         private System.Windows.Forms.Label LblBrightnessAdjustment;
         private System.Windows.Forms.Label LblContourCorrection;
         private System.Windows.Forms.Label LblVividness;

@@ -45,10 +45,10 @@ namespace PTViewer.Forms {
         /// <summary>
         /// 画面ロード時
         /// </summary>
-        private void Form1_Load(object sender, EventArgs e) {
+        private void FormEffectAdjustment_Load(object sender, EventArgs e) {
             // Both boxes share one instance at first. The after box gets its own bitmap on the
             // first redraw.
-            PBBefor.Image = ImageData;
+            PBBefore.Image = ImageData;
             PBAfter.Image = ImageData;
             // Wheel scrolling would move a slider without a mouse-up or key-up, so the preview
             // would fall out of step with the bar. Swallowing it keeps mouse-up and key-up as the
@@ -284,7 +284,7 @@ namespace PTViewer.Forms {
         private void ChangeImage() {
             // Each redraw starts from a fresh copy of the unmodified picture, so the effects never
             // stack from one slider move to the next, and the source picture is never drawn on.
-            Bitmap bit = new Bitmap(PBBefor.Image);
+            Bitmap bit = new Bitmap(PBBefore.Image);
 
             ClsImageEffect.SetColorMatrix(bit, RedValue, GreenValue, BlueValue, ContrastValue,
                SaturationValue, BrightnessValue);
@@ -299,7 +299,7 @@ namespace PTViewer.Forms {
             // The previous preview is released, but never the viewer's own picture.
             Image old = PBAfter.Image;
             PBAfter.Image = bit;
-            if (old != PBBefor.Image) old.Dispose();
+            if (old != PBBefore.Image) old.Dispose();
         }
     }
 }

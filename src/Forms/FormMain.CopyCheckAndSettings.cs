@@ -246,7 +246,7 @@ namespace PTViewer.Forms
             try
             {
                 //真正性チェックを行う
-                viewCheckResult = chkResult.JACIC_CheckHashValue(ref files, this.ConstructioName);
+                viewCheckResult = chkResult.JACIC_CheckHashValue(ref files, this.ConstructionName);
 
                 // A null result is the signal that the hash DLL could not be loaded, which is
                 // separate from a check that ran and found failures.
@@ -293,7 +293,7 @@ namespace PTViewer.Forms
                         FormPhotoInfo p = new FormPhotoInfo(PicDir, DraDir, targets, MediaNumber, 0, this.Category);
                         p.Owner = this;
                         p.ShowDialog();
-                        UpdatePhoroScrollComment(null);
+                        UpdatePhotoScrollComment(null);
                     }
                     else
                     {
@@ -304,7 +304,7 @@ namespace PTViewer.Forms
                         FormPhotoInfo p = new FormPhotoInfo(targets, 0);
                         p.Owner = this;
                         p.ShowDialog();
-                        UpdatePhoroScrollComment(null);
+                        UpdatePhotoScrollComment(null);
                     }
                 }
             }
@@ -319,7 +319,7 @@ namespace PTViewer.Forms
             {
                 // The millisecond timestamp gives each export its own default name, for example
                 // 工事A_信憑性チェック結果_20240101120000123.csv.
-                string defaultFileName = this.ConstructioName + "_信憑性チェック結果_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".csv";
+                string defaultFileName = this.ConstructionName + "_信憑性チェック結果_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".csv";
                 string initialDirectory = this.GetInitialDirectory(PTViewer.Class.Constants.PATH_TYPE.AUTHENTICITY);
                 string path = PTViewer.Class.Common.SaveFileDialogShow_CSV(defaultFileName, "名前を付けて保存", initialDirectory, true);
 
@@ -379,7 +379,7 @@ namespace PTViewer.Forms
             Constdata_xml = null; // base
             N_Constdata_xml = null; // base
             MediaNumber = null;
-            ConstructioName = Constants.DEFAULT_CONSTRUCTION_NAME;
+            ConstructionName = Constants.DEFAULT_CONSTRUCTION_NAME;
             EizenData = null;
             Category = PTViewer.Class.Constants.APPLICABLE_CATEGORY.None;
             // The class list starts from the default division list each time a file is closed or
@@ -651,7 +651,7 @@ namespace PTViewer.Forms
 
                 //写真箱構成
                 int pbNumber = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_SELECT_PHOTOBOX_CONFIGURATION, 0, true);
-                PhotoBoxConfigutation = (pbNumber == 1) ? PTViewer.Class.Constants.OPTION_PHOTOBOX_CONFIGURATION.UNDER_ALL : PTViewer.Class.Constants.OPTION_PHOTOBOX_CONFIGURATION.DIRECTLY_BELOW;
+                PhotoBoxConfiguration = (pbNumber == 1) ? PTViewer.Class.Constants.OPTION_PHOTOBOX_CONFIGURATION.UNDER_ALL : PTViewer.Class.Constants.OPTION_PHOTOBOX_CONFIGURATION.DIRECTLY_BELOW;
 
                 //並び順
                 int eSort = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_SELECT_SORT, 0, true);
@@ -770,7 +770,7 @@ namespace PTViewer.Forms
             ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_SIZE_MAIN_VIEW_H, splitterDistance_h);
             ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_SIZE_MAIN_VIEW_D, splitterDistance_PIP);
             // The position is saved only if the window fits fully on one screen.
-            Save_ForLocation();
+            Save_FormLocation();
         }
 
         /// <summary>
@@ -858,7 +858,7 @@ namespace PTViewer.Forms
         /// <summary>
         /// 場所情報のみを保存(マルチモニター使用時にスクリーン外だと困るので）。
         /// </summary>
-        private void Save_ForLocation()
+        private void Save_FormLocation()
         {
             int newX = Location.X;
             int newY = Location.Y;

@@ -334,11 +334,11 @@ namespace PTViewer.Forms
                     // The default file name is the construction name plus a fixed suffix.
                     // Check_Input looks for files by the same pattern, so the two must stay in
                     // step.
-                    initialFileName = this.ConstructioName + COMMENT_CSV;
+                    initialFileName = this.ConstructionName + COMMENT_CSV;
                     initialPath = GetInitialDirectory(PATH_TYPE.COMMENT);
                     break;
                 case MODE_OUTPUT_CSV.BROWSING:
-                    initialFileName = this.ConstructioName + STATE_CSV;
+                    initialFileName = this.ConstructionName + STATE_CSV;
                     initialPath = GetInitialDirectory(PATH_TYPE.STATE);
                     break;
                 default:
@@ -378,11 +378,11 @@ namespace PTViewer.Forms
                             // because the browsing CSV is generated from the tree nodes and not
                             // from the photo list.
                             TreeUtil.UpdateAlreadyReadTreeView(this.TreePhotoNormal, this.PhotoBoxH.HInfoData, this.Photodata_xml);
-                            ret = FileUtil.SaveCsv(path, FileUtil.GetBrowsingInformationCsvString(TreePhotoNormal, this.ConstructioName));
+                            ret = FileUtil.SaveCsv(path, FileUtil.GetBrowsingInformationCsvString(TreePhotoNormal, this.ConstructionName));
                         }
                         else
                         {
-                            ret = FileUtil.SaveCsv(path, FileUtil.GetBrowsingInformationCsvString(TreePhotoEizen, this.ConstructioName));
+                            ret = FileUtil.SaveCsv(path, FileUtil.GetBrowsingInformationCsvString(TreePhotoEizen, this.ConstructionName));
                         }
                         break;
                     default:
@@ -482,11 +482,11 @@ namespace PTViewer.Forms
             switch (mode)
             {
                 case MODE_OUTPUT_CSV.COMMENT:
-                    initialFileName = this.ConstructioName + COMMENT_CSV;
+                    initialFileName = this.ConstructionName + COMMENT_CSV;
                     initialPath = GetInitialDirectory(PATH_TYPE.COMMENT);
                     break;
                 case MODE_OUTPUT_CSV.BROWSING:
-                    initialFileName = this.ConstructioName + STATE_CSV;
+                    initialFileName = this.ConstructionName + STATE_CSV;
                     initialPath = GetInitialDirectory(PATH_TYPE.STATE);
                     break;
                 default:
@@ -624,7 +624,7 @@ namespace PTViewer.Forms
                         {
                             ret = false;
                         }
-                        else if (row[1] != this.ConstructioName)
+                        else if (row[1] != this.ConstructionName)
                         {
                             ret = false;
                         }
@@ -751,7 +751,7 @@ namespace PTViewer.Forms
                         {
                             ret = false;
                         }
-                        else if (row[1] != this.ConstructioName)
+                        else if (row[1] != this.ConstructionName)
                         {
                             ret = false;
                         }

@@ -81,7 +81,7 @@ namespace PTViewer.Forms
 		private void ShowDisplayItems(Constants.EDIT_DISP_ITEM mode)
 		{
 			// The dialog is given every photo in the album, not just the ones currently shown.
-			using (var subForm = new FormSelectDisplayItems(mode, ConstructioName, Photodata_xml.PictureInfomation.ToList<PictureInfomationDao>()))
+			using (var subForm = new FormSelectDisplayItems(mode, ConstructionName, Photodata_xml.PictureInfomation.ToList<PictureInfomationDao>()))
 			{
 				var dialogResult = subForm.ShowDialog();
 

@@ -181,7 +181,7 @@ namespace PTViewer.Forms
                 FormPhotoInfo f1 = new FormPhotoInfo(PicDir, DraDir, pict, MediaNumber, -1, Category);
 
                 //表示モード(Eizen)画像情報
-                UpdatePhoroScrollComment(null);
+                UpdatePhotoScrollComment(null);
                 return f1;
             }
             else
@@ -193,7 +193,7 @@ namespace PTViewer.Forms
                 //画面操作を表示する
                 FormPhotoInfo f1 = new FormPhotoInfo(pict != null ? pict.DirPath : "", pict, -1);
                 //説明文
-                UpdatePhoroScrollComment(null);
+                UpdatePhotoScrollComment(null);
                 return f1;
             }
         }
@@ -706,7 +706,7 @@ namespace PTViewer.Forms
                 ClearTreeView();
 
                 // 階層情報を作る
-                PhotoBoxH.AnalysisHierarchy(ConstructioName, Photodata_xml, MediaFilter, MediaNumber, ArrayClass[0][ClassSelectedIndex], SearchString, ArrayClass);
+                PhotoBoxH.AnalysisHierarchy(ConstructionName, Photodata_xml, MediaFilter, MediaNumber, ArrayClass[0][ClassSelectedIndex], SearchString, ArrayClass);
 
                 // ツリー作成
                 PTViewer.Util.TreeUtil.CreateTree(PhotoBoxH.HInfoData, TreePhotoNormal, Constants.TREE_MODE.NORMAL, PhotoBoxLabelFormat, ZeroHide);
@@ -716,7 +716,7 @@ namespace PTViewer.Forms
                 PTViewer.Util.TreeUtil.CreateTree(PhotoBoxH.HInfoData, TreePhotoRepresentative, Constants.TREE_MODE.REPRESENTATIVE, PhotoBoxLabelFormat, ZeroHide);
 
                 // ツリー作成
-                Util.TreeUtil.CreateTree(PhotoBoxH.AnalysisHierarchyShootingLocation(ConstructioName, Photodata_xml, MediaFilter, MediaNumber, ArrayClass[0][ClassSelectedIndex], SearchLocation, SearchString, ArrayClass), TreePhotoLocation, Constants.TREE_MODE.NORMAL, PhotoBoxLabelFormat, ZeroHide);
+                Util.TreeUtil.CreateTree(PhotoBoxH.AnalysisHierarchyShootingLocation(ConstructionName, Photodata_xml, MediaFilter, MediaNumber, ArrayClass[0][ClassSelectedIndex], SearchLocation, SearchString, ArrayClass), TreePhotoLocation, Constants.TREE_MODE.NORMAL, PhotoBoxLabelFormat, ZeroHide);
 
                 if (TreeDeploymentType == Constants.OPTION_TREE_DEPLOYMENT_TYPE.ALL)
                 {
@@ -769,14 +769,14 @@ namespace PTViewer.Forms
 
                 if (baseDir != null)
                 {
-                    ConstructioName = Path.GetFileNameWithoutExtension(baseDir);
+                    ConstructionName = Path.GetFileNameWithoutExtension(baseDir);
                     // This keeps the parent directory with its trailing backslash. For example,
                     // "C:\\a\\b" gives the base directory "C:\\a\\" and the construction name "b".
                     string tmpDir = baseDir.Substring(0, baseDir.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                     EizenPhotoBoxH.BaseDir = tmpDir;
                 }
                 
-                EizenPhotoBoxH.AnalysisHierarchy(ConstructioName, EizenData, SearchString);
+                EizenPhotoBoxH.AnalysisHierarchy(ConstructionName, EizenData, SearchString);
 
                 
                 PTViewer.Util.TreeUtil.CreateTree(EizenPhotoBoxH.HInfoData, TreePhotoEizen, Constants.TREE_MODE.NORMAL, PhotoBoxLabelFormat, ZeroHide, EizenPhotoBoxH.HInfoData.hierarchyName);
@@ -952,7 +952,7 @@ namespace PTViewer.Forms
                 }
 
                 //フォームのタイトルを変更
-                this.Text = ConstructioName + " - " + Constants.APP_NAME;
+                this.Text = ConstructionName + " - " + Constants.APP_NAME;
 
                 switch (SelectDispMode)
                 {
@@ -1009,7 +1009,7 @@ namespace PTViewer.Forms
                 // The input check runs only on a fresh open, not on a reload.
                 if (!reload)
                 {
-                    Check_Input(ConstructioName);
+                    Check_Input(ConstructionName);
                 }
             }
             catch (Exception e)
@@ -1108,7 +1108,7 @@ namespace PTViewer.Forms
                         break;
                     case Constants.PANEL_DISPLAY_MODE.file:
                         //リストビューモードの場合は、専用の表示を行う
-                        CreatePhotoListInEizen_Mode_FIle();
+                        CreatePhotoListInEizen_Mode_File();
                         break;
                 }
 
@@ -1116,7 +1116,7 @@ namespace PTViewer.Forms
                 DisplayTreeEizen(selectedPath);
 
                 //フォームのタイトルを変更
-                this.Text = ConstructioName + " - " + Constants.APP_NAME;
+                this.Text = ConstructionName + " - " + Constants.APP_NAME;
 
                 //表示物を読み込んだ後にツリーの位置を変更
                 TreePhotoEizen.SelectedNode = TreePhotoEizen.Nodes[0];
@@ -1143,7 +1143,7 @@ namespace PTViewer.Forms
 
                 if (reload == false)
                 {
-                    Check_Input(ConstructioName);
+                    Check_Input(ConstructionName);
                 }
 
                 return true;

@@ -85,14 +85,14 @@ namespace PTViewer.Forms
 				return retFlag;
 			}
 
-			// Every probe failed. ConstructioName is left as the unknown-construction text by the
+			// Every probe failed. ConstructionName is left as the unknown-construction text by the
 			// last reader.
 			Category = APPLICABLE_CATEGORY.None;
 			return retFlag;
 		}
 
 		/// <summary>
-		/// Returns false only when the file is absent, and then ConstructioName is reset. A present
+		/// Returns false only when the file is absent, and then ConstructionName is reset. A present
 		/// file always returns true, so each failed probe overwrites the name until one succeeds.
 		/// </summary>
 		private bool ReadConstructionData(string indexFile)
@@ -103,13 +103,13 @@ namespace PTViewer.Forms
 			{
 				Constdata_xml = xmlClass.GetConstdata_xml(indexFile);
 
-				ConstructioName = Constdata_xml.ConstructionSubject.ConstructionName;
+				ConstructionName = Constdata_xml.ConstructionSubject.ConstructionName;
 
 				return true;
 			}
 			else
 			{
-				ConstructioName = DEFAULT_CONSTRUCTION_NAME;
+				ConstructionName = DEFAULT_CONSTRUCTION_NAME;
 
 				return false;
 			}
@@ -126,11 +126,11 @@ namespace PTViewer.Forms
 			if (File.Exists(indexFile))
 			{
 				N_Constdata_xml = xmlClass.Get_Constdata_xml_Brabetec(indexFile);
-				ConstructioName = N_Constdata_xml.N_ConstructionSubject.ConstructionName;
+				ConstructionName = N_Constdata_xml.N_ConstructionSubject.ConstructionName;
 				return true;
 			}
 
-            ConstructioName = DEFAULT_CONSTRUCTION_NAME;
+            ConstructionName = DEFAULT_CONSTRUCTION_NAME;
 
 			return false;
 		}
@@ -353,7 +353,7 @@ namespace PTViewer.Forms
             // The stored thumbnail item is an index into DISP_ITEM_PROP[1], and 9 is used when
             // none is stored.
             var i = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_DISP_THUMB, Constants.DISP_ITEM_PROP_DEFAULT, true);
-            var thumbnailDisplayItem = Constants.DISP_ITEM_PROP[1][i];
+            var thumbnailDisplayItem = Constants.DISP_ITEM_PROP[(int)Constants.DISP_ITEM_Prop.PropertyName][i];
             var search_element = GetDispCardPropPath();
 
             foreach (var kubunName in ArrayClass[1])
@@ -385,7 +385,7 @@ namespace PTViewer.Forms
             PnlMainTopRight_Eizen.Visible = false;
 
             var i = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_DISP_THUMB_EIZEN, Constants.DISP_ITEM_PROP_EIZEN_DEFAULT, true);
-            var thumbnailDisplayItem = Constants.DISP_ITEM_PROP_EIZEN[1][i];
+            var thumbnailDisplayItem = Constants.DISP_ITEM_PROP_EIZEN[(int)Constants.DISP_ITEM_Prop.PropertyName][i];
 
             var ucResult = new UC_ScrollFlowLayoutPanel();
             InitialUCScrollFlowLayoutPanel(ref ucResult, thumbnailDisplayItem,null,true);
@@ -439,9 +439,9 @@ namespace PTViewer.Forms
             //レジストリが見つからなかった場合は全表示(デフォルト)
             if (search_element == null)
             {
-                Array.Resize(ref search_element, Constants.DISP_ITEM_PROP[0].Count());
+                Array.Resize(ref search_element, Constants.DISP_ITEM_PROP[(int)Constants.DISP_ITEM_Prop.Title].Count());
                 var i = 0;
-                foreach (var item in Constants.DISP_ITEM_PROP[1])
+                foreach (var item in Constants.DISP_ITEM_PROP[(int)Constants.DISP_ITEM_Prop.PropertyName])
                 {
                     search_element[i] = i.ToString();
                     i++;
@@ -525,7 +525,7 @@ namespace PTViewer.Forms
         /// Folder-mode counterpart of the file list. It has a single list in the right panel, not
         /// one per tab.
         /// </summary>
-        private void CreatePhotoListInEizen_Mode_FIle()
+        private void CreatePhotoListInEizen_Mode_File()
         {
             ReadListWidth = true;
 
@@ -567,7 +567,7 @@ namespace PTViewer.Forms
                 case PANEL_DISPLAY_MODE.card:
                     var ucResult = new UC_ScrollFlowLayoutPanel();
                     var i = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_DISP_THUMB, Constants.DISP_ITEM_PROP_DEFAULT, true);
-                    var thumbnailDisplayItem = Constants.DISP_ITEM_PROP[1][i];
+                    var thumbnailDisplayItem = Constants.DISP_ITEM_PROP[(int)Constants.DISP_ITEM_Prop.PropertyName][i];
                     var search_element = GetDispCardPropPath();
 
                     TabPhotoList.Visible = false;
@@ -633,7 +633,7 @@ namespace PTViewer.Forms
                     CreatePageInPnlMainTopRightPanelEizen();
                     break;
                 case PANEL_DISPLAY_MODE.file:
-                    CreatePhotoListInEizen_Mode_FIle();
+                    CreatePhotoListInEizen_Mode_File();
                     break;
                 // Folder mode has no grid view, so the current control is kept.
                 case PANEL_DISPLAY_MODE.list:
@@ -666,7 +666,7 @@ namespace PTViewer.Forms
             var tmpConList = (UC_ScrollFlowLayoutPanel)TabPhotoList.TabPages[ClassSelectedIndex].Controls[0];
 
             tmpConList.StrPics.Clear();
-            tmpConList.StrPics = GetPhotoListFromSelNode(PhotoBoxConfigutation).Cast<object>().ToList();
+            tmpConList.StrPics = GetPhotoListFromSelNode(PhotoBoxConfiguration).Cast<object>().ToList();
             tmpConList.DisplayMode = SelectDispMode;
             tmpConList.Init();
 
@@ -684,7 +684,7 @@ namespace PTViewer.Forms
             var tmpConList = (UC_ScrollFlowLayoutPanel)PnlMainTopRight_Eizen.Controls[0];
 
             tmpConList.StrPics.Clear();
-            tmpConList.StrPics = GetPhotoListFromSelNode_Eizen(PhotoBoxConfigutation).Cast<object>().ToList();
+            tmpConList.StrPics = GetPhotoListFromSelNode_Eizen(PhotoBoxConfiguration).Cast<object>().ToList();
             tmpConList.Init();
 
             // Resumes layout without a matching SuspendLayout in this method.
@@ -707,7 +707,7 @@ namespace PTViewer.Forms
             ClassSelectedIndex = (TabPhotoList.SelectedIndex < 0) ? 0 : TabPhotoList.SelectedIndex;
 
             var lstKubun = (Custom_Grid)TabPhotoList.TabPages[ClassSelectedIndex].Controls[0];
-            var output = GetPhotoListFromSelNode(PhotoBoxConfigutation);
+            var output = GetPhotoListFromSelNode(PhotoBoxConfiguration);
 
             //クリア
             lstKubun.Columns.Clear();
@@ -734,7 +734,7 @@ namespace PTViewer.Forms
                 {
                     foreach (var s1 in lstItem)
                     {
-                        tmpDataText = Constants.DISP_ITEM_PROP[0][int.Parse(s1)];
+                        tmpDataText = Constants.DISP_ITEM_PROP[(int)Constants.DISP_ITEM_Prop.Title][int.Parse(s1)];
                         lstKubun.Columns.Add(tmpDataText, tmpDataText); //1回目：キーとして使う, 2回目：このカラムの表示名
                         lstKubun.Columns[lstKubun.Columns.Count - 1].SortMode = DataGridViewColumnSortMode.NotSortable;
                         i++;
@@ -755,8 +755,8 @@ namespace PTViewer.Forms
                 // lstItem as "0".."n-1", so the row loop below matches the columns.
                 if (lstItem == null)
                 {
-                    Array.Resize(ref lstItem, Constants.DISP_ITEM_PROP[0].Count());
-                    foreach (var item in Constants.DISP_ITEM_PROP[0])
+                    Array.Resize(ref lstItem, Constants.DISP_ITEM_PROP[(int)Constants.DISP_ITEM_Prop.Title].Count());
+                    foreach (var item in Constants.DISP_ITEM_PROP[(int)Constants.DISP_ITEM_Prop.Title])
                     {
                         lstKubun.Columns.Add(item, item);
                         lstKubun.Columns[lstKubun.Columns.Count - 1].SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -785,7 +785,7 @@ namespace PTViewer.Forms
                 // under its own column.
                 foreach (var item in lstItem)
                 {
-                    tmpValue = XmlClass.GetProperty(Pic, Constants.DISP_ITEM_PROP[1][int.Parse(item)]);
+                    tmpValue = XmlClass.GetProperty(Pic, Constants.DISP_ITEM_PROP[(int)Constants.DISP_ITEM_Prop.PropertyName][int.Parse(item)]);
                     tmpRow.Add((XmlClass.ConvertObjToStr(tmpValue) ?? ""));
                 }
                 lstKubun.Rows.Add(tmpRow.ToArray());
@@ -813,7 +813,7 @@ namespace PTViewer.Forms
             ClassSelectedIndex = (TabPhotoList.SelectedIndex < 0) ? 0 : TabPhotoList.SelectedIndex;
 
             var lstKubun = (Custom_ListView)TabPhotoList.TabPages[this.ClassSelectedIndex].Controls[0];
-            var output = GetPhotoListFromSelNode(PhotoBoxConfigutation);
+            var output = GetPhotoListFromSelNode(PhotoBoxConfiguration);
 
             lstKubun.Items.Clear();
 
@@ -897,7 +897,7 @@ namespace PTViewer.Forms
             this.SuspendLayout(); //描画を止める
 
             var tmpList = (Custom_ListView)PnlMainTopRight_Eizen.Controls[0];
-            var output = GetPhotoListFromSelNode_Eizen(PhotoBoxConfigutation);
+            var output = GetPhotoListFromSelNode_Eizen(PhotoBoxConfiguration);
 
             tmpList.Items.Clear();
             #region 一覧表示データの登録
@@ -969,7 +969,7 @@ namespace PTViewer.Forms
 
         #region レコード情報獲得
 
-        private List<PictureInfomationDao> GetPhotoListFromSelNode(OPTION_PHOTOBOX_CONFIGURATION photoBoxConfigutation)
+        private List<PictureInfomationDao> GetPhotoListFromSelNode(OPTION_PHOTOBOX_CONFIGURATION photoBoxConfiguration)
 		{
             // Tab 1 of the hierarchy filters by the search location and tab 2 shows representative
             // photos. Any other tab uses the normal tree.
@@ -1005,10 +1005,10 @@ namespace PTViewer.Forms
             return PhotoBoxHierarchy.CreateTabPhotoListData(Photodata_xml,
                 ClassSelectedIndex, path1Lv, path2Lv, path3Lv,
                 path4LvOver, modeTree, MediaFilter, MediaNumber, SearchString, search,
-                photoBoxConfigutation, ArrayClass);
+                photoBoxConfiguration, ArrayClass);
 		}
 
-        private List<EizenPhotoInfomationDao> GetPhotoListFromSelNode_Eizen(OPTION_PHOTOBOX_CONFIGURATION photoBoxConfigutation)
+        private List<EizenPhotoInfomationDao> GetPhotoListFromSelNode_Eizen(OPTION_PHOTOBOX_CONFIGURATION photoBoxConfiguration)
         {
             // Tree node names hold the folder path with tab-separated segments. SelectedNodePath
             // is overwritten as a side effect. A selected node is required.
@@ -1016,7 +1016,7 @@ namespace PTViewer.Forms
             SelectedNodePath = treeSelPath.Split('\t');
             var path = string.Join(Path.DirectorySeparatorChar.ToString(), SelectedNodePath);
 
-            return EizenPhotoBoxH.CreatePhotoListData(EizenData, path, SearchString, photoBoxConfigutation);
+            return EizenPhotoBoxH.CreatePhotoListData(EizenData, path, SearchString, photoBoxConfiguration);
         }
         #endregion
 

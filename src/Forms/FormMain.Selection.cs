@@ -412,7 +412,7 @@ namespace PTViewer.Forms
             // after.
             ReadListWidth = true;
             PhotoBoxHierarchy.UpdateTabPhotoListlbl(Photodata_xml, TabPhotoList, FirstClass, SecondClass, ThirdClass,
-                threeLater, mode, MediaFilter, MediaNumber, SearchString, searchLocation, PhotoBoxConfigutation,
+                threeLater, mode, MediaFilter, MediaNumber, SearchString, searchLocation, PhotoBoxConfiguration,
                 ArrayClass);
             ReadListWidth = false;
             // The list is redrawn in whatever view mode is current after the tabs have been

@@ -42,7 +42,7 @@ namespace PTViewer.Forms
         // セレクトノードパス
         string[] SelectedNodePath;
         // 工事名
-        string ConstructioName = Constants.DEFAULT_CONSTRUCTION_NAME;
+        string ConstructionName = Constants.DEFAULT_CONSTRUCTION_NAME;
         // タブインデックス
         int ClassSelectedIndex;
         // 通常ツリー表示濃淡表示
@@ -51,7 +51,7 @@ namespace PTViewer.Forms
         // Option 設定値用変数
         //----------------------------------------------------------
         // Option:階層ツリーに表示する項目
-        Constants.OPTION_PHOTOBOX_CONFIGURATION PhotoBoxConfigutation;
+        Constants.OPTION_PHOTOBOX_CONFIGURATION PhotoBoxConfiguration;
         // Option:階層ツリー展開方法
         Constants.OPTION_TREE_DEPLOYMENT_TYPE TreeDeploymentType;
         // 0を非表示にする
@@ -340,7 +340,7 @@ namespace PTViewer.Forms
 
                 // 選択された条件により、撮影場所フィルタ・写真表示フィルタを変更する
 
-                TreeUtil.CreateTree(PhotoBoxH.AnalysisHierarchyShootingLocation(ConstructioName, Photodata_xml, MediaFilter, MediaNumber, ArrayClass[0][ClassSelectedIndex], SearchLocation, SearchString, ArrayClass), this.TreePhotoLocation, Constants.TREE_MODE.NORMAL, PhotoBoxLabelFormat, ZeroHide);
+                TreeUtil.CreateTree(PhotoBoxH.AnalysisHierarchyShootingLocation(ConstructionName, Photodata_xml, MediaFilter, MediaNumber, ArrayClass[0][ClassSelectedIndex], SearchLocation, SearchString, ArrayClass), this.TreePhotoLocation, Constants.TREE_MODE.NORMAL, PhotoBoxLabelFormat, ZeroHide);
                 // Assumes TreeUtil.CreateTree always leaves at least one root node; with an empty
                 // tree, Nodes[0] throws and the catch below shows the stack-trace message instead
                 // of a tree.
@@ -840,7 +840,7 @@ namespace PTViewer.Forms
                 f.Owner = this;
 
                 f.ShowDialog();
-                UpdatePhoroScrollComment();
+                UpdatePhotoScrollComment();
 
                 f.Dispose();
             }
@@ -851,7 +851,7 @@ namespace PTViewer.Forms
                 f.Owner = this;
 
                 f.ShowDialog();
-                UpdatePhoroScrollComment();
+                UpdatePhotoScrollComment();
 
                 f.Dispose();
             }
@@ -896,7 +896,7 @@ namespace PTViewer.Forms
 
                 // StrPics is indexed by the positions in SelectPic, so the cast to
                 // PictureInfomationDao relies on the normal-mode panel holding only that type.
-                FormComparison f = new FormComparison(this.ConstructioName, items.PicDir, (PictureInfomationDao)items.StrPics[(items.SelectPic.First<int>())], (PictureInfomationDao)items.StrPics[(items.SelectPic.Last<int>())]);
+                FormComparison f = new FormComparison(this.ConstructionName, items.PicDir, (PictureInfomationDao)items.StrPics[(items.SelectPic.First<int>())], (PictureInfomationDao)items.StrPics[(items.SelectPic.Last<int>())]);
                 f.ShowDialog();
             }
             else
@@ -956,7 +956,7 @@ namespace PTViewer.Forms
                                 // within the bounds of that array.
                                 int setDisp = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_DISP_THUMB, Constants.DISP_ITEM_PROP_DEFAULT, true);
 
-                                string path = Constants.DISP_ITEM_PROP[1][setDisp];
+                                string path = Constants.DISP_ITEM_PROP[(int)Constants.DISP_ITEM_Prop.PropertyName][setDisp];
                                 // The path is set on every tab so that switching tabs later shows
                                 // the new labels, but only the visible tab is redrawn now.
                                 foreach (TabPage tab in TabPhotoList.TabPages)
@@ -972,7 +972,7 @@ namespace PTViewer.Forms
                             {
                                 int setDisp = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_DISP_THUMB_EIZEN, Constants.DISP_ITEM_PROP_EIZEN_DEFAULT, true);
 
-                                string path = Constants.DISP_ITEM_PROP_EIZEN[1][setDisp];
+                                string path = Constants.DISP_ITEM_PROP_EIZEN[(int)Constants.DISP_ITEM_Prop.PropertyName][setDisp];
 
                                 UC_ScrollFlowLayoutPanel Option_photopanel = ((UC_ScrollFlowLayoutPanel)this.PnlMainTopRight_Eizen.Controls[0]);
                                 Option_photopanel.DispItemPropPath = (path);
@@ -992,7 +992,7 @@ namespace PTViewer.Forms
         /// <summary>
         /// 写真コメントの更新
         /// </summary>
-        public void UpdatePhoroScrollComment(string serialNum = null)
+        public void UpdatePhotoScrollComment(string serialNum = null)
         {
             // File-list mode shows no comments, so it is left alone.
             switch (this.SelectDispMode)

@@ -677,7 +677,7 @@ namespace PTViewer.Forms
                         PicInfo.CommentChangeFlg = true;
 
                         // スクロールに表示している写真のコメント更新
-                        ((FormMain)Owner).UpdatePhoroScrollComment(PicInfo.PhotoFileInformation.SerialNumber);
+                        ((FormMain)Owner).UpdatePhotoScrollComment(PicInfo.PhotoFileInformation.SerialNumber);
                     }
                 }
                 else
@@ -688,7 +688,7 @@ namespace PTViewer.Forms
                         PicInfoEizen.CommentChangeFlg = true;
 
                         // スクロールに表示している写真のコメント更新
-                        ((FormMain)Owner).UpdatePhoroScrollComment(PicInfoEizen.SerialNumber);
+                        ((FormMain)Owner).UpdatePhotoScrollComment(PicInfoEizen.SerialNumber);
                     }
                 }
             }
@@ -702,7 +702,7 @@ namespace PTViewer.Forms
                         ArrayPicInfo[ArrayIndex].CommentChangeFlg = true;
 
                         // スクロールに表示している写真のコメント更新
-                        ((FormMain)Owner).UpdatePhoroScrollComment(ArrayPicInfo[ArrayIndex].PhotoFileInformation.SerialNumber);
+                        ((FormMain)Owner).UpdatePhotoScrollComment(ArrayPicInfo[ArrayIndex].PhotoFileInformation.SerialNumber);
                     }
                 }
                 else
@@ -713,7 +713,7 @@ namespace PTViewer.Forms
                         ArrayPicInfoEizen[ArrayIndex].CommentChangeFlg = true;
 
                         // スクロールに表示している写真のコメント更新
-                        ((FormMain)Owner).UpdatePhoroScrollComment(ArrayPicInfoEizen[ArrayIndex].SerialNumber);
+                        ((FormMain)Owner).UpdatePhotoScrollComment(ArrayPicInfoEizen[ArrayIndex].SerialNumber);
                     }
                 }
             }

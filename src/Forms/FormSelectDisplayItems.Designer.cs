@@ -47,8 +47,8 @@ namespace PTViewer.Forms
             this.TxtOutputPath = new System.Windows.Forms.TextBox();
             this.LbOutputDestination = new System.Windows.Forms.Label();
             this.LblNumberOfPhoto = new System.Windows.Forms.Label();
-            this.PnlPutputPhotoInfo = new System.Windows.Forms.Panel();
-            this.PnlPutputPhotoInfo.SuspendLayout();
+            this.PnlOutputPhotoInfo = new System.Windows.Forms.Panel();
+            this.PnlOutputPhotoInfo.SuspendLayout();
             this.SuspendLayout();
             // 
             // LblOutput
@@ -234,16 +234,16 @@ namespace PTViewer.Forms
             this.LblNumberOfPhoto.TabIndex = 16;
             this.LblNumberOfPhoto.Text = "出力写真件数:nn件";
             // 
-            // PnlPutputPhotoInfo
+            // PnlOutputPhotoInfo
             // 
-            this.PnlPutputPhotoInfo.Controls.Add(this.LblNumberOfPhoto);
-            this.PnlPutputPhotoInfo.Controls.Add(this.BtnSelectOutPutFolder);
-            this.PnlPutputPhotoInfo.Controls.Add(this.LbOutputDestination);
-            this.PnlPutputPhotoInfo.Controls.Add(this.TxtOutputPath);
-            this.PnlPutputPhotoInfo.Location = new System.Drawing.Point(12, 231);
-            this.PnlPutputPhotoInfo.Name = "PnlPutputPhotoInfo";
-            this.PnlPutputPhotoInfo.Size = new System.Drawing.Size(399, 83);
-            this.PnlPutputPhotoInfo.TabIndex = 20;
+            this.PnlOutputPhotoInfo.Controls.Add(this.LblNumberOfPhoto);
+            this.PnlOutputPhotoInfo.Controls.Add(this.BtnSelectOutPutFolder);
+            this.PnlOutputPhotoInfo.Controls.Add(this.LbOutputDestination);
+            this.PnlOutputPhotoInfo.Controls.Add(this.TxtOutputPath);
+            this.PnlOutputPhotoInfo.Location = new System.Drawing.Point(12, 231);
+            this.PnlOutputPhotoInfo.Name = "PnlOutputPhotoInfo";
+            this.PnlOutputPhotoInfo.Size = new System.Drawing.Size(399, 83);
+            this.PnlOutputPhotoInfo.TabIndex = 20;
             // 
             // FormSelectDisplayItems
             // 
@@ -251,7 +251,7 @@ namespace PTViewer.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.BtnCancel;
             this.ClientSize = new System.Drawing.Size(414, 349);
-            this.Controls.Add(this.PnlPutputPhotoInfo);
+            this.Controls.Add(this.PnlOutputPhotoInfo);
             this.Controls.Add(this.LvItems);
             this.Controls.Add(this.LvOutputItem);
             this.Controls.Add(this.BtnCancel);
@@ -273,8 +273,8 @@ namespace PTViewer.Forms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "表示項目の選択";
             this.Load += new System.EventHandler(this.FormSelectDisplayItems_Load);
-            this.PnlPutputPhotoInfo.ResumeLayout(false);
-            this.PnlPutputPhotoInfo.PerformLayout();
+            this.PnlOutputPhotoInfo.ResumeLayout(false);
+            this.PnlOutputPhotoInfo.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -300,7 +300,7 @@ namespace PTViewer.Forms
         private System.Windows.Forms.TextBox TxtOutputPath;
         private System.Windows.Forms.Label LbOutputDestination;
         private System.Windows.Forms.Label LblNumberOfPhoto;
-        private System.Windows.Forms.Panel PnlPutputPhotoInfo;
+        private System.Windows.Forms.Panel PnlOutputPhotoInfo;
 
 
     }

@@ -31,7 +31,7 @@ namespace PTViewer.Forms
                 case Constants.EDIT_DISP_ITEM.CARD:
                     Text = "カード表示項目の選択";
                     RegistryOptionName = Constants.REG_OPT_DISP_CARD;
-                    PnlPutputPhotoInfo.Visible = false;
+                    PnlOutputPhotoInfo.Visible = false;
                     // The photo info panel is hidden in card and list modes, and the form is
                     // shortened by 80 pixels so no blank area is left.
                     Height = Height - 80;
@@ -40,14 +40,14 @@ namespace PTViewer.Forms
                 case Constants.EDIT_DISP_ITEM.LIST:
                     Text = "一覧表示項目の選択";
                     RegistryOptionName = Constants.REG_OPT_DISP_LIST;
-                    PnlPutputPhotoInfo.Visible = false;
+                    PnlOutputPhotoInfo.Visible = false;
                     Height = Height - 80;
 
                     break;
                 case Constants.EDIT_DISP_ITEM.CSV:
                     Text = "写真情報のCSV出力";
                     RegistryOptionName = Constants.REG_OPT_OUTPUT_LIST;
-                    PnlPutputPhotoInfo.Visible = true;
+                    PnlOutputPhotoInfo.Visible = true;
                     // The count label shows how many photos will be written, one CSV row per item
                     // of strPics.
                     LblNumberOfPhoto.Text = String.Format("出力写真件数:{0}件", strPics.Count);

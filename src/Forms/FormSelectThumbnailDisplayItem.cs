@@ -56,7 +56,7 @@ namespace PTViewer.Forms
             {
                 // Only the first entry of the item table supplies the list captions; the saved
                 // index refers to this list.
-                foreach (string item in Constants.DISP_ITEM_PROP_EIZEN[0])
+                foreach (string item in Constants.DISP_ITEM_PROP_EIZEN[(int)Constants.DISP_ITEM_Prop.Title])
                 {
                     // アイテムを追加
                     this.LBThumbnailDisplayItems.Items.Add(item);
@@ -65,7 +65,7 @@ namespace PTViewer.Forms
             }
             else
             {
-                foreach (string item in Constants.DISP_ITEM_PROP[0])
+                foreach (string item in Constants.DISP_ITEM_PROP[(int)Constants.DISP_ITEM_Prop.Title])
                 {
                     // アイテムを追加
                     this.LBThumbnailDisplayItems.Items.Add(item);

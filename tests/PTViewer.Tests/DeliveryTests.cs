@@ -729,7 +729,7 @@ namespace PTViewer.Tests
                 Assert.Equal(System.Drawing.Color.FromArgb(255, 255, 128).ToArgb(), Ui.Get<System.Drawing.Color>(form, "Pnl_Color").ToArgb());
                 Assert.Equal(PTViewer.Class.Constants.TREE_NODE_FORMAT_MODE.DIRECTLY_BELOW, Ui.Get<PTViewer.Class.Constants.TREE_NODE_FORMAT_MODE>(form, "PhotoBoxLabelFormat"));
                 Assert.Equal(PTViewer.Class.Constants.OPTION_TREE_DEPLOYMENT_TYPE.WORK, Ui.Get<PTViewer.Class.Constants.OPTION_TREE_DEPLOYMENT_TYPE>(form, "TreeDeploymentType"));
-                Assert.Equal(PTViewer.Class.Constants.OPTION_PHOTOBOX_CONFIGURATION.UNDER_ALL, Ui.Get<PTViewer.Class.Constants.OPTION_PHOTOBOX_CONFIGURATION>(form, "PhotoBoxConfigutation"));
+                Assert.Equal(PTViewer.Class.Constants.OPTION_PHOTOBOX_CONFIGURATION.UNDER_ALL, Ui.Get<PTViewer.Class.Constants.OPTION_PHOTOBOX_CONFIGURATION>(form, "PhotoBoxConfiguration"));
                 Assert.False(Ui.Get<bool>(form, "Sort_Eizen"));
                 Assert.False(Ui.Get<bool>(form, "FilterDisplay"));
                 Assert.True(Ui.Get<bool>(form, "ReferenceListVisible"));
