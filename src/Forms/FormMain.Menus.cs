@@ -314,11 +314,11 @@ namespace PTViewer.Forms
 					if (picturePaths.Count<Constants.PicturePath>() > 0)
 					{
 						bool auto = formSettingSlideshow.Auto;
-						int autoSeconds = formSettingSlideshow.AutoSeconds;
+						int autoMilliseconds = formSettingSlideshow.AutoMilliseconds;
 						bool loop = formSettingSlideshow.Loop;
 						// Tells the slideshow whether a search filter is active.
 						bool search = !string.IsNullOrEmpty(this.SearchString);
-						using (FormSlideshow formSlideshow = new FormSlideshow(this.PicDir, picturePaths, search, loop, auto, autoSeconds))
+						using (FormSlideshow formSlideshow = new FormSlideshow(this.PicDir, picturePaths, search, loop, auto, autoMilliseconds))
 						{
 							// A serial number comes back only when the user asks to jump to a
 							// photo. The search is cleared and the first tabs are chosen before

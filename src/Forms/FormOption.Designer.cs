@@ -40,7 +40,7 @@ namespace PTViewer.Forms
             this.GBOpeningClosingMethod = new System.Windows.Forms.GroupBox();
             this.CmbOpeningClosingMethod = new System.Windows.Forms.ComboBox();
             this.GBPhotoBoxVisible = new System.Windows.Forms.GroupBox();
-            this.ChkPhotoBoxVisivle = new System.Windows.Forms.CheckBox();
+            this.ChkPhotoBoxVisible = new System.Windows.Forms.CheckBox();
             this.GBPhotoBoxConfiguration = new System.Windows.Forms.GroupBox();
             this.RdoSelectPhotoBoxUnder = new System.Windows.Forms.RadioButton();
             this.RdoSelectPhotoBox = new System.Windows.Forms.RadioButton();
@@ -182,7 +182,7 @@ namespace PTViewer.Forms
             // 
             // GBPhotoBoxVisible
             // 
-            this.GBPhotoBoxVisible.Controls.Add(this.ChkPhotoBoxVisivle);
+            this.GBPhotoBoxVisible.Controls.Add(this.ChkPhotoBoxVisible);
             this.GBPhotoBoxVisible.Location = new System.Drawing.Point(254, 12);
             this.GBPhotoBoxVisible.Name = "GBPhotoBoxVisible";
             this.GBPhotoBoxVisible.Size = new System.Drawing.Size(236, 62);
@@ -190,15 +190,15 @@ namespace PTViewer.Forms
             this.GBPhotoBoxVisible.TabStop = false;
             this.GBPhotoBoxVisible.Text = "写真箱の非表示";
             // 
-            // ChkPhotoBoxVisivle
+            // ChkPhotoBoxVisible
             // 
-            this.ChkPhotoBoxVisivle.AutoSize = true;
-            this.ChkPhotoBoxVisivle.Location = new System.Drawing.Point(6, 23);
-            this.ChkPhotoBoxVisivle.Name = "ChkPhotoBoxVisivle";
-            this.ChkPhotoBoxVisivle.Size = new System.Drawing.Size(211, 28);
-            this.ChkPhotoBoxVisivle.TabIndex = 1;
-            this.ChkPhotoBoxVisivle.Text = "子階層を含め写真が０件の場合、写真\r\n箱を非表示にする";
-            this.ChkPhotoBoxVisivle.UseVisualStyleBackColor = true;
+            this.ChkPhotoBoxVisible.AutoSize = true;
+            this.ChkPhotoBoxVisible.Location = new System.Drawing.Point(6, 23);
+            this.ChkPhotoBoxVisible.Name = "ChkPhotoBoxVisible";
+            this.ChkPhotoBoxVisible.Size = new System.Drawing.Size(211, 28);
+            this.ChkPhotoBoxVisible.TabIndex = 1;
+            this.ChkPhotoBoxVisible.Text = "子階層を含め写真が０件の場合、写真\r\n箱を非表示にする";
+            this.ChkPhotoBoxVisible.UseVisualStyleBackColor = true;
             // 
             // GBPhotoBoxConfiguration
             // 
@@ -382,7 +382,7 @@ namespace PTViewer.Forms
         private System.Windows.Forms.Label LblSubmission;
         private System.Windows.Forms.CheckBox ChkFilterDisplay;
         private System.Windows.Forms.CheckBox ChkReferenceDiagramDisplay;
-        private System.Windows.Forms.CheckBox ChkPhotoBoxVisivle;
+        private System.Windows.Forms.CheckBox ChkPhotoBoxVisible;
         private System.Windows.Forms.ComboBox CmbNumSheet;
         private System.Windows.Forms.ComboBox CmbOpeningClosingMethod;
         private System.Windows.Forms.RadioButton RdoSelectPhotoBoxUnder;

@@ -211,12 +211,12 @@ namespace PTViewer.Forms
             {
                 // When checked, boxes with no photos in themselves or any child level are hidden.
                 // The default is 0, which keeps them visible.
-                int iPhotoBoxVisivle = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_SELECT_PHOTOBOX_VISIBLE, 0, true);
-                ChkPhotoBoxVisivle.Checked = iPhotoBoxVisivle == 1 ? true : false;
+                int iPhotoBoxVisible = ClsRegistry.ReadRegistry_Int(Constants.REG_OPT, Constants.REG_OPT_SELECT_PHOTOBOX_VISIBLE, 0, true);
+                ChkPhotoBoxVisible.Checked = iPhotoBoxVisible == 1 ? true : false;
             }
             catch
             {
-                ChkPhotoBoxVisivle.Checked = false;
+                ChkPhotoBoxVisible.Checked = false;
             }
         }
 
@@ -279,7 +279,7 @@ namespace PTViewer.Forms
             ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_OPT_SELECT_SORT, Convert.ToInt32(RdoSortOff.Checked));
             ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_OPT_SELECT_FILTER, Convert.ToInt32(ChkFilterDisplay.Checked));
             ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_OPT_SELECT_REFERENCEDIAGRAM_CARD, Convert.ToInt32(ChkReferenceDiagramDisplay.Checked));
-            ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_OPT_SELECT_PHOTOBOX_VISIBLE, Convert.ToInt32(ChkPhotoBoxVisivle.Checked));
+            ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_OPT_SELECT_PHOTOBOX_VISIBLE, Convert.ToInt32(ChkPhotoBoxVisible.Checked));
             ClsRegistry.WriteRegistry(Constants.REG_OPT, Constants.REG_OPT_SELECT_PHOTO_CLASS_CONFIGURATION, Convert.ToInt32(RdoPhotoClassSubmission.Checked));
         }
     }

@@ -7,8 +7,8 @@ using static PTViewer.Class.Constants;
 namespace PTViewer.Forms
 {
     /// <summary>
-    /// Slideshow settings dialog; the caller reads Target, Auto, AutoSeconds and Loop after an OK
-    /// result.
+    /// Slideshow settings dialog; the caller reads Target, Auto, AutoMilliseconds and Loop after
+    /// an OK result.
     /// </summary>
     public class FormSettingSlideshow : Form
     {
@@ -24,7 +24,7 @@ namespace PTViewer.Forms
         /// <summary>
         /// 自動実行の時間
         /// </summary>
-        public int AutoSeconds = 1000;
+        public int AutoMilliseconds = 1000;
         /// <summary>
         /// ループ判定
         /// </summary>
@@ -115,7 +115,7 @@ namespace PTViewer.Forms
             this.Auto = this.RdoFeedAuto.Checked;
             // Converts seconds to milliseconds: 5 in the field gives 5000. The range 1 to 999
             // gives 1000 to 999000, and the value is set even for manual advance.
-            this.AutoSeconds = decimal.ToInt32(this.NumUDSeconds.Value) * 1000;
+            this.AutoMilliseconds = decimal.ToInt32(this.NumUDSeconds.Value) * 1000;
             this.Loop = this.ChkLoop.Checked;
 
             // Setting DialogResult closes a modal dialog, so no Close call is needed here.

@@ -19,7 +19,7 @@ namespace PTViewer.Forms
         /// <summary>
         /// Interval in milliseconds; the constructor raises anything lower than 1000 to 1000.
         /// </summary>
-        private int AutoSeconds=1000;               //5000:5秒
+        private int AutoMilliseconds=1000;               //5000:5秒
         private int IndexPhoto;
         private System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
 
@@ -30,7 +30,7 @@ namespace PTViewer.Forms
         public string SerialNumber;     // 表示した写真の連番
 
         public FormSlideshow(string dir, Constants.PicturePath[] data,
-                            bool searchFlg, bool loop, bool autoFlg = false, int seconds = 1000)
+                            bool searchFlg, bool loop, bool autoFlg = false, int milliseconds = 1000)
         {
             InitializeComponent();
 
@@ -39,13 +39,13 @@ namespace PTViewer.Forms
             this.SearchFlg = searchFlg;
             this.LoopFlg = loop;
             this.Auto = autoFlg;
-            this.AutoSeconds = seconds;
+            this.AutoMilliseconds = milliseconds;
 
             // Any value below 1000 ms, including zero or negative, is raised to 1000, so automatic
             // advance never fires more than once a second.
-            if (this.AutoSeconds < 1000)
+            if (this.AutoMilliseconds < 1000)
             {
-                this.AutoSeconds = 1000;
+                this.AutoMilliseconds = 1000;
             }
         }
 
@@ -66,7 +66,7 @@ namespace PTViewer.Forms
             //自動送り
             if (Auto)
             {
-                this.timer.Interval = this.AutoSeconds;
+                this.timer.Interval = this.AutoMilliseconds;
                 this.timer.Tick += Timer_Tick;
                 this.timer.Start();
             }
@@ -82,7 +82,7 @@ namespace PTViewer.Forms
             // The timer is started only in auto mode, so it is stopped only in that case.
             if (Auto)
             {
-                this.timer.Interval = this.AutoSeconds;
+                this.timer.Interval = this.AutoMilliseconds;
                 this.timer.Stop();
                 this.timer.Dispose();
             }

@@ -719,7 +719,7 @@ namespace PTViewer.Tests
                     Ui.Get<RadioButton>(f, "RdoSortOff").Checked = true;
                     Ui.Get<CheckBox>(f, "ChkFilterDisplay").Checked = false;
                     Ui.Get<CheckBox>(f, "ChkReferenceDiagramDisplay").Checked = true;
-                    Ui.Get<CheckBox>(f, "ChkPhotoBoxVisivle").Checked = true;
+                    Ui.Get<CheckBox>(f, "ChkPhotoBoxVisible").Checked = true;
                     Ui.Get<RadioButton>(f, "RdoPhotoClassSubmission").Checked = true;
                     Ui.Get<Button>(f, "BtnOk").PerformClick();
                 });
