@@ -8,7 +8,7 @@ namespace PTViewer.Class.Authenticity
 		/// このメソッドは、指定された工事写真ファイルの信憑性チェックを行います。
 		/// </summary>
 		/// <param name="filePath">指定された工事写真ファイル</param>
-        [DllImport("AuthenticityCheck.dll")]
+        [DllImport(Constants.DLL_AUTHENTICITYCHECK)]
         internal extern static int JCOMSIA_CheckHashValue(
              string filePath
             );
@@ -17,7 +17,7 @@ namespace PTViewer.Class.Authenticity
         /// このメソッドは、指定されたファイル(SVG)の信憑性チェックを行います。
 		/// </summary>
 		/// <param name="filePath">指定されたファイル(SVG)</param>
-        [DllImport("AuthenticityCheck.dll", EntryPoint = "JCOMSIA_SVG_CheckHashValue")]
+        [DllImport(Constants.DLL_AUTHENTICITYCHECK, EntryPoint = "JCOMSIA_SVG_CheckHashValue")]
         internal extern static int JCOMSIA_SVG_CheckHashValue(
              string filePath
             );

@@ -8,7 +8,7 @@ namespace PTViewer.Class.Authenticity
         /// このメソッドは、引数で指定された工事写真ファイルの信憑性チェックを行う。
         /// </summary>
         /// <param name="filePath">工事写真ファイル</param>
-        [DllImport("JACIC_CheckHash.dll")]
+        [DllImport(Constants.DLL_JACIC_CHECKHASH)]
         internal extern static int JACIC_CheckHashValue(
              string filePath
             );

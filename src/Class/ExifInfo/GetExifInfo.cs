@@ -9,7 +9,7 @@ namespace PTViewer.Class.ExifInfo
         /// Writes file information into exifinfo, so the caller must size the StringBuilder
         /// capacity first.
         /// </summary>
-        [DllImport("AuthenticityCheck.dll")]
+        [DllImport(Constants.DLL_AUTHENTICITYCHECK)]
         internal extern static int GetFileInformation(
              string filePath,
              System.Text.StringBuilder exifinfo
