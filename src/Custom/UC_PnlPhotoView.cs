@@ -41,7 +41,7 @@ namespace PTViewer.Custom
         public PANEL_DISPLAY_MODE DisplayMode;
         private bool DispModeCard;
         private bool ReferenceListVisible;
-        private PANEL_TYPE DispModeRefDgm;
+        private PANEL_TYPE PanelType;
         public string[] DispCardPropPath;
         private bool BrabetecFlg;
 
@@ -117,7 +117,7 @@ namespace PTViewer.Custom
             // whether the details grid or the label is shown.
             this.DispModeCard = (displayMode == PANEL_DISPLAY_MODE.card);
             this.ReferenceListVisible = referenceListVisible;
-            this.DispModeRefDgm = pnlType;
+            this.PanelType = pnlType;
             this.BrabetecFlg = brabetec;
         }//public void Constract_UC_PnlPhotoView()
 
@@ -463,7 +463,7 @@ namespace PTViewer.Custom
 
         public void DispPhotoInfo()
         {
-            switch (DispModeRefDgm)
+            switch (PanelType)
             {
                 case PANEL_TYPE.NORMAL:
 
@@ -517,7 +517,7 @@ namespace PTViewer.Custom
             }
             Graphics g = Graphics.FromImage(OrgToIcon);
 
-            switch (DispModeRefDgm)
+            switch (PanelType)
             {
                 case PANEL_TYPE.NORMAL:
                     if (!BrabetecFlg)
@@ -577,7 +577,7 @@ namespace PTViewer.Custom
                 case PANEL_TYPE.EIZEN:
                 case PANEL_TYPE.EIZEN_REF_DGM:
                     //「移動先」
-                    if (DispModeRefDgm == PANEL_TYPE.EIZEN && EizenInfo.Under)
+                    if (PanelType == PANEL_TYPE.EIZEN && EizenInfo.Under)
                     {
                         JumpFlg = true;
                         g.DrawImage(JumpIco, PicPhoto.Width - BTN_JUMP_WH - BTN_JUMP_MRGIN_L, BTN_JUMP_MRGIN_L, ICO_STATUS_WH, ICO_STATUS_WH);
@@ -605,7 +605,7 @@ namespace PTViewer.Custom
             object o = null;
             string strInfo = "";
 
-            switch (DispModeRefDgm)
+            switch (PanelType)
             {
                 case PANEL_TYPE.NORMAL:
                     o = Class.XmlClass.GetProperty(PicInfo, DispItemPropPath);
@@ -620,7 +620,7 @@ namespace PTViewer.Custom
                     strInfo = EizenInfo.RefDgmFileName;
                     break;
             }
-            if (DispModeRefDgm == PANEL_TYPE.NORMAL || DispModeRefDgm == PANEL_TYPE.EIZEN)
+            if (PanelType == PANEL_TYPE.NORMAL || PanelType == PANEL_TYPE.EIZEN)
             {
                 strInfo = Class.XmlClass.ConvertObjToStr(o) ?? "";
             }
@@ -700,7 +700,7 @@ namespace PTViewer.Custom
             if (ReferenceListVisible && DispModeCard)
             {
                 Tlp.RowStyles[1].Height = 50;
-                switch (DispModeRefDgm)
+                switch (PanelType)
                 {
                     case PANEL_TYPE.NORMAL:
                         if (PicInfo.AdditionalInfomation != null)
@@ -838,7 +838,7 @@ namespace PTViewer.Custom
                 }
             }
             //メディアボタンの表示
-            else if (DispModeRefDgm == PANEL_TYPE.NORMAL)
+            else if (PanelType == PANEL_TYPE.NORMAL)
             {
                 BtnMedia.Visible = true;
                 BtnMedia.Text = "メディア" + PicInfo.PhotoFileInformation.MediaNumber;

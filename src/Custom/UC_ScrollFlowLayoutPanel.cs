@@ -22,7 +22,7 @@ namespace PTViewer.Custom
         /// </summary>
         private static readonly System.Drawing.Color BORDER_COLOR_LIME = System.Drawing.Color.Lime;
 
-        public PANEL_TYPE ModeNormal;
+        public PANEL_TYPE PanelType;
         public string PicDir = "";
         public string DraDir = "";
 
@@ -538,14 +538,14 @@ namespace PTViewer.Custom
         /// </summary>
         public void MoveSelectPanel(string serialNumber)
         {
-            if (this.ModeNormal == PANEL_TYPE.NORMAL)
+            if (this.PanelType == PANEL_TYPE.NORMAL)
             {
                 var data = StrPics.Select((p, i) => new { Index = i, Content = p }).Where(i => ((PictureInfomationDao)i.Content).PhotoFileInformation.SerialNumber == serialNumber).Select(ano => ano.Index);
 
                 this.SelectPic.Clear();
                 this.SelectPic.Add(data.ToList()[0]);
             }
-            else if (this.ModeNormal == PANEL_TYPE.EIZEN)
+            else if (this.PanelType == PANEL_TYPE.EIZEN)
             {
                 var data = StrPics.Select((p, i) => new { Index = i, Content = p }).Where(i => ((EizenPhotoInfomationDao)i.Content).SerialNumber == serialNumber).Select(ano => ano.Index);
 
@@ -613,14 +613,14 @@ namespace PTViewer.Custom
 
                 TheUCs.Clear();
                 TheUCs = new List<UC_PnlPhotoView>();
-                UC_PnlPhotoView ctrl = new UC_PnlPhotoView(DisplayMode, ReferenceListVisible, ModeNormal, BrabetecFlg);
+                UC_PnlPhotoView ctrl = new UC_PnlPhotoView(DisplayMode, ReferenceListVisible, PanelType, BrabetecFlg);
 
 
                 for (int i = 0; i < PageSize; i++)
                 {
                     if (C_FlowLayoutPnl.Controls.Count < PageSize)
                     {
-                        ctrl = new UC_PnlPhotoView(DisplayMode, ReferenceListVisible, ModeNormal, BrabetecFlg);
+                        ctrl = new UC_PnlPhotoView(DisplayMode, ReferenceListVisible, PanelType, BrabetecFlg);
                         ctrl.Height = UcSizeHeight;
                         ctrl.Width = UcSizeWidth;
                         ctrl.OnUC_PnlPhotoViewClick += new EventHandler(Panel_Click);
@@ -637,7 +637,7 @@ namespace PTViewer.Custom
                 }
                 for (int j = 0; j < C_FlowLayoutPnl.Controls.Count; j++)
                 {
-                    ((UC_PnlPhotoView)C_FlowLayoutPnl.Controls[j]).Constract_UC_PnlPhotoView(DisplayMode, ReferenceListVisible, ModeNormal, BrabetecFlg);
+                    ((UC_PnlPhotoView)C_FlowLayoutPnl.Controls[j]).Constract_UC_PnlPhotoView(DisplayMode, ReferenceListVisible, PanelType, BrabetecFlg);
                     ((UC_PnlPhotoView)C_FlowLayoutPnl.Controls[j]).Height = UcSizeHeight;
                     ((UC_PnlPhotoView)C_FlowLayoutPnl.Controls[j]).Width = UcSizeWidth;
                     ((UC_PnlPhotoView)C_FlowLayoutPnl.Controls[j]).DispItemPropPath = this.DispItemPropPath;
@@ -669,7 +669,7 @@ namespace PTViewer.Custom
         {
             if (serialNum != null)
             {
-                if (this.ModeNormal == PANEL_TYPE.NORMAL)
+                if (this.PanelType == PANEL_TYPE.NORMAL)
                 {
                     try
                     {
@@ -690,7 +690,7 @@ namespace PTViewer.Custom
                 {
                     pnl.DispCardPropPath = DispCardPropPath;
                     // In EIZEN mode, tiles without data are skipped.
-                    if (this.ModeNormal != PANEL_TYPE.EIZEN || pnl.EizenInfo != null)
+                    if (this.PanelType != PANEL_TYPE.EIZEN || pnl.EizenInfo != null)
                     {
                         pnl.DispPhotoInfo();
                     }
@@ -704,12 +704,12 @@ namespace PTViewer.Custom
             {
                 try
                 {
-                    if (ModeNormal == PANEL_TYPE.NORMAL)
+                    if (PanelType == PANEL_TYPE.NORMAL)
                     {
                         var view = this.TheUCs.Single((i) => i.PicInfo != null && i.PicInfo.PhotoFileInformation.SerialNumber == serialNum && i.Visible);
                         view.DispLabel();
                     }
-                    else if (ModeNormal == PANEL_TYPE.EIZEN)
+                    else if (PanelType == PANEL_TYPE.EIZEN)
                     {
                         var view = this.TheUCs.Single((i) => i.EizenInfo != null && i.EizenInfo.SerialNumber == serialNum && i.Visible);
                         view.DispLabel();
@@ -725,7 +725,7 @@ namespace PTViewer.Custom
                 foreach (var Ctrl in this.TheUCs)
                 {
                     Ctrl.DispItemPropPath = this.DispItemPropPath;
-                    if (this.ModeNormal != PANEL_TYPE.EIZEN || Ctrl.EizenInfo != null)
+                    if (this.PanelType != PANEL_TYPE.EIZEN || Ctrl.EizenInfo != null)
                     {
                         Ctrl.DispLabel();
                     }
@@ -841,7 +841,7 @@ namespace PTViewer.Custom
             int i = StrPics.Skip(pagecnt * LineSize).Take(PageSize).ToArray().Count();
             for (int j = 0; j < i; j++)
             {
-                switch (ModeNormal)
+                switch (PanelType)
                 {
                     case PANEL_TYPE.NORMAL:
                         TheUCs[j].UpdatePanel(this.PicDir, DraDir, (PictureInfomationDao)StrPics[pagecnt * LineSize + j]);
@@ -929,7 +929,7 @@ namespace PTViewer.Custom
                     {
                         if (this.SelectPic.Contains(pnl.index))
                         {
-                            switch (ModeNormal)
+                            switch (PanelType)
                             {
                                 case PANEL_TYPE.NORMAL:
                                     pnl.UpdatePanel(this.PicDir, DraDir, (PictureInfomationDao)StrPics[pnl.index]);

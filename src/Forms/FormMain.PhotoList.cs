@@ -419,7 +419,7 @@ namespace PTViewer.Forms
             else
             {
                 uc_panel.ScrollNotificationEvent += PhotoListEizen_Scroll;
-                uc_panel.ModeNormal = PANEL_TYPE.EIZEN;
+                uc_panel.PanelType = PANEL_TYPE.EIZEN;
             }
             uc_panel.Pnl_Color = Pnl_Color; //背景色
             uc_panel.ReferenceListVisible = ReferenceListVisible; //説明図表示

@@ -101,13 +101,13 @@ namespace PTViewer.Forms
             this.TabC_Main.TabPages.Remove(this.TabP_ReferenceDiagram);
             if (Normal)
             {
-                this.UC_SFLP_RefDgm.ModeNormal = PANEL_TYPE.REF_DGM;
+                this.UC_SFLP_RefDgm.PanelType = PANEL_TYPE.REF_DGM;
                 this.UC_SFLP_RefDgm.ClickPhotoPanelEvent += new EventHandler(this.RefDgmList_Click);
                 this.CustomDgvML_RefDgm.Visible = true;
             }
             else
             {
-                this.UC_SFLP_RefDgm.ModeNormal = PANEL_TYPE.EIZEN_REF_DGM;
+                this.UC_SFLP_RefDgm.PanelType = PANEL_TYPE.EIZEN_REF_DGM;
                 this.CustomDgvML_RefDgm.Visible = false;
             }
             this.UC_SFLP_RefDgm.PicDir = this.PicDir;
