@@ -252,7 +252,7 @@ namespace PTViewer.Forms
                 // separate from a check that ran and found failures.
                 if (viewCheckResult == null)
                 {
-                    PTViewer.Class.Common.MessageBoxShow("JACIC_CheckHash.dllが見つからないため、コードの実行を続行できません。プログラムを再インストールすると、この問題が解決する可能性があります。", System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxButtons.OK);
+                    PTViewer.Class.Common.MessageBoxShow(ClsMessage.NOT_FOUND_JACIC_DLL, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxButtons.OK);
                     return;
                 }
             }
