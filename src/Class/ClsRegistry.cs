@@ -75,8 +75,6 @@ namespace PTViewer.Class {
                     if(unsigned && ret < 0) {
                         ret = defaultValue;
                     }
-
-                    rKey.Close();
                 }
             } catch(Exception e) {
                 WriteRegistry(dir, name, defaultValue);
@@ -105,8 +103,6 @@ namespace PTViewer.Class {
                     if(unsigned && ret < 0) {
                         ret = defaultValue;
                     }
-
-                    rKey.Close();
                 }
             } catch(Exception e) {
                 ret = defaultValue;

@@ -37,10 +37,6 @@ namespace PTViewer.Class
                     XmlSerializer serializer = new XmlSerializer(typeof(PhotodataDao));
 
                     result = (PhotodataDao)serializer.Deserialize(fileStream);
-
-                    fileStream.Flush();
-
-                    fileStream.Close();
                 }
             }
             catch (Exception e)
@@ -87,10 +83,6 @@ namespace PTViewer.Class
                     XmlSerializer serializer = new XmlSerializer(typeof(ConstdataDao));
 
                     result = (ConstdataDao)serializer.Deserialize(fileStream);
-
-                    fileStream.Flush();
-
-                    fileStream.Close();
                 }
             }
             catch (Exception e)
@@ -113,10 +105,6 @@ namespace PTViewer.Class
                     XmlSerializer serializer = new XmlSerializer(typeof(Brabetec_ConstdataDao));
 
                     result = (Brabetec_ConstdataDao)serializer.Deserialize(fileStream);
-
-                    fileStream.Flush();
-
-                    fileStream.Close();
                 }
             }
             catch (Exception e)

@@ -1411,8 +1411,8 @@ namespace PTViewer.Data {
 		/// <summary>
 		/// Returns the photos for the selected node and tab as a deferred query. The caller
 		/// enumerates it again each time it counts or loops, so every filter below runs on each
-		/// enumeration. When the configuration is not DIRECTLY_BELOW, the Under flag is also set on the shared
-		/// photo objects while this runs.
+		/// enumeration. When the configuration is not DIRECTLY_BELOW, the Under flag is also set on
+		/// the shared photo objects while this runs.
 		/// </summary>
 		private static IEnumerable<PictureInfomationDao> Search_SelectHierarchy(
 			PhotodataDao photodata_xml,
@@ -1524,7 +1524,8 @@ namespace PTViewer.Data {
 							   select i;
 			}
 
-			// With DIRECTLY_BELOW, a node shows only photos whose reserve items equal the node's exactly.
+			// With DIRECTLY_BELOW, a node shows only photos whose reserve items equal the node's
+			// exactly.
 			// With no reserve node selected, only photos with no reserve items are shown.
 			if (photoBoxConfiguration == OPTION_PHOTOBOX_CONFIGURATION.DIRECTLY_BELOW)
 			{
