@@ -1,4 +1,4 @@
-#region
+﻿#region
 
 using PTViewer.Class;
 using static PTViewer.Class.Constants;
@@ -764,9 +764,8 @@ namespace PTViewer.Custom
                     UcSizeHeight = PNL_H_REF;
                     UcSizeWidth = PNL_W_REF;
                     break;
-                // The list mode leaves the tile size as it was.
+                // The list mode takes the default tile size, since Init has just cleared it.
                 case PANEL_DISPLAY_MODE.list:
-                    break;
                 default:
                     UcSizeHeight = PNL_H_DEFAULT;
                     UcSizeWidth = PNL_W_DEFAULT;
