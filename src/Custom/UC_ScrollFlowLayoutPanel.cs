@@ -1,4 +1,4 @@
-﻿#region
+#region
 
 using PTViewer.Class;
 using static PTViewer.Class.Constants;
