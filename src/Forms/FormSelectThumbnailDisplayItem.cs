@@ -117,13 +117,13 @@ namespace PTViewer.Forms
         /// </summary>
         private void SelectRegistryData()
         {
-            // Missing or negative values fall back to item 9, so the item table must hold at least
-            // ten entries.
+            // Missing or negative values fall back to the default item, so the item table must hold
+            // at least ten entries.
             int selectedItemIndex = ClsRegistry.ReadRegistry(Constants.REG_OPT, Constants.REG_OPT_DISP_THUMB) != null
                 ? (int)ClsRegistry.ReadRegistry(Constants.REG_OPT, Constants.REG_OPT_DISP_THUMB) : -1;
             if (selectedItemIndex < 0)
             {
-                selectedItemIndex = 9;
+                selectedItemIndex = Constants.DISP_ITEM_PROP_DEFAULT;
             }
             // A stored index beyond the list length makes this assignment throw.
             this.LBThumbnailDisplayItems.SelectedIndex = selectedItemIndex;
@@ -138,7 +138,7 @@ namespace PTViewer.Forms
             if (selectedItemIndex < 0)
             {
                 // EIZEN data falls back to the first item rather than item 9.
-                selectedItemIndex = 0;
+                selectedItemIndex = Constants.DISP_ITEM_PROP_EIZEN_DEFAULT;
             }
             this.LBThumbnailDisplayItems.SelectedIndex = selectedItemIndex;
         }
