@@ -34,7 +34,7 @@ namespace PTViewer.Class
             this._matAffine = new Matrix();
         }
 
-        private int Rotate = 0;
+        private int Rotate = Constants.IMG_ROTATE_UP;
 
         #region デザイナで設定したコントロール
 
@@ -225,7 +225,7 @@ namespace PTViewer.Class
             var files = GetImageFiles(filenames);
             if (files.Length == 0) return;
 
-            OpenImageFile(files[0], 0);
+            OpenImageFile(files[0], Constants.IMG_ROTATE_UP);
         }
 
         #endregion
@@ -301,7 +301,7 @@ namespace PTViewer.Class
         /// </summary>
         /// <param name="filename">ファイル名</param>
         /// <param name="rotate">ファイルの回転</param>
-        public void OpenImageFile(string filename, int rotate = 0)
+        public void OpenImageFile(string filename, int rotate = Constants.IMG_ROTATE_UP)
         {
 
             this.ImagePath = filename;
@@ -369,7 +369,7 @@ namespace PTViewer.Class
         /// 画像回転
         /// </summary>
         /// <param name="rotate"></param>
-        public void ImageRotate(int rotate = 0)
+        public void ImageRotate(int rotate = Constants.IMG_ROTATE_UP)
         {
             Rotate = rotate;
 
