@@ -315,7 +315,7 @@ namespace PTViewer.Forms
         {
             // SelectPic.Last() is taken as an index into AdditionalInfomation. This relies on
             // StrPics having been filled from that same list in DispRefDgmImageList.
-            this.UC_ImgViewRefDgm.OpenImageFile(this.DraDir + PicInfo.AdditionalInfomation[this.UC_SFLP_RefDgm.SelectPic.Last()].ReferenceFigureFileName, 0);
+            this.UC_ImgViewRefDgm.OpenImageFile(this.DraDir + PicInfo.AdditionalInfomation[this.UC_SFLP_RefDgm.SelectPic.Last()].ReferenceFigureFileName, Constants.IMG_ROTATE_UP);
             AnalysisDispRefDgmInfo();
         }
         
@@ -443,7 +443,7 @@ namespace PTViewer.Forms
                 // list.
                 this.UC_SFLP_RefDgm.StrPics = PicInfo.AdditionalInfomation.Cast<object>().ToList();
                 this.UC_SFLP_RefDgm.Init();
-                this.UC_ImgViewRefDgm.OpenImageFile(this.DraDir + PicInfo.AdditionalInfomation[this.UC_SFLP_RefDgm.SelectPic.Last()].ReferenceFigureFileName, 0);
+                this.UC_ImgViewRefDgm.OpenImageFile(this.DraDir + PicInfo.AdditionalInfomation[this.UC_SFLP_RefDgm.SelectPic.Last()].ReferenceFigureFileName, Constants.IMG_ROTATE_UP);
             }
             else
             {
@@ -452,7 +452,7 @@ namespace PTViewer.Forms
                 // only panel item.
                 this.UC_SFLP_RefDgm.StrPics.Add(PicInfoEizen);
                 this.UC_SFLP_RefDgm.Init();
-                this.UC_ImgViewRefDgm.OpenImageFile(PicInfoEizen.DirPath + "\\" + PicInfoEizen.RefDgmFileName, 0);
+                this.UC_ImgViewRefDgm.OpenImageFile(PicInfoEizen.DirPath + "\\" + PicInfoEizen.RefDgmFileName, Constants.IMG_ROTATE_UP);
             }
         }
         
