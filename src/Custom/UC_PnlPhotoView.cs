@@ -107,10 +107,10 @@ namespace PTViewer.Custom
         {
             InitializeComponent();
 
-            Constract_UC_PnlPhotoView(displayMode, referenceListVisible, pnlType, brabetec);
+            Construct_UC_PnlPhotoView(displayMode, referenceListVisible, pnlType, brabetec);
         }//public UC_PnlPhotoView()
 
-        public void Constract_UC_PnlPhotoView(PANEL_DISPLAY_MODE displayMode, bool referenceListVisible, PANEL_TYPE pnlType, bool brabetec)
+        public void Construct_UC_PnlPhotoView(PANEL_DISPLAY_MODE displayMode, bool referenceListVisible, PANEL_TYPE pnlType, bool brabetec)
         {
             this.DisplayMode = displayMode;
             // Card mode is kept as a separate flag because it decides both the layout columns and
@@ -119,7 +119,7 @@ namespace PTViewer.Custom
             this.ReferenceListVisible = referenceListVisible;
             this.PanelType = pnlType;
             this.BrabetecFlg = brabetec;
-        }//public void Constract_UC_PnlPhotoView()
+        }//public void Construct_UC_PnlPhotoView()
 
         /// <summary>
         /// 読み込み時の処理
@@ -804,10 +804,10 @@ namespace PTViewer.Custom
                         case PANEL_DISPLAY_MODE.four:
                         case PANEL_DISPLAY_MODE.large:
                         case PANEL_DISPLAY_MODE.card:
-							AsyncMethod(ImagePath, FILE_TYPE.IMAGE_HIGH);
+							DrawThumbnailAsync(ImagePath, FILE_TYPE.IMAGE_HIGH);
 							break;
                         default:
-							AsyncMethod(ImagePath, FILE_TYPE.IMAGE);
+							DrawThumbnailAsync(ImagePath, FILE_TYPE.IMAGE);
 							break;
 					}
 				}
@@ -829,10 +829,10 @@ namespace PTViewer.Custom
                         case PANEL_DISPLAY_MODE.four:
                         case PANEL_DISPLAY_MODE.large:
                         case PANEL_DISPLAY_MODE.card:
-                            AsyncMethod(ImagePath, FILE_TYPE.MOVIE_HIGH);
+                            DrawThumbnailAsync(ImagePath, FILE_TYPE.MOVIE_HIGH);
                             break;
                         default:
-                            AsyncMethod(ImagePath, FILE_TYPE.MOVIE);
+                            DrawThumbnailAsync(ImagePath, FILE_TYPE.MOVIE);
                             break;
                     }
                 }
@@ -856,7 +856,7 @@ namespace PTViewer.Custom
         {
             // The file path for the stale-result check comes from the browser's Url, because it
             // may finish after ImagePath has moved on to another file.
-            AsyncMethod_SVG(((WebBrowser)sender).Url.LocalPath, Class.ClsSVG.Convert_WebbrowserToBitmap((WebBrowser)sender));
+            DrawThumbnailAsync_SVG(((WebBrowser)sender).Url.LocalPath, Class.ClsSVG.Convert_WebbrowserToBitmap((WebBrowser)sender));
 
             ((WebBrowser)sender).DocumentCompleted -= new WebBrowserDocumentCompletedEventHandler(web_DocumentCompleted);
             ((WebBrowser)sender).Dispose();
@@ -865,36 +865,36 @@ namespace PTViewer.Custom
         #endregion
 
 
-        private async Task AsyncMethod(string path, FILE_TYPE fType)
+        private async Task DrawThumbnailAsync(string path, FILE_TYPE fType)
         {
             Task<int> task = null;
             switch (fType)
             {
                 case FILE_TYPE.IMAGE:
                     //0.5秒の時間のかかる処理をUIスレッドで動かす場合
-                    task = HeavyAsyncOperation(path);
+                    task = CreateAndDrawThumbnail(path);
                     break;
                 case FILE_TYPE.IMAGE_HIGH:
-                    task = HeavyAsyncOperation_High(path);
+                    task = CreateAndDrawThumbnail_High(path);
                     break;
                 case FILE_TYPE.MOVIE:
                     //0.5秒の時間のかかる処理をUIスレッドで動かす場合
-                    task = HeavyAsyncOperation_Movie(path);
+                    task = CreateAndDrawThumbnail_Movie(path);
                     break;
                 case FILE_TYPE.MOVIE_HIGH:
-                    task = HeavyAsyncOperation_Movie_High(path);
+                    task = CreateAndDrawThumbnail_Movie_High(path);
                     break;
             }
             await task;
         }
 
-        private async Task AsyncMethod_SVG(string path, Image img)
+        private async Task DrawThumbnailAsync_SVG(string path, Image img)
         {
-            await HeavyAsyncOperation_SVG(path, img);
+            await CreateAndDrawThumbnail_SVG(path, img);
         }
 
-        /// <summary> HeavyAsyncOperation(asynchronously) </summary>
-        private async Task<int> HeavyAsyncOperation(string path)
+        /// <summary> CreateAndDrawThumbnail(asynchronously) </summary>
+        private async Task<int> CreateAndDrawThumbnail(string path)
         {
             await Task.Run(() =>
             {
@@ -930,8 +930,8 @@ namespace PTViewer.Custom
             return 1;
         }
 
-        /// <summary> HeavyAsyncOperation(asynchronously) </summary>
-        private async Task<int> HeavyAsyncOperation_High(string path)
+        /// <summary> CreateAndDrawThumbnail(asynchronously) </summary>
+        private async Task<int> CreateAndDrawThumbnail_High(string path)
         {
 
             await Task.Run(() =>
@@ -969,8 +969,8 @@ namespace PTViewer.Custom
             return 1;
         }
 
-        /// <summary> HeavyAsyncOperation(asynchronously) </summary>
-        private async Task<int> HeavyAsyncOperation_Movie(string path)
+        /// <summary> CreateAndDrawThumbnail(asynchronously) </summary>
+        private async Task<int> CreateAndDrawThumbnail_Movie(string path)
         {
             await Task.Run(() =>
             {
@@ -999,8 +999,8 @@ namespace PTViewer.Custom
             return 1;
         }
 
-        /// <summary> HeavyAsyncOperation(asynchronously) </summary>
-        private async Task<int> HeavyAsyncOperation_Movie_High(string path)
+        /// <summary> CreateAndDrawThumbnail(asynchronously) </summary>
+        private async Task<int> CreateAndDrawThumbnail_Movie_High(string path)
         {
             await Task.Run(() =>
             {
@@ -1037,7 +1037,7 @@ namespace PTViewer.Custom
             return 1;
         }
 
-        private async Task<int> HeavyAsyncOperation_SVG(string path, Image original)
+        private async Task<int> CreateAndDrawThumbnail_SVG(string path, Image original)
         {
             await Task.Run(() =>
             {

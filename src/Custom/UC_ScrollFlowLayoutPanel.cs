@@ -636,7 +636,7 @@ namespace PTViewer.Custom
                 }
                 for (int j = 0; j < C_FlowLayoutPnl.Controls.Count; j++)
                 {
-                    ((UC_PnlPhotoView)C_FlowLayoutPnl.Controls[j]).Constract_UC_PnlPhotoView(DisplayMode, ReferenceListVisible, PanelType, BrabetecFlg);
+                    ((UC_PnlPhotoView)C_FlowLayoutPnl.Controls[j]).Construct_UC_PnlPhotoView(DisplayMode, ReferenceListVisible, PanelType, BrabetecFlg);
                     ((UC_PnlPhotoView)C_FlowLayoutPnl.Controls[j]).Height = UcSizeHeight;
                     ((UC_PnlPhotoView)C_FlowLayoutPnl.Controls[j]).Width = UcSizeWidth;
                     ((UC_PnlPhotoView)C_FlowLayoutPnl.Controls[j]).DispItemPropPath = this.DispItemPropPath;
