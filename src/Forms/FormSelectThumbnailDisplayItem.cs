@@ -137,7 +137,7 @@ namespace PTViewer.Forms
                 ? (int)ClsRegistry.ReadRegistry(Constants.REG_OPT, Constants.REG_OPT_DISP_THUMB_EIZEN) : -1;
             if (selectedItemIndex < 0)
             {
-                // EIZEN data falls back to the first item rather than item 9.
+                // EIZEN data falls back to its own default, the first item.
                 selectedItemIndex = Constants.DISP_ITEM_PROP_EIZEN_DEFAULT;
             }
             this.LBThumbnailDisplayItems.SelectedIndex = selectedItemIndex;
